@@ -1,0 +1,29 @@
+namespace IMStatisticalClient.Convert
+{
+    using System;
+    using System.Windows.Data;
+
+    public class SexConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            if (value == null)
+            {
+                return false;
+            }
+            // True only when the value equals the converter parameter after trimming both, which
+            // suits one option button per parameter.
+            if (value.ToString().Trim() == parameter.ToString().Trim())
+            {
+                return true;
+            }
+            return false;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            // Always hands back the parameter, whatever the incoming value is.
+            return parameter;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using SysPub;
+
+namespace InfectionMonitorDTO
+{
+   /// <summary>
+   /// Serializes every base member plus Name; this type must keep its own DataContract attribute.
+   /// </summary>
+   [DataContract]
+   public class QualityIndicatorDetail : QualityIndicatorRecord
+    {
+       [DataMember]
+       public string Name { get; set; }
+    }
+}

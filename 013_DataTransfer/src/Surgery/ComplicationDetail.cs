@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace DataTransfer.Surgery
+{
+    /// <summary>
+    /// Adds no members. It serializes exactly like KeyDrugDetail but under its own contract name;
+    /// the items in BytList use this type.
+    /// </summary>
+    [DataContract]
+    public class ComplicationDetail : DetailItemBase
+    {
+    }
+}

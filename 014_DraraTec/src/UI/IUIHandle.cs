@@ -1,0 +1,9 @@
+namespace DraraTec.UI
+{
+    public  interface  IUIHandle
+    {
+        void Show();
+        void Close();
+        void ReLoad();
+    }
+}

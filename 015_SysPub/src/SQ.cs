@@ -1,0 +1,10 @@
+namespace SysPub
+{
+    public static class SQ
+    {
+        /// <summary>
+        /// Readable everywhere, but set only inside this assembly.
+        /// </summary>
+        public static bool Sqzt { get; internal set; }
+    }
+}
