@@ -56,7 +56,7 @@ namespace DraraTec
             {
                 //获取硬盘ID 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
-                String strHardDiskID = null;
+                string strHardDiskID = null;
                 foreach (ManagementObject mo in searcher.Get())
                 {
                     strHardDiskID = mo["SerialNumber"].ToString().Trim();
@@ -76,7 +76,9 @@ namespace DraraTec
             string MacAddress = null;
 
             // Only adapters with a MAC address are considered, and root-enumerated devices are
-            // excluded. WMI errors here are not caught.
+            // excluded. Any failure gives an empty string, as in the methods above.
+            try
+            {
             ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapter WHERE (MACAddress IS NOT NULL)  AND (NOT (PNPDeviceID LIKE 'ROOT%'))");
             ManagementObjectCollection moc = mos.Get(); foreach (ManagementObject mo in moc)
             {
@@ -89,6 +91,11 @@ namespace DraraTec
             // Colons are stripped, e.g. "00:11:22:33:44:55" becomes "001122334455". At least one
             // adapter must match, or MacAddress is still null here.
             return MacAddress.Replace(":", "");
+            }
+            catch
+            {
+                return "";
+            }
         }
     }
 }

@@ -115,7 +115,7 @@ namespace DraraTec
         /// <param name="obj"></param>
         /// <param name="defaultVallue"></param>
         /// <returns></returns>
-        public static int CInt(object obj, int defaultVallue)
+        public static int CInt(object obj, int defaultVallue = 0)
         {
             // A failed TryParse writes 0 into tmp, so the default is put back. Example: "12.5"
             // gives the default.
@@ -132,7 +132,7 @@ namespace DraraTec
         /// Null input and empty text both keep the default here, while the text "null" gives null.
         /// A parse goes through tmpR so that a failure leaves the default intact.
         /// </summary>
-        public static int? CIntNull(object obj, int? defaultVallue)
+        public static int? CIntNull(object obj, int? defaultVallue = null)
         {
             int? tmp = defaultVallue;
             if (obj != null && !string.IsNullOrEmpty(obj.ToString()))
@@ -163,7 +163,7 @@ namespace DraraTec
         /// Null input gives null, empty text keeps the default, and the text "null" gives null.
         /// Parsing uses the current culture.
         /// </summary>
-        public static DateTime? CDateTimeNull(object obj, DateTime? defaultValue)
+        public static DateTime? CDateTimeNull(object obj, DateTime? defaultValue = null)
         {
             DateTime? tmp = defaultValue;
             if (obj != null)

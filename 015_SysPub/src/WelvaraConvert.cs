@@ -48,7 +48,7 @@ namespace SysPub
         /// <summary>
         /// 转换为布尔值
         /// </summary>
-        public static bool CBool(object obj)
+        public static bool CBool(this object obj)
         {
             bool res = false;
             if (obj != null && !Convert.IsDBNull(obj))
@@ -133,7 +133,7 @@ namespace SysPub
         /// </summary>
         /// <param name="obj">原对象</param>
         /// <param name="defaultVallue">默认值</param>
-        public static int CInt(object obj,int defaultVallue)
+        public static int CInt(this object obj, int defaultVallue = 0)
         {
             int res = defaultVallue;
             // Null and DBNull return the default unchanged.
@@ -168,7 +168,7 @@ namespace SysPub
         /// </summary>
         /// <param name="obj">原对象</param>
         /// <param name="defaultVallue">默认值</param>
-        public static int? CIntNull(object obj,int? defaultVallue)
+        public static int? CIntNull(this object obj, int? defaultVallue = null)
         {
             int? res = defaultVallue;
             if (obj != null && !Convert.IsDBNull(obj))
@@ -241,7 +241,7 @@ namespace SysPub
         /// </summary>
         /// <param name="obj"></param>
         /// <param name="defaultValue">默认值</param>
-        public static DateTime? CDateTimeNull(object obj,DateTime? defaultValue)
+        public static DateTime? CDateTimeNull(this object obj, DateTime? defaultValue = null)
         {
             DateTime? res = defaultValue;
             // Null and DBNull give null, ignoring the default; empty text keeps the default.
@@ -281,7 +281,7 @@ namespace SysPub
         /// </summary>
         /// <param name="obj"></param>
         /// <param name="defaultValue">默认值</param>
-        public static decimal CDecimal(object obj,decimal defaultValue)
+        public static decimal CDecimal(this object obj, decimal defaultValue = 0)
         {
             decimal res = defaultValue;
             if (obj != null && !Convert.IsDBNull(obj))
@@ -313,7 +313,7 @@ namespace SysPub
         /// <summary>
         /// 转换为可空指定的小数
         /// </summary>
-        public static decimal? CDecimalNull(object obj,decimal? defaultValue)
+        public static decimal? CDecimalNull(this object obj, decimal? defaultValue = null)
         {
             decimal? res = defaultValue;
             if (obj != null && !Convert.IsDBNull(obj))
@@ -492,7 +492,7 @@ namespace SysPub
         /// 转换为字符串并去空格
         /// </summary>
         /// <param name="strObj">字符串对象</param>
-        public static string CStringAndTrim(object strObj)
+        public static string CStringAndTrim(this object strObj)
         {
             // DBNull is not checked here, but its ToString is empty, so the result is still "".
             if(strObj == null)
