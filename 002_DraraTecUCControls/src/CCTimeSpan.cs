@@ -1,10 +1,10 @@
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using DatePicker = Microsoft.Windows.Controls.DatePicker;
+using DatePicker = System.Windows.Controls.DatePicker;
 
 namespace DraraTec.UCControls
 {
