@@ -15,10 +15,10 @@ using SysPub;
 using IMStatisticalClient.UCControl.Settings;
 using IMServiceModel.IMService;
 using System.ServiceModel;
-using IMStatisticalClient.UCControl.Ygqsfx;
 using System.Linq;
 using InfectionMonitorDTO;
 using PubControls = InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace IMStatisticalClient
 {
@@ -80,7 +80,7 @@ namespace IMStatisticalClient
                 // The result is not used. If the service cannot be reached, the catch below shows
                 // the message and ends the process before FrmInit appears.
                 DateTime dt = ClientPub.ImService.GetDateTime("");
-                FrmInit frmint = new FrmInit();
+                DraraTec.UCControls.FrmInit frmint = new DraraTec.UCControls.FrmInit(PubControls.Pub.frmLogin);
                 // Registered only after the startup calls above, so failures before this point
                 // reach the catch block instead.
                 Application.Current.DispatcherUnhandledException += Current_DispatcherUnhandledException;

@@ -8,6 +8,7 @@ using IMStatisticalClient.UCControl.OutHospital;
 using IMStatisticalClient.UCControl.UCPub;
 using System.Collections.Generic;
 using System.Threading;
+using System.Windows.Threading;
 
 namespace IMStatisticalClient
 {
@@ -23,10 +24,13 @@ namespace IMStatisticalClient
         /// <summary>
         /// Builds the statistics pages ahead of time and registers each under the key its menu
         /// handler in MainWindow looks up. The first click then finds an entry and shows it instead
-        /// of constructing a new page. Keys are compared exactly.
+        /// of constructing a new page. Keys are compared exactly. obj is the main window's
+        /// dispatcher: the pages are WPF controls, so they are built on the thread that shows
+        /// them, when it is idle.
         /// </summary>
         static void LoadEvent(object obj)
         {
+            ((Dispatcher)obj).BeginInvoke(DispatcherPriority.ApplicationIdle, new System.Action(() => {
             #region 卫生学监测
             UCStatisticalMain WSXJC = new UCStatisticalMain(new UCHygieneMonitor());
                MainWindowContent WSXJCTJ = new MainWindowContent("WSXJCTJ", WSXJC);
@@ -63,6 +67,7 @@ namespace IMStatisticalClient
             MainWindowContent WSRSTJ = new MainWindowContent("ICUSummar", WSRSTJ_ZQ);
             Pub.MainWindowContentList.Add(WSRSTJ);
             #endregion
+            }));
         }
 
     }

@@ -16,6 +16,8 @@ using System.Xml.Linq;
 using System.Linq;
 using MenuButton = InfectionMonitor.UCControlLibrary.PubControls.MainMenu.MenuButton;
 using PubControls = InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
+using UCMainPage = IMStatisticalClient.UCControl.MainPage.UCMainPage;
 
 namespace IMStatisticalClient
 {
@@ -111,6 +113,8 @@ namespace IMStatisticalClient
             // The home page opens first; the handlers use neither sender nor e, so passing null is
             // valid.
             this.XSZY(null, null);
+            // The other statistics pages are built ahead of time into the same page list.
+            LoadThread.LoadUCControl.Start(this.Dispatcher);
 
             //加载版本信息
 

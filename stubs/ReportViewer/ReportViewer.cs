@@ -206,7 +206,9 @@ namespace Microsoft.Reporting.WinForms
 
     public delegate void RenderingCompleteEventHandler(object sender, RenderingCompleteEventArgs e);
 
-    /// <summary>The viewer control: shows nothing; RefreshReport raises RenderingComplete or ReportError.</summary>
+    /// <summary>The viewer control: shows nothing; RefreshReport raises RenderingComplete or ReportError,
+    /// like the real viewer after the caller's handler has returned (posted to the caller's
+    /// synchronization context when it has one), so handlers subscribed after the call still run.</summary>
     public class ReportViewer : System.Windows.Forms.UserControl
     {
         public ReportViewer()
@@ -225,6 +227,15 @@ namespace Microsoft.Reporting.WinForms
         public event ReportErrorEventHandler ReportError;
 
         public void RefreshReport()
+        {
+            var context = System.Threading.SynchronizationContext.Current;
+            if (context != null)
+                context.Post(state => Process(), null);
+            else
+                Process();
+        }
+
+        private void Process()
         {
             try
             {

@@ -1,4 +1,4 @@
-namespace IMStatisticalClient.Convert
+namespace IMStatisticalClient.Converters
 {
     using System;
     using System.Windows.Data;

@@ -11,6 +11,8 @@ using IMServiceModel.IMService;
 using IMStatisticalClient.UCControl.UCPub;
 using IMSsjcClient.PubControls;
 using SysPub;
+using Enums = SysPub.Enums;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace IMStatisticalClient.UCControl
 {

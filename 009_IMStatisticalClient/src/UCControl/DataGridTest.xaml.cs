@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Microsoft.Windows.Controls;
-using DataGrid = Microsoft.Windows.Controls.DataGrid;
-using DataGridRow = Microsoft.Windows.Controls.DataGridRow;
+using System.Windows.Controls;
+using DataGrid = System.Windows.Controls.DataGrid;
+using DataGridRow = System.Windows.Controls.DataGridRow;
 
 namespace IMStatisticalClient.UCControl
 {

@@ -3,7 +3,7 @@ namespace IMStatisticalClient.UCControl.HygieneMonitor
     using IMServiceModel.IMService;
     using InfectionMonitor.UCControlLibrary;
     using Microsoft.Reporting.WinForms;
-    using Microsoft.Windows.Controls;
+    using System.Windows.Controls;
     using SysPub;
     using SysPub.Enums;
     using System;
@@ -128,8 +128,8 @@ namespace IMStatisticalClient.UCControl.HygieneMonitor
                 // Counts every returned row, whether ticked or not.
                 base.SjyCount = this.ModelList.Count;
                 // The index values follow the column order in the XAML: 0 is the tick box, 1 is
-                // hospital and 2 is area. Reordering columns there breaks this.
-                if (this.HospitalParms.TJLevel == StatisticalLevel.S3)
+                // area and 2 is hospital. Reordering columns there breaks this.
+                if (this.HospitalParms.TJLevel == StatisticalLevel.Hospital)
                 {
                     this.grdHygieneMonitor.Columns[1].Visibility = Visibility.Collapsed;
                     this.grdHygieneMonitor.Columns[2].Visibility = Visibility.Visible;

@@ -8,7 +8,6 @@ using System.Windows.Media.Animation;
 using IMServiceModel.IMService;
 using IMSsjcClient.PubControls;
 using InfectionMonitor.UCControlLibrary;
-using InfectionMonitor.UCControlLibrary.PubContext;
 using InfectionMonitor.UCControlLibrary.PubControls;
 using InfectionMonitorDTO.SsjcDTO;
 using Microsoft.Reporting.WinForms;

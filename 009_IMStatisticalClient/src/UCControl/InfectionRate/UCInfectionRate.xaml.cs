@@ -145,7 +145,7 @@ namespace IMStatisticalClient.UCControl.InfectionRate
                 grdInfectionRate.ItemsSource = ModelList;
                 // Index 0 is the checkbox column, 1 is area and 2 is hospital, so this depends on
                 // the column order in the XAML.
-                if (HospitalParms.TJLevel == Enums.StatisticalLevel.医院)
+                if (HospitalParms.TJLevel == SysPub.Enums.StatisticalLevel.Hospital)
                 {
                     grdInfectionRate.Columns[1].Visibility = Visibility.Collapsed;
                     grdInfectionRate.Columns[2].Visibility = Visibility.Visible;

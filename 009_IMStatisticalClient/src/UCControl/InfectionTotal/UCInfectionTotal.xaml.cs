@@ -133,10 +133,10 @@ namespace IMStatisticalClient.UCControl.InfectionTotal
 
                 SjyCount = ModelList.Count;
 
-                // Columns[0] is the selection column, [1] the hospital and [2] the ward, so the
+                // Columns[0] is the selection column, [1] the ward and [2] the hospital, so the
                 // XAML column order must stay as it is. Hidden keeps the column's space, where
                 // Collapsed would not.
-                if (HospitalParms.TJLevel == SysPub.Enums.StatisticalLevel.病区)
+                if (HospitalParms.TJLevel == SysPub.Enums.StatisticalLevel.Hospital)
                 {
                     this.grdInfectionTotal.Columns[1].Visibility = Visibility.Hidden;
                     this.grdInfectionTotal.Columns[2].Visibility = Visibility.Visible;

@@ -119,9 +119,9 @@ namespace IMStatisticalClient.UCControl.InstrumentUsage
                 {
                     this.SjyCount = this.ModelList.Count;
                     this.grdInstrumentUsage.ItemsSource = this.ModelList;
-                    // Column 0 holds the checkboxes, so column 1 is the hospital name and column 2
-                    // is the area; only one of them is shown.
-                    if (base.HospitalParms.TJLevel == StatisticalLevel.抗菌药物目标性监测)
+                    // Column 0 holds the checkboxes, so column 1 is the area and column 2 is the
+                    // hospital name; only one of them is shown.
+                    if (base.HospitalParms.TJLevel == StatisticalLevel.Hospital)
                     {
                         this.grdInstrumentUsage.Columns[1].Visibility = Visibility.Collapsed;
                         this.grdInstrumentUsage.Columns[2].Visibility = Visibility.Visible;

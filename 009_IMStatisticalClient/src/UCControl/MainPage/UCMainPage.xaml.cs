@@ -128,7 +128,7 @@ namespace IMStatisticalClient.UCControl.MainPage
                 _parms.StartDate = new DateTime(now.Year, 1, 1);
                 _parms.EndDate = _parms.StartDate.AddMonths(12);
                 _parms.IsSum = true;
-                _parms.TJLevel = SysPub.Enums.StatisticalLevel.全部地区;
+                _parms.TJLevel = SysPub.Enums.StatisticalLevel.Province;
                 List<string> _areaList = new List<string>();
                 _areaList.Add(ClientPub.ProvinceId);
                 _parms.SelectParmsArea = _areaList;

@@ -109,7 +109,7 @@ namespace IMStatisticalClient.UCControl.OutHospital
             {
                 this.SjyCount = ModelList.Count;
                 this.grdOutHospital.ItemsSource = ModelList;
-                if (HospitalParms.TJLevel == SysPub.Enums.StatisticalLevel.六级)
+                if (HospitalParms.TJLevel == SysPub.Enums.StatisticalLevel.Hospital)
                 {
                     this.grdOutHospital.Columns[1].Visibility = Visibility.Collapsed;
                     this.grdOutHospital.Columns[2].Visibility = Visibility.Visible;

@@ -8,7 +8,7 @@ using InfectionMonitor.UCControlLibrary;
 using IMStatisticalClient.UCControl.UCPub;
 using IMSsjcClient.PubControls;
 using SysPub;
-using Microsoft.Windows.Controls;
+using System.Windows.Controls;
 using Microsoft.Reporting.WinForms;
 using System.Windows.Forms.Integration;
 using IMServiceModel.IMService;
@@ -80,7 +80,7 @@ namespace IMStatisticalClient.UCControl.Qt
         {
             string password =string.Empty;
             ClientPub.ImService.GetUserPasswordByCode(ref password, ClientPub.lic,ClientPub.curUserInfo.Number);
-            string _url = "http://203.0.113.10:800/IMXTSZ/public/index.php/index/base/index?HospitalID=" + Uri.EscapeDataString(Convert.ToString(ClientPub.curUserInfo.Number) ?? string.Empty) + "&PassWord=" + Uri.EscapeDataString(password ?? string.Empty);
+            string _url = "http://" + ConfigHelper.GetConfig("ip") + ":800/IMXTSZ/public/index.php/index/base/index?HospitalID=" + Uri.EscapeDataString(Convert.ToString(ClientPub.curUserInfo.Number) ?? string.Empty) + "&PassWord=" + Uri.EscapeDataString(password ?? string.Empty);
             Process.Start("iexplore", _url);
         }
 

@@ -124,9 +124,9 @@ namespace IMStatisticalClient.UCControl.YlfwTotal
 
                 grdInfectionTotal.ItemsSource = modelList;
 
-                // By XAML order, column 1 is 地区 and column 2 is 医院. At 分院 level the hospital
+                // By XAML order, column 1 is 地区 and column 2 is 医院. At Hospital level the hospital
                 // column is shown instead of the area column.
-                if (HospitalParms.TJLevel == Enums.StatisticalLevel.分院)
+                if (HospitalParms.TJLevel == SysPub.Enums.StatisticalLevel.Hospital)
                 {
                     grdInfectionTotal.Columns[1].Visibility = Visibility.Collapsed;
                     grdInfectionTotal.Columns[2].Visibility = Visibility.Visible;
