@@ -9,6 +9,8 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.IO;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Update.Tests")]
+
 namespace Update
 {
     class PubFunc
@@ -118,6 +120,69 @@ namespace Update
                 }
             }
             return pvLocal;
+        }
+        /// <summary>
+        /// The update: records the local files, asks the service which files differ from those
+        /// listed in UpdateInfo.XML, fetches each of them and records the new list there.
+        /// "0" means success; any other reply is the message to show.
+        /// </summary>
+        public static String UpdateProgram(IUpdateService usc, String programName)
+        {
+            checkVersion(programName);
+            List<ProgramVersion> pvLocal = GetVersion();
+            ProgramVersion mainVersion = pvLocal.Find(pv => pv.FileName == "MainVersion");
+            List<ProgramVersion> newPVList;
+            String updateInfo;
+            String res = usc.CheckVersion(out newPVList, out updateInfo, UPDATELIC, programName, mainVersion == null ? "" : mainVersion.FileVersion, pvLocal);
+            if (res != "0") return res;
+            String path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+            foreach (ProgramVersion pv in newPVList)
+            {
+                // MainVersion carries the program's version, which the About windows show; it is
+                // no file.
+                if (pv.FileName != "MainVersion")
+                {
+                    res = FetchFile(usc, programName, pv.FileName, path);
+                    if (res != "0") return res;
+                }
+                pvLocal.RemoveAll(p => p.FileName == pv.FileName);
+                pvLocal.Add(pv);
+            }
+            using (Stream stream = File.Create(path + "UpdateInfo.XML"))
+            {
+                ser.Serialize(stream, pvLocal);
+            }
+            return "0";
+        }
+        /// <summary>
+        /// Fetches one file part by part into "file_temp", checks it against the MD5 the service
+        /// gives, then puts it in place of the old file.
+        /// </summary>
+        public static String FetchFile(IUpdateService usc, String programName, String fileName, String path)
+        {
+            FileDownloadInfo model;
+            String res = usc.ApplyDownloadFile(out model, programName, fileName, UPDATELIC);
+            if (res != "0") return res;
+            String file = Path.Combine(path, fileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            using (FileStream fs = File.Create(file + "_temp"))
+            {
+                for (long part = 0; part < model.PartCount; part++)
+                {
+                    byte[] buffer;
+                    res = usc.FDDownload(out buffer, programName, fileName, part, UPDATELIC);
+                    if (res != "0") return res;
+                    fs.Write(buffer, 0, buffer.Length);
+                }
+            }
+            if (Pub.GetMD5HashFromFile(file + "_temp") != model.MD5)
+            {
+                File.Delete(file + "_temp");
+                return "文件" + fileName + "校验失败";
+            }
+            File.Delete(file);
+            File.Move(file + "_temp", file);
+            return "0";
         }
         /// <summary>
         /// Built once and shared, because constructing an XmlSerializer is costly.

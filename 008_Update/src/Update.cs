@@ -18,6 +18,19 @@ namespace Update
         public static string[] args;
         protected override void OnStartup(StartupEventArgs e)
         {
+            // The arguments are read first: the branch below needs Pub.ExeName.
+            args = e.Args;
+            if (e.Args.Length > 0)
+            {
+                // The first argument is "ProName|ExeName", e.g. "Demo|Demo.exe"; any other number
+                // of parts leaves both unset.
+                String[] argss = e.Args[0].ToString().Split('|');
+                if (argss.Length == 2)
+                {
+                    Pub.ProName = argss[0];
+                    Pub.ExeName  = argss[1];
+                }
+            }
             // A window with this title means another updater is already open, so this instance
             // signals it and exits instead of starting a second one.
             IntPtr winPtr = Msg.FindWindow(null, "升级程序");//查找升级程序是否已经打开
@@ -67,20 +80,8 @@ namespace Update
                 Application.Current.Shutdown();
                 Environment.Exit(Environment.ExitCode);
             }
-            args = e.Args;
             window1 = new MainWindow();
-            if (e.Args.Length > 0)
-            {
-                // The first argument is "ProName|ExeName", e.g. "Demo|Demo.exe"; any other number
-                // of parts leaves both unset.
-                String[] argss = e.Args[0].ToString().Split('|');
-                if (argss.Length == 2)
-                {
-                    Pub.ProName = argss[0];
-                    Pub.ExeName  = argss[1];
-                }
-            }
-            else
+            if (e.Args.Length == 0)
             {
                 // With no argument the user picks a program, and cancelling ends the process.
                 if (!SelectProgram.selectP())
@@ -115,10 +116,21 @@ namespace Update
 
     }
 
+    /// <summary>
+    /// The COPYDATASTRUCT that WM_COPYDATA carries.
+    /// </summary>
+    public struct CopyDataStruct
+    {
+        public IntPtr dwData;
+        public int cbData;
+        [MarshalAs(UnmanagedType.LPStr)]
+        public string lpData;
+    }
+
     public class Pub
     {
         public static String ProName;
-        public static String ExeName;
+        public static String ExeName = "";
         internal static string GetMD5HashFromFile(string fileName)
         {
             try
