@@ -91,7 +91,7 @@ namespace RenveRa
             DateTime dateTimeLic = DraraTec.WelvaraVersionControl.LicToYxq(strLic);
             DateTime datetimeNow = DateTime.Now;
             TimeSpan span = dateTimeLic - datetimeNow;
-            string CreateedLic = DraraTec.WelvaraVersionControl.GetLic(Xtmc, MCODE, strUserName, dateTimeLic, DraraTec.WelvaraStr.Decryption(Pub.KEY));
+            string CreateedLic = DraraTec.WelvaraVersionControl.GetLic(MCODE, strUserName, dateTimeLic, DraraTec.WelvaraStr.Decryption(Pub.KEY));
             if (strLic != CreateedLic)
             {
                 return MCODE;
@@ -125,7 +125,7 @@ namespace RenveRa
             DateTime dateTimeLic = DraraTec.WelvaraVersionControl.LicToYxq(strLic);
             DateTime datetimeNow = DateTime.Now;
             TimeSpan span = dateTimeLic - datetimeNow;
-            string CreateedLic = DraraTec.WelvaraVersionControl.GetLic(Xtmc, MCODE, strUserName, dateTimeLic, DraraTec.WelvaraStr.Decryption(Pub.KEY));
+            string CreateedLic = DraraTec.WelvaraVersionControl.GetLic(MCODE, strUserName, dateTimeLic, DraraTec.WelvaraStr.Decryption(Pub.KEY));
             if (strLic != CreateedLic)
             {
                 return MCODE;
@@ -180,6 +180,14 @@ namespace RenveRa
         public string GetUserListByAuthorityCode(string aCode, out List<Model.BaseUserInfo> userInfoList)
         {
             return BLL.BaseUserInfoService.GetUserListByAuthorityCode(aCode, out userInfoList);
+        }
+
+        /// <summary>
+        /// 根据快捷权限组合码取用户列表
+        /// </summary>
+        public string GetUserListByQAAuthorityCode(string QaCode, out List<Model.BaseUserInfo> userInfoList)
+        {
+            return BLL.BaseUserInfoService.GetUserListByAuthorityCode(QaCode, out userInfoList);
         }
         #endregion
 

@@ -90,7 +90,7 @@ namespace VACServiceInterface
                     // The client channel in VACService uses the same address name "Imvac" and
                     // BasicHttpBinding, so changing one side alone breaks the other.
                     host = ServiceModelFactory.ServiceModelFactory.CreateHost(typeof(IVACInterface), typeof(VACInterface), ip, port
-                                                                                , "Imvac", WcfBindingType.BasicHttpBinding);
+                                                                                , "Imvac", WcfBindingType.HTTP);
                     if (host != null)
                     {
                         host.Open();
@@ -258,7 +258,7 @@ namespace VACServiceInterface
                 {
                     try
                     {
-                        VacPub._VACService = ServiceModelFactory.ServiceModelFactory.CreateClientChannel<IVACInterface>(IP, Port, "Imvac", WcfBindingType.BasicHttpBinding);
+                        VacPub._VACService = ServiceModelFactory.ServiceModelFactory.CreateClientChannel<IVACInterface>(IP, Port, "Imvac", WcfBindingType.HTTP);
                     }
                     catch (Exception ex)
                     {
@@ -278,7 +278,7 @@ namespace VACServiceInterface
                     {
                         try
                         {
-                            VacPub._VACService = ServiceModelFactory.ServiceModelFactory.CreateClientChannel<IVACInterface>(IP, Port, "Imvac", WcfBindingType.BasicHttpBinding);
+                            VacPub._VACService = ServiceModelFactory.ServiceModelFactory.CreateClientChannel<IVACInterface>(IP, Port, "Imvac", WcfBindingType.HTTP);
                         }
                         catch (Exception ex)
                         {

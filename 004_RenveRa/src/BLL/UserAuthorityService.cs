@@ -3,6 +3,7 @@ using System.Data;
 using System.Collections.Generic;
 using RenveRa.Model;
 using DraraTec;
+using IDal = RenveRa.Dal;
 namespace RenveRa.BLL
 {
     /// <summary>

@@ -1,12 +1,11 @@
 using System;
-using RenveRa.IDal;
 using RenveRa.SQLDAL;
 using RenveRa.Model;
 using System.Data;
 
 namespace RenveRa.Dal
 {
-    public class SQLDal : IDal.IDal
+    public class SQLDal : IDal
     {
 
         public bool ExistsAuthority(int id)

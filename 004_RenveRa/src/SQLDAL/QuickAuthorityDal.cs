@@ -1,7 +1,7 @@
 using System.Data;
 using System.Text;
 using System.Data.SqlClient;
-using Pub;
+using static RenveRa.Pub;
 using DraraTec;
 using RenveRa.Model;
 

@@ -145,6 +145,7 @@ namespace RenveRa.XMLDAL
             dt.Columns.Add("OperName", typeof(string));
             dt.Columns.Add("OperDescribe", typeof(string));
             dt.Columns.Add("menu", typeof(string));
+            dt.Columns.Add("Pym", typeof(string));
 
             foreach (var pai in pais)
             {
@@ -154,10 +155,49 @@ namespace RenveRa.XMLDAL
                 dr["OperName"] = pai.Element("OperName").Value;
                 dr["OperDescribe"] = pai.Element("OperDescribe").Value;
                 dr["menu"] = pai.Element("menu").Value;
+                dr["Pym"] = (string)pai.Element("Pym");
                 dt.Rows.Add(dr);
                 pp = pp + 1;
             }
             ds.Tables.Add(dt);
+            return ds;
+        }
+
+        /// <summary>
+        /// 获得前几行数据
+        /// </summary>
+        internal static DataSet GetList(int Top, string strWhere, string filedOrder)
+        {
+            return XmlList.Top(GetList(strWhere), Top, filedOrder);
+        }
+
+        /// <summary>
+        /// 按操作名得到一个对象实体，没有时返回null
+        /// </summary>
+        internal static RenveRa.Model.Authority GetModel(string operName)
+        {
+            CreateXML();
+            XElement pai = XElement.Load(xmlPath).Descendants("Authority").FirstOrDefault(target => (string)target.Element("OperName") == operName);
+            return pai == null ? null : GetModel(DraraTec.WelvaraConvert.CInt(pai.Attribute("id").Value, 0));
+        }
+
+        /// <summary>
+        /// 获得userCode对应的权限列表
+        /// </summary>
+        internal static DataSet GetListByUserCode(string userCode)
+        {
+            DataSet ds = GetList("");
+            List<string> ids = XElement.Load(xmlPath).Descendants("Authority")
+                .Where(target => (string)target.Element("userCode") == (userCode ?? string.Empty))
+                .Select(target => target.Attribute("id").Value).ToList();
+            foreach (DataRow dr in ds.Tables[0].Select())
+            {
+                if (!ids.Contains(dr["id"].ToString()))
+                {
+                    dr.Delete();
+                }
+            }
+            ds.AcceptChanges();
             return ds;
         }
     }

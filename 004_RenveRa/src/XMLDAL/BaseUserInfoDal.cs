@@ -63,7 +63,11 @@ namespace RenveRa.XMLDAL
                 new XElement("Birthday", model.Birthday),
                 new XElement("Employer", model.Employer),
                 new XElement("Address", model.Address),
-                new XElement("AdministrativeDivisions", model.AdministrativeDivisions)
+                new XElement("AdministrativeDivisions", model.AdministrativeDivisions),
+                new XElement("CreateDate", model.CreateDate),
+                new XElement("Yxbz", model.Yxbz),
+                new XElement("Yhlx", model.Yhlx),
+                new XElement("JobNum", model.JobNum)
                 );
             XElement rootElement = XElement.Load(xmlPath); //加载文档
             rootElement.Add(XElementCar); //添加到文档根节点
@@ -79,11 +83,11 @@ namespace RenveRa.XMLDAL
             CreateXML();
             //加载文档
             XElement rootElement = XElement.Load(xmlPath);
-            var CurICUPatien = rootElement.Descendants("CurICUPatien")
+            var CurICUPatien = rootElement.Descendants("UserInfo")
                                           .Where(target => target.Attribute("Number").Value == model.Number);
             foreach (XElement Item in CurICUPatien)
             {
-                Item.Element("Number").SetValue(model.Number);
+                Item.Attribute("Number").SetValue(model.Number);
                 Item.Element("Password").SetValue(WelvaraStr.Encryption(model.Password));
                 Item.Element("Name").SetValue(model.Name);
                 Item.Element("Pym").SetValue(model.Pym);
@@ -97,6 +101,10 @@ namespace RenveRa.XMLDAL
                 Item.Element("Employer").SetValue(model.Employer);
                 Item.Element("Address").SetValue(model.Address);
                 Item.Element("AdministrativeDivisions").SetValue(model.AdministrativeDivisions);
+                Item.SetElementValue("CreateDate", model.CreateDate);
+                Item.SetElementValue("Yxbz", model.Yxbz);
+                Item.SetElementValue("Yhlx", model.Yhlx);
+                Item.SetElementValue("JobNum", model.JobNum);
             }
             rootElement.Save(xmlPath);
             return 1;
@@ -142,6 +150,9 @@ namespace RenveRa.XMLDAL
                 model.Employer = item.Element("Employer").Value;
                 model.Address = item.Element("Address").Value;
                 model.AdministrativeDivisions = item.Element("AdministrativeDivisions").Value;
+                model.CreateDate = WelvaraConvert.CDateTimeNull((string)item.Element("CreateDate"), null);
+                model.Yxbz = WelvaraConvert.CBool((string)item.Element("Yxbz"));
+                model.Yhlx = (string)item.Element("Yhlx");
             }
             return model;
         }
@@ -175,6 +186,9 @@ namespace RenveRa.XMLDAL
                 table.Columns.Add("Employer", typeof(string));
                 table.Columns.Add("Address", typeof(string));
                 table.Columns.Add("AdministrativeDivisions", typeof(string));
+                table.Columns.Add("CreateDate", typeof(DateTime));
+                table.Columns.Add("Yxbz", typeof(bool));
+                table.Columns.Add("Yhlx", typeof(string));
                 foreach (XElement Item in UserInfo)
                 {
                     DataRow rows = table.NewRow();
@@ -192,6 +206,9 @@ namespace RenveRa.XMLDAL
                     rows["Employer"] = Item.Element("Employer").Value;
                     rows["Address"] = Item.Element("Address").Value;
                     rows["AdministrativeDivisions"] = Item.Element("AdministrativeDivisions").Value;
+                    rows["CreateDate"] = WelvaraConvert.IsNullOrEmpty((string)Item.Element("CreateDate"), DBNull.Value);
+                    rows["Yxbz"] = WelvaraConvert.CBool((string)Item.Element("Yxbz"));
+                    rows["Yhlx"] = (string)Item.Element("Yhlx");
                     table.Rows.Add(rows); //添加数据行
                     i++;
                 }
@@ -219,6 +236,9 @@ namespace RenveRa.XMLDAL
                 table.Columns.Add("Employer", typeof(string));
                 table.Columns.Add("Address", typeof(string));
                 table.Columns.Add("AdministrativeDivisions", typeof(string));
+                table.Columns.Add("CreateDate", typeof(DateTime));
+                table.Columns.Add("Yxbz", typeof(bool));
+                table.Columns.Add("Yhlx", typeof(string));
                 foreach (XElement Item in UserInfo)
                 {
                     DataRow rows = table.NewRow();
@@ -236,6 +256,9 @@ namespace RenveRa.XMLDAL
                     rows["Employer"] = Item.Element("Employer").Value;
                     rows["Address"] = Item.Element("Address").Value;
                     rows["AdministrativeDivisions"] = Item.Element("AdministrativeDivisions").Value;
+                    rows["CreateDate"] = WelvaraConvert.IsNullOrEmpty((string)Item.Element("CreateDate"), DBNull.Value);
+                    rows["Yxbz"] = WelvaraConvert.CBool((string)Item.Element("Yxbz"));
+                    rows["Yhlx"] = (string)Item.Element("Yhlx");
                     table.Rows.Add(rows);//添加数据行
                     i++;
                 }
@@ -243,6 +266,44 @@ namespace RenveRa.XMLDAL
                 return ds;
             }
         }
+        /// <summary>
+        /// 获得前几行数据
+        /// </summary>
+        internal static DataSet GetList(int Top, string strWhere, string filedOrder)
+        {
+            return XmlList.Top(GetList(strWhere), Top, filedOrder);
+        }
+
+        /// <summary>
+        /// 根据医院编码和用户编码（或工号）得到一个对象实体，没有时返回null
+        /// </summary>
+        internal static BaseUserInfo GetModel(string hospitalNumber, string userNumber)
+        {
+            CreateXML();
+            XElement item = XElement.Load(xmlPath).Descendants("UserInfo").FirstOrDefault(target => (string)target.Element("Employer") == hospitalNumber
+                && (target.Attribute("Number").Value == userNumber || (string)target.Element("JobNum") == userNumber));
+            return item == null ? null : GetModel(item.Attribute("Number").Value);
+        }
+
+        /// <summary>
+        /// 根据权限获取用户列表
+        /// </summary>
+        internal static DataSet GetListByAuthorityCode(string aCode)
+        {
+            DataSet ds = GetList("");
+            var numbers = UserAuthorityDal.GetList("").Tables[0].Select()
+                .Where(row => row["OperName"].ToString() == (aCode ?? "")).Select(row => row["UserNumber"].ToString()).ToList();
+            foreach (DataRow row in ds.Tables[0].Select())
+            {
+                if (!numbers.Contains(row["Number"].ToString()))
+                {
+                    row.Delete();
+                }
+            }
+            ds.AcceptChanges();
+            return ds;
+        }
+
         #region  修改密码
 
         /// <summary>

@@ -52,7 +52,8 @@ namespace RenveRa.XMLDAL
             XElement XElementCar = new XElement("QuickAuthority",
                 new XAttribute("QaCode", model.QaCode),
                 new XElement("QaName", model.QaName),
-                new XElement("QaDescribe", model.QaDescribe)
+                new XElement("QaDescribe", model.QaDescribe),
+                new XElement("Pym", WelvaraStr.GetPym(model.QaDescribe))
                 );
             XElement rootElement = XElement.Load(xmlPath); //加载文档
             rootElement.Add(XElementCar); //添加到文档根节点
@@ -67,13 +68,14 @@ namespace RenveRa.XMLDAL
             CreateXML();
             //加载文档
             XElement rootElement = XElement.Load(xmlPath);
-            var CurICUPatien = rootElement.Descendants("CurICUPatien")
+            var CurICUPatien = rootElement.Descendants("QuickAuthority")
                                           .Where(target => target.Attribute("QaCode").Value == model.QaCode.ToString());
             foreach (XElement Item in CurICUPatien)
             {
-                Item.Element("QaCode").SetValue(model.QaCode);
+                Item.Attribute("QaCode").SetValue(model.QaCode);
                 Item.Element("QaName").SetValue(model.QaName);
                 Item.Element("QaDescribe").SetValue(model.QaDescribe);
+                Item.SetElementValue("Pym", WelvaraStr.GetPym(model.QaDescribe));
             }
             rootElement.Save(xmlPath);
             return 1;
@@ -130,12 +132,14 @@ namespace RenveRa.XMLDAL
                 table.Columns.Add("QaCode", typeof(int));
                 table.Columns.Add("QaName", typeof(string));
                 table.Columns.Add("QaDescribe", typeof(string));
+                table.Columns.Add("Pym", typeof(string));
                 foreach (XElement Item in QuickAuthority)
                 {
                     DataRow rows = table.NewRow();
                     rows["QaCode"] = WelvaraConvert.IsNullOrEmpty(Item.Attribute("QaCode").Value, DBNull.Value);
                     rows["QaName"] = Item.Element("QaName").Value;
                     rows["QaDescribe"] = Item.Element("QaDescribe").Value;
+                    rows["Pym"] = (string)Item.Element("Pym");
                     table.Rows.Add(rows); //添加数据行
                     i++;
                 }
@@ -152,18 +156,45 @@ namespace RenveRa.XMLDAL
                 table.Columns.Add("QaCode", typeof(int));
                 table.Columns.Add("QaName", typeof(string));
                 table.Columns.Add("QaDescribe", typeof(string));
+                table.Columns.Add("Pym", typeof(string));
                 foreach (XElement Item in QuickAuthority)
                 {
                     DataRow rows = table.NewRow();
                     rows["QaCode"] = WelvaraConvert.IsNullOrEmpty(Item.Attribute("QaCode").Value, DBNull.Value);
                     rows["QaName"] = Item.Element("QaName").Value;
                     rows["QaDescribe"] = Item.Element("QaDescribe").Value;
+                    rows["Pym"] = (string)Item.Element("Pym");
                     table.Rows.Add(rows);//添加数据行
                     i++;
                 }
                 ds.Tables.Add(table);
                 return ds;
             }
+        }
+
+        /// <summary>
+        /// 获得前几行数据
+        /// </summary>
+        internal static DataSet GetList(int Top, string strWhere, string filedOrder)
+        {
+            return XmlList.Top(GetList(strWhere), Top, filedOrder);
+        }
+
+        /// <summary>
+        /// 组合名称去掉首字后的最大值（列Name）
+        /// </summary>
+        internal static DataSet GetMaxName()
+        {
+            CreateXML();
+            string max = XElement.Load(xmlPath).Descendants("QuickAuthority")
+                .Select(target => (string)target.Element("QaName")).Where(name => name != null)
+                .Select(name => name.Length > 1 ? name.Substring(1) : "").Max();
+            DataTable table = new DataTable("QuickAuthority");
+            table.Columns.Add("Name", typeof(string));
+            table.Rows.Add(max ?? (object)DBNull.Value);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(table);
+            return ds;
         }
 
         #endregion  BasicMethod

@@ -68,7 +68,7 @@ namespace RenveRa.XMLDAL
             CreateXML();
             //加载文档
             XElement rootElement = XElement.Load(xmlPath);
-            var CurICUPatien = rootElement.Descendants("CurICUPatien")
+            var CurICUPatien = rootElement.Descendants("UserAuthority")
                                           .Where(target => target.Attribute("id").Value == model.Id.ToString());
             foreach (XElement Item in CurICUPatien)
             {
@@ -170,6 +170,28 @@ namespace RenveRa.XMLDAL
                 ds.Tables.Add(table);
                 return ds;
             }
+        }
+
+        /// <summary>
+        /// 获得前几行数据
+        /// </summary>
+        internal static DataSet GetList(int Top, string strWhere, string filedOrder)
+        {
+            return XmlList.Top(GetList(strWhere), Top, filedOrder);
+        }
+
+        /// <summary>
+        /// 删除一个用户的所有权限
+        /// </summary>
+        internal static int Del(string userNumber)
+        {
+            CreateXML();
+            XElement rootElement = XElement.Load(xmlPath);
+            var UserAuthority = rootElement.Descendants("UserAuthority").Where(
+                target => target.Element("UserNumber").Value == userNumber).ToList();
+            UserAuthority.Remove();
+            rootElement.Save(xmlPath);
+            return UserAuthority.Count;
         }
 
         #endregion  BasicMethod

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using System.Data.SqlClient;
-using VacPub;
+using static VACServiceInterface.VacPub;
 using VACServiceInterface.Model;
 
 namespace VACServiceInterface.DAL

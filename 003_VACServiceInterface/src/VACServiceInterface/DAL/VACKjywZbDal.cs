@@ -3,7 +3,7 @@ using System.Data;
 using System.Text;
 using System.Data.SqlClient;
 
-using VacPub;
+using static VACServiceInterface.VacPub;
 
 namespace VACServiceInterface.DAL
 {

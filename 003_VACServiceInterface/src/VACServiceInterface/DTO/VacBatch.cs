@@ -1,4 +1,3 @@
-using VACServiceInterface.Interface;
 using DraraTec;
 using DraraTec.Enums;
 using IMPub;
@@ -124,14 +123,14 @@ namespace VACServiceInterface.DTO
         {
             // A NEW record was never saved, so it is simply dropped. Saved ones are only marked
             // DELETED, and CheckData skips them.
-            if (model.MDSTATE == ModelState.NEW)
+            if (model.MDSTATE == ModelState.ADD)
             {
                 JckjywList.Remove(model);
             }
             else
             {
-                model.MDSTATE = ModelState.DELETED;
-                model.Summary.MDSTATE = ModelState.DELETED;
+                model.MDSTATE = ModelState.DEL;
+                model.Summary.MDSTATE = ModelState.DEL;
             }
         }
 
@@ -320,7 +319,7 @@ namespace VACServiceInterface.DTO
         
             JckjywList.ForEach(n =>
             {
-                if (n.MDSTATE != ModelState.DELETED)
+                if (n.MDSTATE != ModelState.DEL)
                 {
                     if (!n.Summary.VACDate.HasValue)
                     {

@@ -100,11 +100,11 @@ namespace VACServiceInterface.DTO
         {
             string _res = "";
             // Sends rows that have detail items or any change of state, including deleted ones.
-            var v1 = JczbList.FindAll(n => n.JcmxList.Count>0 ||n.MDSTATE!=DraraTec.Enums.ModelState.Unchanged );
+            var v1 = JczbList.FindAll(n => n.JcmxList.Count>0 ||n.MDSTATE!=DraraTec.Enums.ModelState.NONE );
             v1.ForEach(n =>
             {
                 // Deleted rows skip validation. Any validation message blocks the whole save.
-                if(n.MDSTATE!=DraraTec.Enums.ModelState.Deleted)
+                if(n.MDSTATE!=DraraTec.Enums.ModelState.DEL)
                 _res+= n.CheckData();
             });
             if (string.IsNullOrEmpty(_res))
@@ -132,7 +132,7 @@ namespace VACServiceInterface.DTO
         {
             string _res = "0";
             // A New row was never saved, so removing it locally is enough and "0" is returned.
-            if (model.MDSTATE == DraraTec.Enums.ModelState.New)
+            if (model.MDSTATE == DraraTec.Enums.ModelState.ADD)
             {
                 JczbList.Remove(model);
             }
@@ -140,8 +140,8 @@ namespace VACServiceInterface.DTO
             {
                 // Both the batch and its header are marked. SaveVAC then sends every pending
                 // change, not only this row.
-                model.MDSTATE = DraraTec.Enums.ModelState.Deleted;
-                model.Header.MDSTATE = DraraTec.Enums.ModelState.Deleted;
+                model.MDSTATE = DraraTec.Enums.ModelState.DEL;
+                model.Header.MDSTATE = DraraTec.Enums.ModelState.DEL;
              _res=SaveVAC();
             }
             return _res;

@@ -137,7 +137,7 @@ namespace VACServiceInterfaceService.BLL
 
                     // Rows read from storage are marked 已保存, so Save skips them unless the client
                     // changes their state.
-                    modelDTO.MDSTATE = DraraTec.Enums.ModelState.已保存;
+                    modelDTO.MDSTATE = DraraTec.Enums.ModelState.NONE;
                     modelDTOList.Add(modelDTO);
                 }
             }
@@ -207,7 +207,7 @@ namespace VACServiceInterfaceService.BLL
             modelDTO.H7InUse = model.DayPlus7Flag;
             modelDTO.H8InUse = model.DayPlus8Flag;
             modelDTO.ZbCode = model.ZbCode;
-            modelDTO.MDSTATE = DraraTec.Enums.ModelState.已保存;
+            modelDTO.MDSTATE = DraraTec.Enums.ModelState.NONE;
 
             return modelDTO;
         }
@@ -242,13 +242,13 @@ namespace VACServiceInterfaceService.BLL
                                 // 已修改, including 已保存, are skipped.
                                 switch (modelList[i].MDSTATE)
                                 {
-                                    case DraraTec.Enums.ModelState.新增:
+                                    case DraraTec.Enums.ModelState.ADD:
                                         Add(modelList[i]);
                                         break;
-                                    case DraraTec.Enums.ModelState.已删除:
+                                    case DraraTec.Enums.ModelState.DEL:
                                         Del(modelList[i].ID);
                                         break;
-                                    case DraraTec.Enums.ModelState.已修改:
+                                    case DraraTec.Enums.ModelState.MOD:
                                         Mod(modelList[i]);
                                         break;
                                 }
@@ -337,13 +337,13 @@ namespace VACServiceInterfaceService.BLL
                     {
                         switch (modelList[i].MDSTATE)
                         {
-                            case DraraTec.Enums.ModelState.新增:
+                            case DraraTec.Enums.ModelState.ADD:
                                 Add(modelList[i]);
                                 break;
-                            case DraraTec.Enums.ModelState.已删除:
+                            case DraraTec.Enums.ModelState.DEL:
                                 Del(modelList[i].ID);
                                 break;
-                            case DraraTec.Enums.ModelState.已修改:
+                            case DraraTec.Enums.ModelState.MOD:
                                 Mod(modelList[i]);
                                 break;
                         }

@@ -128,7 +128,7 @@ namespace VACServiceInterfaceService.BLL
 
                     // Rows read from storage are marked 已保存, so Save ignores them until their
                     // state changes.
-                    modelDTO.MDSTATE = DraraTec.Enums.ModelState.已保存;
+                    modelDTO.MDSTATE = DraraTec.Enums.ModelState.NONE;
                     modelDTOList.Add(modelDTO);
                 }
             }
@@ -179,7 +179,7 @@ namespace VACServiceInterfaceService.BLL
             modelDTO.IsKjywReported = model.IsRecheckAdvised;
             modelDTO.VaeType = model.VaeType;
             modelDTO.HospitalID = model.HospitalID;
-            modelDTO.MDSTATE = DraraTec.Enums.ModelState.已保存;
+            modelDTO.MDSTATE = DraraTec.Enums.ModelState.NONE;
 
             return modelDTO;
         }
@@ -212,13 +212,13 @@ namespace VACServiceInterfaceService.BLL
                                 // skipped.
                                 switch (modelList[i].MDSTATE)
                                 {
-                                    case DraraTec.Enums.ModelState.新增:
+                                    case DraraTec.Enums.ModelState.ADD:
                                         Add(modelList[i]);
                                         break;
-                                    case DraraTec.Enums.ModelState.已删除:
+                                    case DraraTec.Enums.ModelState.DEL:
                                         Del(modelList[i].ID);
                                         break;
-                                    case DraraTec.Enums.ModelState.已修改:
+                                    case DraraTec.Enums.ModelState.MOD:
                                         Mod(modelList[i]);
                                         break;
                                 }
@@ -305,13 +305,13 @@ namespace VACServiceInterfaceService.BLL
                     {
                         switch (modelList[i].MDSTATE)
                         {
-                            case DraraTec.Enums.ModelState.新增:
+                            case DraraTec.Enums.ModelState.ADD:
                                 Add(modelList[i]);
                                 break;
-                            case DraraTec.Enums.ModelState.已删除:
+                            case DraraTec.Enums.ModelState.DEL:
                                 Del(modelList[i].ID);
                                 break;
-                            case DraraTec.Enums.ModelState.已修改:
+                            case DraraTec.Enums.ModelState.MOD:
                                 Mod(modelList[i]);
                                 break;
                         }

@@ -112,7 +112,7 @@ namespace VACServiceInterfaceService.BLL
                     _DVACJcZb.Code = _dt.Rows[n]["Code"].ToString();
                     _DVACJcZb.ActualTime = WelvaraConvert.CDateTimeNull(_dt.Rows[n]["Sjsj"], null);
                     _DVACJcZb.CreateDate = WelvaraConvert.CDateTime(_dt.Rows[n]["CreateDate"], time);
-                    _DVACJcZb.MDSTATE = ModelState.Null;
+                    _DVACJcZb.MDSTATE = ModelState.NONE;
                     _Modellist.Add(_DVACJcZb);
                 }
 			}
@@ -151,7 +151,7 @@ namespace VACServiceInterfaceService.BLL
             _DTO.Code = model.Code;
             _DTO.ActualTime = model.CollectionDate;
             _DTO.CreateDate = model.CreateDate;
-            _DTO.MDSTATE = ModelState.Null;
+            _DTO.MDSTATE = ModelState.NONE;
             return _DTO;
         }
         #endregion 基本方法封装
@@ -181,13 +181,13 @@ namespace VACServiceInterfaceService.BLL
                             {
                                 switch (n.MDSTATE)
                                 {
-                                    case ModelState.Add:
+                                    case ModelState.ADD:
                                         Add(n);
                                         break;
-                                    case ModelState.Del:
+                                    case ModelState.DEL:
                                         Del(n.ID);
                                         break;
-                                    case ModelState.Mod:
+                                    case ModelState.MOD:
                                         Mod(n);
                                         break;
                                     default:
@@ -270,7 +270,7 @@ namespace VACServiceInterfaceService.BLL
             string _strReturn = "1";
             //先判断授权
             string _HospitalID = "";
-            _strReturn = Lic.CheckLic(lic, "GetVACZBBYHospitalID",ref _HospitalID);
+            _strReturn = Lic.CheckLic(lic, "GetVACZBBYHospitalID",out _HospitalID);
             if (_strReturn == "0")//授权通过
             {
                 try
@@ -318,8 +318,8 @@ namespace VACServiceInterfaceService.BLL
                     _Model.Header.Code = _dt.Rows[n]["Code"].ToString();
                     _Model.Header.ActualTime = WelvaraConvert.CDateTimeNull(_dt.Rows[n]["Sjsj"], null);
                     _Model.Header.CreateDate = WelvaraConvert.CDateTime(_dt.Rows[n]["CreateDate"], time);
-                    _Model.MDSTATE = ModelState.Null;
-                    _Model.Header.MDSTATE = ModelState.Null;
+                    _Model.MDSTATE = ModelState.NONE;
+                    _Model.Header.MDSTATE = ModelState.NONE;
                     _Modellist.Add(_Model);
                 }
             }
@@ -342,7 +342,7 @@ namespace VACServiceInterfaceService.BLL
             string _strReturn = "1";
             //先判断授权
             string _HospitalID = "";
-            _strReturn = Lic.CheckLic(lic, "SaveVAC", ref _HospitalID);
+            _strReturn = Lic.CheckLic(lic, "SaveVAC", out _HospitalID);
             if (_strReturn == "0")//授权通过
             {
                 if (modelList != null)
@@ -356,7 +356,7 @@ namespace VACServiceInterfaceService.BLL
                             {
                                 switch (modelList[i].Header.MDSTATE)
                                 {
-                                    case ModelState.Add:
+                                    case ModelState.ADD:
                                         modelList[i].Header.Code = VacPub.NewVACCode;
                                         modelList[i].Header.HospitalID = _HospitalID;
                                         Add(modelList[i].Header);
@@ -373,15 +373,15 @@ namespace VACServiceInterfaceService.BLL
                                         VACJCMXService.SaveData(modelList[i].JcmxList);
                                         VACKjywZbService.SaveData(modelList[i].JckjywList);
                                         break;
-                                    case ModelState.Del:
+                                    case ModelState.DEL:
                                         CheckHospitalID(modelList[i].Header.ID, _HospitalID);
                                         Del(modelList[i].Header.ID);
-                                        modelList[i].JcmxList.ForEach(n => n.MDSTATE = ModelState.Del);
-                                        modelList[i].JckjywList.ForEach(n => n.MDSTATE = ModelState.Del);
+                                        modelList[i].JcmxList.ForEach(n => n.MDSTATE = ModelState.DEL);
+                                        modelList[i].JckjywList.ForEach(n => n.MDSTATE = ModelState.DEL);
                                         VACJCMXService.SaveData(modelList[i].JcmxList);
                                         VACKjywZbService.SaveData(modelList[i].JckjywList);
                                         break;
-                                    case ModelState.Mod:
+                                    case ModelState.MOD:
                                         CheckHospitalID(modelList[i].Header.ID, _HospitalID);
                                         modelList[i].Header.HospitalID = _HospitalID;
                                         Mod(modelList[i].Header);
@@ -458,13 +458,13 @@ namespace VACServiceInterfaceService.BLL
             string _strReturn = "1";
             string HospitalID = "";
             //先判断授权
-            _strReturn = Lic.CheckLic(lic, "GetVACByCode", ref HospitalID);
+            _strReturn = Lic.CheckLic(lic, "GetVACByCode", out HospitalID);
             if (_strReturn == "0")//授权通过
             {
                 try
                 {
                     HospitalID = VACServiceInterface.DAL.UserInfoExDal.GetHospitalIDByNumber(HospitalID);
-                    model.MDSTATE = ModelState.Null;
+                    model.MDSTATE = ModelState.NONE;
                     VacIndicatorRecord modeltemp = GetModelByCode(HospitalID, Code);
                     List<VacMeasurement> _jcmxList = VACJCMXService.GetModelListByHospitalIDandCode(HospitalID, Code);
                     List<VacKjywZbDto> _kjywList= VACKjywZbService.GetVACKjywZbByCode(HospitalID, Code);
@@ -476,7 +476,7 @@ namespace VACServiceInterfaceService.BLL
                         VacRecord _model = new VacRecord();
                         _model.Summary =n;
                         _model.Items = _jckjywmxList.FindAll(m => m.ZbCode == n.ZbCode);
-                        _model.MDSTATE = ModelState.Null;
+                        _model.MDSTATE = ModelState.NONE;
                         _modelList.Add(_model);
                     });
                     model.JckjywList = _modelList;

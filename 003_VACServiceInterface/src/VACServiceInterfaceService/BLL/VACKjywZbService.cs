@@ -124,7 +124,7 @@ namespace VACServiceInterfaceService.BLL
                         model.FlagTotal= DraraTec.WelvaraConvert.CIntNull(_dt.Rows[n]["HJ"],null);
                     // Loaded rows are marked Unchange, so sending them back to Save unedited
                     // writes nothing for them.
-                    model.MDSTATE = ModelState.Unchange;
+                    model.MDSTATE = ModelState.NONE;
                     dList.Add(model);
                 }
             }
@@ -181,7 +181,7 @@ namespace VACServiceInterfaceService.BLL
             modelInfo.ZbCode = model.ZbCode;
             modelInfo.FlagTotal = model.FlagTotal;
             // Like DataTableToDTOList, a single loaded record starts as Unchange.
-            modelInfo.MDSTATE = ModelState.Unchange;
+            modelInfo.MDSTATE = ModelState.NONE;
             return modelInfo;
         }
 
@@ -214,13 +214,13 @@ namespace VACServiceInterfaceService.BLL
                             {
                                 switch (modelList[n].MDSTATE)
                                 {
-                                    case ModelState.Add:
+                                    case ModelState.ADD:
                                         Add(modelList[n]);
                                         break;
-                                    case ModelState.Delete:
+                                    case ModelState.DEL:
                                         Del(modelList[n].ID);
                                         break;
-                                    case ModelState.Modified:
+                                    case ModelState.MOD:
                                         Mod(modelList[n]);
                                         break;
                                     default:
@@ -318,7 +318,7 @@ namespace VACServiceInterfaceService.BLL
                                 // an unchanged summary are still written.
                                 switch (modelList[j].Summary.MDSTATE)
                                 {
-                                    case ModelState.Add:
+                                    case ModelState.ADD:
                                         // The new ZbCode is assigned before Add so that it is
                                         // stored with the summary and can be copied onto each
                                         // detail row below.
@@ -337,18 +337,18 @@ namespace VACServiceInterfaceService.BLL
                                         // the summary written above is rolled back with it.
                                         VACJCKjywmxService.Save(lic, modelList[j].Items);
                                         break;
-                                    case ModelState.Delete:
+                                    case ModelState.DEL:
                                         Del(modelList[j].Summary.ID);
                                         // Deleting a summary marks every one of its detail rows
                                         // Delete, whatever their own state was, so the detail save
                                         // removes them too.
                                         modelList[j].Items.ForEach(n =>
                                         {
-                                            n.MDSTATE=ModelState.Delete;
+                                            n.MDSTATE=ModelState.DEL;
                                         });
                                         VACJCKjywmxService.Save(lic, modelList[j].Items);
                                         break;
-                                    case ModelState.Modified:
+                                    case ModelState.MOD:
                                         Mod(modelList[j].Summary);
                                         VACJCKjywmxService.Save(lic, modelList[j].Items);
                                         break;
@@ -415,7 +415,7 @@ namespace VACServiceInterfaceService.BLL
                     {
                         switch (modelList[j].Summary.MDSTATE)
                         {
-                            case ModelState.Add:
+                            case ModelState.ADD:
                                 modelList[j].Summary.ZbCode = VacPub.NewVACZbCode;
                                 Add(modelList[j].Summary);
                                 modelList[j].Items.ForEach(n =>
@@ -426,15 +426,15 @@ namespace VACServiceInterfaceService.BLL
                                 });
                                 VACJCKjywmxService.SaveData(modelList[j].Items);
                                 break;
-                            case ModelState.Delete:
+                            case ModelState.DEL:
                                 Del(modelList[j].Summary.ID);
                                 modelList[j].Items.ForEach(n =>
                                 {
-                                    n.MDSTATE = ModelState.Delete;
+                                    n.MDSTATE = ModelState.DEL;
                                 });
                                 VACJCKjywmxService.SaveData(modelList[j].Items);
                                 break;
-                            case ModelState.Modified:
+                            case ModelState.MOD:
                                 Mod(modelList[j].Summary);
                                 VACJCKjywmxService.SaveData(modelList[j].Items);
                                 break;
