@@ -377,7 +377,7 @@ namespace VACServiceInterfaceService.BLL
                                         CheckHospitalID(modelList[i].Header.ID, _HospitalID);
                                         Del(modelList[i].Header.ID);
                                         modelList[i].JcmxList.ForEach(n => n.MDSTATE = ModelState.DEL);
-                                        modelList[i].JckjywList.ForEach(n => n.MDSTATE = ModelState.DEL);
+                                        modelList[i].JckjywList.ForEach(n => n.Summary.MDSTATE = ModelState.DEL);
                                         VACJCMXService.SaveData(modelList[i].JcmxList);
                                         VACKjywZbService.SaveData(modelList[i].JckjywList);
                                         break;
