@@ -178,7 +178,7 @@ namespace RenveRa.SQLDAL
             parameters[0].Value = userCode ?? string.Empty;
             DataTable dt = Pub.DBHelper.GetDataTable(strSql.ToString(), parameters);
             DataSet ds = new DataSet();
-            ds.Tables.Add(dt);
+            ds.Tables.Add(dt.Copy());
             return ds;
         }
 

@@ -269,7 +269,7 @@ namespace RenveRa.SQLDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(
-                "SELECT Number,Password,Name,Department,Post,Sex,Age,Phone,Email,Birthday,Employer,Address,AdministrativeDivisions,Yhlx,CreateDate,Yxbz ");
+                "SELECT Number,Password,Name,Pym,Department,Post,Sex,Age,Phone,Email,Birthday,Employer,Address,AdministrativeDivisions,Yhlx,CreateDate,Yxbz ");
             strSql.Append(" FROM [UserInfo] WHERE number in(");
             strSql.Append(" SELECT UserNumber FROM UserAuthority WHERE OperName = @OperName)");
             SqlParameter[] parameters = {
