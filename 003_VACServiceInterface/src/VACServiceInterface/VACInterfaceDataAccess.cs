@@ -137,8 +137,6 @@ namespace VACServiceInterface {
 		/// 按医院和日期范围获得指标表
 		/// </summary>
         public DataTable GetVACZBBYHospitalID(string HospitalID, DateTime Ksrq, DateTime Jsrq) {
-			// This method and those below exist on the class only, not on IVACInterfaceDataAccess,
-			// so code holding VacPub.VACDAL cannot call them through the interface.
 			return VACJcZbDal.GetVACZbByHospitalID(HospitalID, Ksrq, Jsrq);
 		}
 

@@ -29,9 +29,7 @@ namespace VACServiceInterface
         static DateTime? serverDateTime = null;
         /// <summary>
         /// All state in this class is static, so every VacPub instance shares one host, one
-        /// DBHelper, one client channel and both code counters. VACDAL is typed as
-        /// IVACInterfaceDataAccess, so the hospital and Code lookups that exist only on
-        /// VACInterfaceDataAccess are not reachable through it.
+        /// DBHelper, one client channel and both code counters.
         /// </summary>
         internal static IVACInterfaceDataAccess VACDAL = new VACInterfaceDataAccess();
 
