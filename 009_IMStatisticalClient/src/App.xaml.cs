@@ -189,12 +189,12 @@ namespace IMStatisticalClient
             string Number = PubControls.Pub.frmLogin.GetUserNumber();
             string Password = PubControls.Pub.frmLogin.GetPassWord();
             
-            string result = ClientPub.ImService.Login(ref ClientPub.lic, ref ClientPub.curUserInfo, ref ClientPub.curHospitalInfo, Number, Password);
+            string result = ClientPub.ImService.Login(out ClientPub.lic, out ClientPub.curUserInfo, out ClientPub.curHospitalInfo, Number, Password);
             // "0" means success; any other return value is the text shown to the user. Login fills
-            // the license, user and hospital fields through ref.
+            // the license, user and hospital fields through out.
             if (result == "0")
             {
-                ClientPub.ImService.GetSystemSettings(ref ClientPub.Settings, ClientPub.lic);
+                ClientPub.ImService.GetSystemSettings(out ClientPub.Settings, ClientPub.lic);
                 if (ClientPub.Settings != null)
                 {
                     MainWindow ss = new MainWindow();

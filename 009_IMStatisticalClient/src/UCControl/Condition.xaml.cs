@@ -83,7 +83,7 @@ namespace IMStatisticalClient.UCControl
         private void Bind()
         {
             List<DictSystemSettings> settings = null;
-            string result = ClientPub.ImService.GetDictSystemSettings(ref settings, ClientPub.lic, "YYLX");
+            string result = ClientPub.ImService.GetDictSystemSettings(out settings, ClientPub.lic, "YYLX");
             if (result != "0")
             {
                 MessageBoxEx.ShowMsg(result, MessageBoxImage.Hand);
@@ -106,7 +106,7 @@ namespace IMStatisticalClient.UCControl
             cb_HospitalClass.ItemsSource = classItems;
             cb_HospitalClass.SelectedIndex = 0;
 
-            result = ClientPub.ImService.GetDictSystemSettings(ref settings, ClientPub.lic, "YYDJ");
+            result = ClientPub.ImService.GetDictSystemSettings(out settings, ClientPub.lic, "YYDJ");
             if (result != "0")
             {
                 MessageBoxEx.ShowMsg(result, MessageBoxImage.Hand);

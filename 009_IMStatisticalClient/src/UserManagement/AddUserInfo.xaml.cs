@@ -30,7 +30,7 @@ namespace IMStatisticalClient.UserManagement
         public void Init()
         {
             List<DicProvince> proinfo = new List<DicProvince>();
-            ClientPub.ImService.GetProvinceList(ref proinfo, ClientPub.lic,"");
+            ClientPub.ImService.GetProvinceList(out proinfo, ClientPub.lic,"");
             province.ItemsSource = proinfo;
             province.SelectedIndex = 0;
         }
@@ -114,7 +114,7 @@ namespace IMStatisticalClient.UserManagement
         {
             DicProvince type = (DicProvince)province.SelectedItem;
             List<DicCity> cityinfo = new List<DicCity>();
-            ClientPub.ImService.GetCityList(ref cityinfo, ClientPub.lic, type.ProvId);
+            ClientPub.ImService.GetCityList(out cityinfo, ClientPub.lic, type.ProvId);
             // Clearing first makes the box drop the old cities and selection before the new list
             // is bound.
             city.ItemsSource = null;
@@ -133,7 +133,7 @@ namespace IMStatisticalClient.UserManagement
                 if (type2 != null)
                 {
                     List<DicBorough> bro1 = new List<DicBorough>();
-                    ClientPub.ImService.GetBoroughList(ref bro1, ClientPub.lic, type2.CityId);
+                    ClientPub.ImService.GetBoroughList(out bro1, ClientPub.lic, type2.CityId);
                     bro.ItemsSource = bro1;
                     // Selecting the first borough fires bro_Changed, which reloads the hospitals.
                     bro.SelectedIndex = 0;
@@ -155,7 +155,7 @@ namespace IMStatisticalClient.UserManagement
                     {
                         // Hospitals are filtered by all three ids. No hospital is preselected, so
                         // the user must pick one before adding.
-                        ClientPub.ImService.GetHospitalList(ref hosinfo, ClientPub.lic, type1.ProvId, type2.CityId, type3.BoroId);
+                        ClientPub.ImService.GetHospitalList(out hosinfo, ClientPub.lic, type1.ProvId, type2.CityId, type3.BoroId);
                         hospitalname.ItemsSource = hosinfo;
                     }
                 }

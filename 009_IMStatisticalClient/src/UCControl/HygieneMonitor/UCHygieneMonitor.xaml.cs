@@ -119,9 +119,9 @@ namespace IMStatisticalClient.UCControl.HygieneMonitor
 
         public void Bind()
         {
-            // ModelList is passed by ref and replaced by the service. A result of "0" means
+            // ModelList is passed as out and replaced by the service. A result of "0" means
             // success; any other result is message text, which is shown to the user.
-            string errInfo = InfectionMonitor.UCControlLibrary.ClientPub.ImService.GetHospitalHygieneMonitorStatisticalList(ref this.ModelList, this.HospitalParms, InfectionMonitor.UCControlLibrary.ClientPub.lic);
+            string errInfo = InfectionMonitor.UCControlLibrary.ClientPub.ImService.GetHospitalHygieneMonitorStatisticalList(out this.ModelList, this.HospitalParms, InfectionMonitor.UCControlLibrary.ClientPub.lic);
             if ((errInfo == "0") && (this.ModelList != null))
             {
                 this.grdHygieneMonitor.ItemsSource = this.ModelList;

@@ -105,9 +105,9 @@ namespace IMStatisticalClient.UCControl.InfectionMorbiditys
         #region ICU绑定数据
         public void ICUBing()
         {
-            string result = ClientPub.ImService.GetInfectionMorbidityYearList(ref imlist, ClientPub.lic, HospitalParms);
+            string result = ClientPub.ImService.GetInfectionMorbidityYearList(out imlist, ClientPub.lic, HospitalParms);
             // The service returns "0" on success and a message text otherwise; imlist is replaced
-            // through the ref argument.
+            // through the out argument.
             if (result == "0")
             {
                 // Counted before Total appends its row, so this is the number of rows the service

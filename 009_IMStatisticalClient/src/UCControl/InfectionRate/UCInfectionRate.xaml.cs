@@ -136,9 +136,9 @@ namespace IMStatisticalClient.UCControl.InfectionRate
         #region 绑定数据
         public void Bind()
         {
-            // ModelList is filled through ref; "0" means success and any other value is the error
+            // ModelList is filled through out; "0" means success and any other value is the error
             // text to show.
-            string errStr = ClientPub.ImService.GetHospitalInfectionRateStatisticalList(ref ModelList, HospitalParms, ClientPub.lic);
+            string errStr = ClientPub.ImService.GetHospitalInfectionRateStatisticalList(out ModelList, HospitalParms, ClientPub.lic);
             if (errStr == "0")
             {
                 this.SjyCount = ModelList.Count;

@@ -119,12 +119,12 @@ namespace IMStatisticalClient.UCControl.InfectionTotal
         #region//总感染
         List<HospitalInfectionTotalStatistical> ModelList;
         /// <summary>
-        /// Fills ModelList through the ref argument. The service returns "0" on success; any other
+        /// Fills ModelList through the out argument. The service returns "0" on success; any other
         /// string is shown to the user as the error text.
         /// </summary>
         public void Bind()
         {
-            string s = InfectionMonitor.UCControlLibrary.ClientPub.ImService.GetHospitalInfectionTotalStatisticalList(ref ModelList, HospitalParms, InfectionMonitor.UCControlLibrary.ClientPub.lic);
+            string s = InfectionMonitor.UCControlLibrary.ClientPub.ImService.GetHospitalInfectionTotalStatisticalList(out ModelList, HospitalParms, InfectionMonitor.UCControlLibrary.ClientPub.lic);
             if (s == "0")
             {
                 //去除所有"基数"

@@ -110,9 +110,9 @@ namespace IMStatisticalClient.UCControl.InstrumentUsage
         {
             if (base.HospitalParms != null)
             {
-                // ModelList is replaced by the service through ref; the grid, chart and export all
+                // ModelList is replaced by the service through out; the grid, chart and export all
                 // read that list.
-                string error = ClientPub.ImService.GetHospitalInstrumentUsageStatisticalList(ref this.ModelList, base.HospitalParms, ClientPub.lic);
+                string error = ClientPub.ImService.GetHospitalInstrumentUsageStatisticalList(out this.ModelList, base.HospitalParms, ClientPub.lic);
                 // The service returns "0" on success; any other string is the message shown to the
                 // user.
                 if (error == "0")

@@ -79,7 +79,7 @@ namespace IMStatisticalClient.UCControl.Qt
         private void Button_Click_1(object sender, RoutedEventArgs e)
         {
             string password =string.Empty;
-            ClientPub.ImService.GetUserPasswordByCode(ref password, ClientPub.lic,ClientPub.curUserInfo.Number);
+            ClientPub.ImService.GetUserPasswordByCode(out password, ClientPub.lic,ClientPub.curUserInfo.Number);
             string _url = "http://" + ConfigHelper.GetConfig("ip") + ":800/IMXTSZ/public/index.php/index/base/index?HospitalID=" + Uri.EscapeDataString(Convert.ToString(ClientPub.curUserInfo.Number) ?? string.Empty) + "&PassWord=" + Uri.EscapeDataString(password ?? string.Empty);
             Process.Start("iexplore", _url);
         }

@@ -196,10 +196,10 @@ namespace IMStatisticalClient.UCControl.Settings
 
         private void LoadUserList()
         {
-            // ModelList is filled through ref. Any non-zero result is a failure and leaves the
+            // ModelList is filled through out. Any result other than "0" is a failure and leaves the
             // combo box empty.
-            int res = ClientPub.ImService.GetUserInfoList(ref ModelList, ClientPub.lic, ClientPub.curUserInfo.HospitalID);
-            if (res != 0)
+            string res = ClientPub.ImService.GetUserInfoList(out ModelList, ClientPub.lic, ClientPub.curUserInfo.HospitalID);
+            if (res != "0")
             {
                 MessageBoxEx.ShowMsg("加载用户列表出错！", MessageBoxImage.Exclamation);
                 return;

@@ -238,7 +238,7 @@ namespace IMStatisticalClient.UCControl.Settings
 
         private void GetUserInfoBind()
         {
-            int result = ClientPub.ImService.GetAllUserInfoList(ref UserList, ClientPub.lic);
+            string result = ClientPub.ImService.GetAllUserInfoList(out UserList, ClientPub.lic);
         }
 
         private string GetCurSelectAreas()

@@ -69,7 +69,7 @@ namespace IMStatisticalClient.UCControl.Settings
         /// </summary>
         private void GetUserInfoBind()
         {
-            string s = ClientPub.ImService.GetAllUserInfoList(ref UserList, ClientPub.lic);
+            string s = ClientPub.ImService.GetAllUserInfoList(out UserList, ClientPub.lic);
             if (s == "0")
             {
                 user = UserList;
@@ -338,7 +338,7 @@ namespace IMStatisticalClient.UCControl.Settings
                 if (c != null)
                 {
                     Bro = c.BoroughList;
-                    ClientPub.ImService.GetBoroughList(ref Bro, ClientPub.lic, c.CityId);
+                    ClientPub.ImService.GetBoroughList(out Bro, ClientPub.lic, c.CityId);
                     bro.ItemsSource = Bro;
                     bro.SelectedIndex = 0;
                 }

@@ -109,7 +109,7 @@ namespace IMStatisticalClient.UCControl.YlfwTotal
 
         public void Bind()
         {//医疗废物记录管理 的横向汇总统计
-            string result = ClientPub.ImService.GetYlfwStatisticalList(ref modelList, HospitalParms, ClientPub.lic);
+            string result = ClientPub.ImService.GetYlfwStatisticalList(out modelList, HospitalParms, ClientPub.lic);
             // The service reports success as "0". Any other string is the message shown to the
             // user.
             if (result == "0")
