@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 using System.Windows.Threading;
+using InfectionMonitor.UCControlLibrary.PubControls;
 
 namespace DraraTec.UCControls
 {

@@ -13,21 +13,21 @@ namespace InfectionMonitorDTO
        [DataMember]
        public DateTime? MDate { get; set; }
        [DataMember]
-       public int ? OutpatientCount { get; set; }
+       public int ? Mzs { get; set; }
        [DataMember]
        public int ? Cyrs { get; set; }
        [DataMember]
-       public Decimal ? IndividualRate { get; set; }
+       public Decimal ? Grxfw { get; set; }
        [DataMember]
-       public Decimal ? SurgeryRate { get; set; }
+       public Decimal ? Ssxfw { get; set; }
        [DataMember]
-       public Decimal ? CaseRate { get; set; }
+       public Decimal ? Blxfw { get; set; }
        [DataMember]
-       public Decimal ? DrugRate { get; set; }
+       public Decimal ? Ywxfw { get; set; }
        [DataMember]
-       public Decimal ? UnitRate { get; set; }
+       public Decimal ? Dwcc { get; set; }
        [DataMember]
-       public Decimal ? ProblemHandlingRate { get; set; }
+       public Decimal ? Wtcl { get; set; }
        [DataMember]
        public int ? Year { get; set; }
        [DataMember]

@@ -9,7 +9,6 @@ using IMServiceModel.IMService;
 using IMSsjcClient.PubControls;
 using InfectionMonitor.UCControlLibrary;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using InfectionMonitorDTO.SsjcDTO;
 using Microsoft.Reporting.WinForms;
 using SysPub;
 using IMStatisticalClient.UCControl.UCPub;
