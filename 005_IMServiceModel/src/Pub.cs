@@ -13,7 +13,7 @@ namespace IMServiceModel
     /// Static holder for the shared service client, the current user and hospital, and the cached
     /// dropdown dictionaries.
     /// </summary>
-    public class Pub
+    public partial class Pub
     {
         #region ws
 
@@ -163,55 +163,7 @@ namespace IMServiceModel
 
         #endregion
 
-        #region 科室预防数据
 
-        static ViewModel.VDicKjyw _kjyw = new ViewModel.VDicKjyw();
-        /// <summary>
-        /// 科室预防数据
-        /// </summary>
-        public static ViewModel.VDicKjyw Kjyw
-        {
-            get
-            {
-                    // The dictionary loads on first read. If KjywList is still empty, GetData is
-                    // called again on every access.
-                    if (_kjyw.KjywList.Count == 0)
-                    {
-                        _kjyw.GetData();
-                    }
-                return _kjyw;
-            }
-            set
-            {
-                _kjyw = value;
-            }
-        }
-
-        #endregion
-
-        #region 标本数据
-
-        static ViewModel.VDicByt _byt = new ViewModel.VDicByt();
-        /// <summary>
-        /// 标本数据
-        /// </summary>
-        public static ViewModel.VDicByt Byt
-        {
-            get
-            {
-                    // Loads lazily. An empty BytList causes GetData to run again on each read.
-                    if (_byt.BytList.Count == 0)
-                    {
-                        _byt.GetData();
-                    }
-                return _byt;
-            }
-            set
-            {
-                _byt = value;
-            }
-        }
-        #endregion
 
 
 

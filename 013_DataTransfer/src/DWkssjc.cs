@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using DataTransfer.Surgery;
 
-namespace DataTransfer
+namespace SZXSBDTO
 {
     /// <summary>
     /// One surgical patient report as sent over the wire. No Name or Namespace is set on the
@@ -11,148 +11,148 @@ namespace DataTransfer
     /// namespace. Renaming a property or moving the class therefore changes what the receiver sees.
     /// Members are written in alphabetical order, not source order. Every value-type field is
     /// nullable, so an unreported answer travels as nil instead of a false or 0 that would read as
-    /// real data. DataContractSerializer does not run constructors, so KeyDrugs and BytList stay
-    /// null when they are absent from incoming data. Check them before iterating. Height, Weight
-    /// and MeasurementTime are plain strings and pass through unparsed.
+    /// real data. DataContractSerializer does not run constructors, so KjywList and BytList stay
+    /// null when they are absent from incoming data. Check them before iterating. Sg, Tz
+    /// and Ccsj (height, weight, measurement time) are plain strings and pass through unparsed.
     /// </summary>
     [DataContract]
-    public class PatientRecord
+    public class DWkssjcDr
     {
         /// <summary>
         /// 导入ID
         /// </summary>
         [DataMember]
-        public string RecordNumber { get; set; }
+        public string Drssbh { get; set; }
         /// <summary>
         /// 住院号
         /// </summary>
         [DataMember]
-        public string HospitalNumber { get; set; }
+        public string Zyh { get; set; }
         /// <summary>
         /// 姓名
         /// </summary>
         [DataMember]
-        public string PatientName { get; set; }
+        public string Xm { get; set; }
         /// <summary>
         /// 性别
         /// </summary>
         [DataMember]
-        public string Gender { get; set; }
+        public string Xb { get; set; }
         /// <summary>
         /// 年龄（年）
         /// </summary>
         [DataMember]
-        public Nullable<int> AgeYears { get; set; }
+        public Nullable<int> Nls { get; set; }
         /// <summary>
         /// 年龄（月）
         /// </summary>
         [DataMember]
-        public Nullable<int> AgeMonths { get; set; }
+        public Nullable<int> Nly { get; set; }
         /// <summary>
         /// 年龄（天）
         /// </summary>
         [DataMember]
-        public Nullable<int> AgeDays { get; set; }
+        public Nullable<int> Nlt { get; set; }
         /// <summary>
         /// 入院时间
         /// </summary>
         [DataMember]
-        public Nullable<DateTime> AdmissionDate { get; set; }
+        public Nullable<DateTime> Ryrq { get; set; }
         /// <summary>
         /// 出院时间
         /// </summary>
         [DataMember]
-        public Nullable<DateTime> DischargeDate { get; set; }
+        public Nullable<DateTime> Cyrq { get; set; }
         /// <summary>
         /// 手术名称
         /// </summary>
         [DataMember]
-        public string SurgeryName { get; set; }
+        public string Ssmc { get; set; }
         /// <summary>
         /// 手术日期
         /// </summary>
         [DataMember]
-        public Nullable<DateTime> SurgeryDate { get; set; }
+        public Nullable<DateTime> Ssrq { get; set; }
         /// <summary>
         /// 手术持续时间
         /// </summary>
         [DataMember]
-        public Nullable<int> SurgeryDuration { get; set; }
+        public Nullable<int> Sscxsj { get; set; }
         /// <summary>
         /// 诊断
         /// </summary>
         [DataMember]
-        public string Diagnosis { get; set; }
+        public string Zdys { get; set; }
         /// <summary>
         /// ASA
         /// </summary>
         [DataMember]
-        public Nullable<int> AsaGrade { get; set; }
+        public Nullable<int> Asa { get; set; }
         /// <summary>
         /// 切口类型
         /// </summary>
         [DataMember]
-        public Nullable<int> IncisionType { get; set; }
+        public Nullable<int> Qklx { get; set; }
         /// <summary>
         /// 是否急诊手术
         /// </summary>
         [DataMember]
-        public Nullable<bool> IsEmergency { get; set; }
+        public Nullable<bool> Qjss { get; set; }
         /// <summary>
         /// 手术类型
         /// </summary>
         [DataMember]
-        public Nullable<int> SurgeryType { get; set; }
+        public Nullable<int> Sslx { get; set; }
         /// <summary>
         /// 是否有主刀医师
         /// </summary>
         [DataMember]
-        public Nullable<bool> HasChiefSurgeon { get; set; }
+        public Nullable<bool> Sxjpy { get; set; }
         /// <summary>
         /// 是否使用重点药物
         /// </summary>
         [DataMember]
-        public Nullable<bool> UsesKeyDrugs { get; set; }
+        public Nullable<bool> Sykjyw { get; set; }
         /// <summary>
         /// 是否有并发症
         /// </summary>
         [DataMember]
-        public Nullable<bool> HasComplication { get; set; }
+        public Nullable<bool> Szyy { get; set; }
         /// <summary>
         /// 是否使用镇痛药
         /// </summary>
         [DataMember]
-        public Nullable<bool> UsesAnalgesia { get; set; }
+        public Nullable<bool> Wssq { get; set; }
         /// <summary>
         /// 手术部位感染
         /// </summary>
         [DataMember]
-        public Nullable<bool> HasSiteInfection { get; set; }
+        public Nullable<bool> Ssbwgr { get; set; }
         /// <summary>
         /// 感染部位
         /// </summary>
         [DataMember]
-        public string InfectionSite { get; set; }
+        public string Grbw { get; set; }
         /// <summary>
         /// 感染日期
         /// </summary>
         [DataMember]
-        public Nullable<DateTime> InfectionDate { get; set; }
+        public Nullable<DateTime> Grrq { get; set; }
         /// <summary>
         /// 是否再次干预
         /// </summary>
         [DataMember]
-        public Nullable<bool> HasReintervention { get; set; }
+        public Nullable<bool> Zrw { get; set; }
         /// <summary>
         /// 随访日期
         /// </summary>
         [DataMember]
-        public Nullable<DateTime> FollowUpDate { get; set; }
+        public Nullable<DateTime> Sjrq { get; set; }
         /// <summary>
         /// 填报人
         /// </summary>
         [DataMember]
-        public string ReporterName {
+        public string Tbr {
             get;
             set;
         }
@@ -161,7 +161,7 @@ namespace DataTransfer
         /// 医院编码
         /// </summary>
         [DataMember]
-        public string HospitalCode {
+        public string Yybm {
             get;
             set;
         }
@@ -170,7 +170,7 @@ namespace DataTransfer
         /// 重点药物
         /// </summary>
         [DataMember]
-        public List<KeyDrugDetail> KeyDrugs { get; set; }
+        public List<KeyDrugDetail> KjywList { get; set; }
         /// <summary>
         /// 并用药
         /// </summary>
@@ -181,37 +181,37 @@ namespace DataTransfer
         /// 术前是否预防使用抗菌药物
         /// </summary>
         [DataMember]
-        public bool? UsesPreventiveAntibiotics { get; set; }
+        public bool? Yxyfsyy { get; set; }
         /// <summary>
         /// 术后情况说明
         /// </summary>
         [DataMember]
-        public string PostoperativeRemarks { get; set; }
+        public string Yysjkfcws { get; set; }
         /// <summary>
         /// 糖尿病
         /// </summary>
         [DataMember]
-        public bool? HasDiabetes { get; set; }
+        public bool? Tnb { get; set; }
         /// <summary>
         /// 身高
         /// </summary>
         [DataMember]
-        public string Height { get; set; }
+        public string Sg { get; set; }
         /// <summary>
         /// 体重
         /// </summary>
         [DataMember]
-        public string Weight { get; set; }
+        public string Tz { get; set; }
         /// <summary>
         /// 测量时间
         /// </summary>
         [DataMember]
-        public string MeasurementTime { get; set; }
+        public string Ccsj { get; set; }
         /// <summary>
         /// 签名
         /// </summary>
         [DataMember]
-        public bool? HasSignature { get; set; }
+        public bool? Qm { get; set; }
         /// <summary>
         /// 手术设备名称
         /// </summary>
@@ -223,11 +223,11 @@ namespace DataTransfer
     /// 明细对象信息基类
     /// </summary>
     [DataContract]
-    public class DetailItemBase
+    public class DWkssjcMxBase
     {
         /// <summary>
         /// Base members are serialized ahead of a subclass's own members, under this class's
-        /// contract namespace (from DataTransfer). A subclass in DataTransfer.Surgery would put its
+        /// contract namespace (from SZXSBDTO). A subclass in DataTransfer.Surgery would put its
         /// own members in a different namespace. This class needs its own [DataContract]; without
         /// it, serializing a [DataContract] subclass throws.
         /// </summary>

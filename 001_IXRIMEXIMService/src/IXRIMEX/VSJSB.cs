@@ -1,4 +1,5 @@
 using SZXSBDTO;
+using IMService = IMServiceModel.IMService;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -133,7 +134,7 @@ namespace IXRIMEX
             List<DWkssjcMxBase> ssjcZd = new List<DWkssjcMxBase>();
             // If the item list cannot be fetched, that error is returned unchanged and no record
             // is mapped.
-            Error = Pub.SurgeryMonitorClient.GetWkssjcZd(Pub.Lic, ref ssjcZd);
+            Error = Pub.SurgeryMonitorClient.GetWkssjcZd(Pub.Lic, out ssjcZd);
             if (Error == "0")
             {
                 string strError = string.Empty;

@@ -105,7 +105,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Brryygrlcfbl")]
-        public System.Nullable<decimal> PatientCoverageRate {
+        public System.Nullable<decimal> Brryygrlcfbl {
             get {
                 return this.PatientCoverageRateField;
             }
@@ -115,7 +115,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Djmcgbrzxygrrs")]
-        public System.Nullable<int> CurrentInfectionCount {
+        public System.Nullable<int> Djmcgbrzxygrrs {
             get {
                 return this.CurrentInfectionCountField;
             }
@@ -125,7 +125,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Djmcgyyl")]
-        public System.Nullable<decimal> CurrentInfectionRate {
+        public System.Nullable<decimal> Djmcgyyl {
             get {
                 return this.CurrentInfectionRateField;
             }
@@ -145,7 +145,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Dydytbrs")]
-        public System.Nullable<int> CurrentPeriodPatients {
+        public System.Nullable<int> Dydytbrs {
             get {
                 return this.CurrentPeriodPatientsField;
             }
@@ -155,7 +155,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Hj")]
-        public System.Nullable<decimal> Total {
+        public System.Nullable<decimal> Hj {
             get {
                 return this.TotalField;
             }
@@ -165,7 +165,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Hxjyyl")]
-        public System.Nullable<decimal> HospitalInfectionRate {
+        public System.Nullable<decimal> Hxjyyl {
             get {
                 return this.HospitalInfectionRateField;
             }
@@ -185,7 +185,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Ljbrzyrs")]
-        public System.Nullable<int> CumulativePatientDays {
+        public System.Nullable<int> Ljbrzyrs {
             get {
                 return this.CumulativePatientDaysField;
             }
@@ -205,7 +205,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Ndcgbrzmndgrrs")]
-        public System.Nullable<int> AnnualPatientCount {
+        public System.Nullable<int> Ndcgbrzmndgrrs {
             get {
                 return this.AnnualPatientCountField;
             }
@@ -215,7 +215,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Ndcgyyl")]
-        public System.Nullable<decimal> AnnualInfectionRate {
+        public System.Nullable<decimal> Ndcgyyl {
             get {
                 return this.AnnualInfectionRateField;
             }
@@ -225,7 +225,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Pjbqyzcd")]
-        public System.Nullable<decimal> AverageBedUtilization {
+        public System.Nullable<decimal> Pjbqyzcd {
             get {
                 return this.AverageBedUtilizationField;
             }
@@ -235,7 +235,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Pjzysj")]
-        public System.Nullable<decimal> AverageHospitalStay {
+        public System.Nullable<decimal> Pjzysj {
             get {
                 return this.AverageHospitalStayField;
             }
@@ -245,7 +245,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Syhxjbrzfbgrrs")]
-        public System.Nullable<int> ProcedureInfectedCount {
+        public System.Nullable<int> Syhxjbrzfbgrrs {
             get {
                 return this.ProcedureInfectedCountField;
             }
@@ -255,7 +255,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Tqdjmcgbrrs")]
-        public System.Nullable<int> PriorPeriodInfectedCount {
+        public System.Nullable<int> Tqdjmcgbrrs {
             get {
                 return this.PriorPeriodInfectedCountField;
             }
@@ -265,7 +265,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Tqndcgbrrs")]
-        public System.Nullable<int> PriorYearInfectedCount {
+        public System.Nullable<int> Tqndcgbrrs {
             get {
                 return this.PriorYearInfectedCountField;
             }
@@ -295,7 +295,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Tqsyhxjbrrs")]
-        public System.Nullable<int> PriorProcedureCount {
+        public System.Nullable<int> Tqsyhxjbrrs {
             get {
                 return this.PriorProcedureCountField;
             }
@@ -305,7 +305,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Tzgrfbl")]
-        public System.Nullable<decimal> ContaminationRate {
+        public System.Nullable<decimal> Tzgrfbl {
             get {
                 return this.ContaminationRateField;
             }
@@ -315,7 +315,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Xydytbrs")]
-        public System.Nullable<int> NewPatientCount {
+        public System.Nullable<int> Xydytbrs {
             get {
                 return this.NewPatientCountField;
             }
@@ -325,7 +325,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Ydjmcgxgdxygrfbl")]
-        public System.Nullable<decimal> DeviceAssociatedRate {
+        public System.Nullable<decimal> Ydjmcgxgdxygrfbl {
             get {
                 return this.DeviceAssociatedRateField;
             }
@@ -335,7 +335,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Yhxjxgfbgrfbl")]
-        public System.Nullable<decimal> DeviceRelatedRate {
+        public System.Nullable<decimal> Yhxjxgfbgrfbl {
             get {
                 return this.DeviceRelatedRateField;
             }
@@ -345,7 +345,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Ymndcgxgdndgrfbl")]
-        public System.Nullable<decimal> AnnualDeviceRate {
+        public System.Nullable<decimal> Ymndcgxgdndgrfbl {
             get {
                 return this.AnnualDeviceRateField;
             }
@@ -355,7 +355,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Yygrlcfbl")]
-        public System.Nullable<decimal> HospitalizedRate {
+        public System.Nullable<decimal> Yygrlcfbl {
             get {
                 return this.HospitalizedRateField;
             }
@@ -365,7 +365,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Zqxyyl")]
-        public System.Nullable<decimal> ActiveInfectionRate {
+        public System.Nullable<decimal> Zqxyyl {
             get {
                 return this.ActiveInfectionRateField;
             }
@@ -375,7 +375,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Zqxyyrs")]
-        public System.Nullable<int> ActiveInfectionCount {
+        public System.Nullable<int> Zqxyyrs {
             get {
                 return this.ActiveInfectionCountField;
             }
@@ -385,7 +385,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Zzyxkyygrbrs")]
-        public System.Nullable<int> ConfirmedInfectionCases {
+        public System.Nullable<int> Zzyxkyygrbrs {
             get {
                 return this.ConfirmedInfectionCasesField;
             }
@@ -543,7 +543,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="Byt")]
-        public string Diagnosis {
+        public string Byt {
             get {
                 return this.DiagnosisField;
             }
@@ -563,7 +563,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="HIR")]
-        public HIRelationship InfectionRelationship {
+        public HIRelationship HIR {
             get {
                 return this.InfectionRelationshipField;
             }
@@ -683,7 +683,7 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="ct")]
-        public CategoryType CategoryKind {
+        public CategoryType ct {
             get {
                 return this.CategoryKindField;
             }

@@ -19,6 +19,9 @@ namespace IMServiceModel.IMService {
         /// <remarks/>
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Hxjxgfy = 3,
+        
+        /// <summary>No instrument infection recorded; travels as None.</summary>
+        NoDataMark = None,
     }
 }
 

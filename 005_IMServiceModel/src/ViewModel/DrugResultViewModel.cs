@@ -44,14 +44,14 @@ namespace IMServiceModel.ViewModel
         }
         #region 方法
         /// <summary>
-        /// Rows read from the service are marked Selected, not Add.
+        /// Rows read from the service are marked NONE, not ADD.
         /// </summary>
         internal void DTOToViewModel(DrugResultDto model)
         {
             this.Id = model.Id;
             this.Code = model.Code;
             this.Name = model.Name;
-            this.MDSTATE = ModelState.Selected;
+            this.MDSTATE = ModelState.NONE;
 
         }
         internal DrugResultDto ViewModelToDTO()

@@ -122,12 +122,12 @@ namespace IMServiceModel.ViewModel
         {
             // Only one unsaved survey may exist at a time. It goes to the top of the list and
             // takes its report time from the service clock.
-            if (!VYygrfdppdcbDataList.Exists(n => n.MDSTATE == ModelState.New))
+            if (!VYygrfdppdcbDataList.Exists(n => n.MDSTATE == ModelState.ADD))
             {
                 InfectionBurdenSurveyItemViewModel vYygrfdppdcb = new InfectionBurdenSurveyItemViewModel();
                 vYygrfdppdcb.ReportTime = Pub.ImService.GetDateTime(Pub.lic);
                 vYygrfdppdcb.ReportingHospital = Pub.curUserInfo.HospitalID;
-                vYygrfdppdcb.MDSTATE = ModelState.New;
+                vYygrfdppdcb.MDSTATE = ModelState.ADD;
                 VYygrfdppdcbDataList.Insert(0, vYygrfdppdcb);
                 CurrentSurvey = vYygrfdppdcb;
             }
@@ -143,16 +143,16 @@ namespace IMServiceModel.ViewModel
             {
                 if (CurrentSurvey.ReportTime != null && !string.IsNullOrEmpty(CurrentSurvey.ReportingHospital))
                 {
-                    // A persisted survey is deleted by flagging it and all its children Deleted
+                    // A persisted survey is deleted by flagging it and all its children DEL
                     // and sending it through the same save call. A new survey is only removed from
                     // the local list.
-                    if (CurrentSurvey.MDSTATE != ModelState.New)
+                    if (CurrentSurvey.MDSTATE != ModelState.ADD)
                     {
-                        CurrentSurvey.MDSTATE = ModelState.Deleted;
-                        CurrentSurvey.DetailList.ForEach(n => n.MDSTATE = ModelState.Deleted);
-                        CurrentSurvey.ControlCase.MDSTATE = ModelState.Deleted;
-                        CurrentSurvey.ControlCase.RyjgList.ForEach(n => n.MDSTATE = ModelState.Deleted);
-                        CurrentSurvey.ControlCaseSummary.MDSTATE = ModelState.Deleted;
+                        CurrentSurvey.MDSTATE = ModelState.DEL;
+                        CurrentSurvey.DetailList.ForEach(n => n.MDSTATE = ModelState.DEL);
+                        CurrentSurvey.ControlCase.MDSTATE = ModelState.DEL;
+                        CurrentSurvey.ControlCase.RyjgList.ForEach(n => n.MDSTATE = ModelState.DEL);
+                        CurrentSurvey.ControlCaseSummary.MDSTATE = ModelState.DEL;
                         List<DYygrfdppdcb> list = new List<DYygrfdppdcb>();
                         list.Add(CurrentSurvey.ViewModelToDTO());
                         str = Pub.ImService.SaveYygrfdppdcbList(Pub.lic, list);
@@ -180,14 +180,14 @@ namespace IMServiceModel.ViewModel
             if (CurrentSurvey.ReportTime != null && !string.IsNullOrEmpty(CurrentSurvey.ReportingHospital) && CurrentSurvey.ControlCase.RyjgList.Count > 0)
             {
                 // Unsaved rows are simply removed. Persisted rows are found by ID and flagged
-                // Deleted, so the next save carries the delete.
-                if (model.MDSTATE == ModelState.New)
+                // DEL, so the next save carries the delete.
+                if (model.MDSTATE == ModelState.ADD)
                 {
                     CurrentSurvey.ControlCase.RyjgList.Remove(model);
                 }
                 else
                 {
-                    CurrentSurvey.ControlCase.RyjgList.Find(n => n.ID == model.ID).MDSTATE = ModelState.Deleted;
+                    CurrentSurvey.ControlCase.RyjgList.Find(n => n.ID == model.ID).MDSTATE = ModelState.DEL;
                 }
             }
         }
@@ -199,19 +199,19 @@ namespace IMServiceModel.ViewModel
         {
             if (CurrentSurvey.ReportTime != null && !string.IsNullOrEmpty(CurrentSurvey.ReportingHospital) && CurrentSurvey.DetailList.Count > 0)
             {
-                if (model.MDSTATE == ModelState.New)
+                if (model.MDSTATE == ModelState.ADD)
                 {
                     CurrentSurvey.DetailList.Remove(model);
                 }
                 else
                 {
-                    CurrentSurvey.DetailList.Find(n => n.ID == model.ID).MDSTATE = ModelState.Deleted;
+                    CurrentSurvey.DetailList.Find(n => n.ID == model.ID).MDSTATE = ModelState.DEL;
                 }
             }
         }
 
         /// <summary>
-        /// An empty Code marks an unsaved survey, so a fresh New survey is built. Otherwise the
+        /// An empty Code marks an unsaved survey, so a fresh ADD survey is built. Otherwise the
         /// details are fetched, and CurrentSurvey is left unchanged if the fetch fails.
         /// </summary>
         public void GetDataByCode(InfectionBurdenSurveyItemViewModel model)
@@ -221,7 +221,7 @@ namespace IMServiceModel.ViewModel
                 CurrentSurvey = new InfectionBurdenSurveyItemViewModel();
                 CurrentSurvey.ReportTime = Pub.ImService.GetDateTime(Pub.lic);
                 CurrentSurvey.ReportingHospital = Pub.curUserInfo.HospitalID;
-                CurrentSurvey.MDSTATE = ModelState.New;
+                CurrentSurvey.MDSTATE = ModelState.ADD;
             }
             else
             {
@@ -391,7 +391,7 @@ namespace IMServiceModel.ViewModel
                     this.DetailList.Add(vYygrfdppdcbMx);
                 }
             }
-            // MDSTATE comes from the DTO instead of being forced to Existing.
+            // MDSTATE comes from the DTO instead of being forced to NONE.
             this.MDSTATE = model.MDSTATE;
         }
         public DYygrfdppdcb ViewModelToDTO()

@@ -127,7 +127,7 @@ namespace IMServiceModel.ViewModel
             ControlAdmissionTime = model.Rysj12;
             // Marks the form as loaded from existing data, and ViewModelToDTO carries this state
             // back out.
-            MDSTATE = ModelState.Modified;
+            MDSTATE = ModelState.MOD;
         }
 
         /// <summary>

@@ -65,14 +65,14 @@ namespace IMServiceModel.ViewModel
         {
             // 0 means new and 1 means modify. Every other value, including negatives, means
             // delete.
-            ModelState s = ModelState.删除;
+            ModelState s = ModelState.DEL;
             switch (statue)
             {
-                case 0: s = ModelState.新增;
+                case 0: s = ModelState.ADD;
                     break;
-                case 1: s = ModelState.修改;
+                case 1: s = ModelState.MOD;
                     break;
-                default: s = ModelState.删除;
+                default: s = ModelState.DEL;
                     break;
             }
 

@@ -81,7 +81,7 @@ namespace IMServiceModel.ViewModel
                // to every row.
                var s= EditItems[0].MDSTATE;
                
-                if (s != ModelState.新增) { code = EditItems[0].Code; }
+                if (s != ModelState.ADD) { code = EditItems[0].Code; }
                 var t = Pub.ImService.GetDateTime(lic);
                 // Rows go out in batches of 50, so 120 rows are sent as 50, 50 and 20. Only the
                 // first row of each batch keeps its header fields; the rest are blanked. The Code
@@ -126,7 +126,7 @@ namespace IMServiceModel.ViewModel
             // code must match a row in Items. Save then sends that single row with the delete
             // state.
             InspectionItemViewModel model = Items.Find(n => n.Code==code);
-            model.MDSTATE = ModelState.删除;
+            model.MDSTATE = ModelState.DEL;
             EditItems.Add(model);
             return Save(lic);
         }

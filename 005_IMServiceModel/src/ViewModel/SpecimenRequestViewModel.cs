@@ -260,7 +260,7 @@ namespace IMServiceModel.ViewModel
             // A record whose ID is above zero is marked for update; an ID of 0 or below is marked
             // as new. Because Save reloads the record and this line runs again, the state follows
             // whatever ID the server returns.
-            this.MDSTATE = model.ID > 0 ? ModelState.Update : ModelState.Add;
+            this.MDSTATE = model.ID > 0 ? ModelState.MOD : ModelState.ADD;
         }
 
         /// <summary>

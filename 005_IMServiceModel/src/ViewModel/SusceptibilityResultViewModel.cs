@@ -32,9 +32,9 @@ namespace IMServiceModel.ViewModel
             this.KBResult = model.KBResult;
             this.SusceptibilityCategory = model.SIR;
             this.KBSIR = model.KBSIR;
-            // Loaded rows are marked Selected, not Add, so CheckData skips the name check that
+            // Loaded rows are marked NONE, not ADD, so CheckData skips the name check that
             // applies only to added rows.
-            this.MDSTATE = ModelState.Selected;
+            this.MDSTATE = ModelState.NONE;
         }
         /// <summary>
         /// Builds a fresh DTO from the current values. MDSTATE carries over as is.
@@ -63,8 +63,8 @@ namespace IMServiceModel.ViewModel
         public string CheckData()     //检查数据的正确性
         {
             StringBuilder sb = new StringBuilder();
-            // A result name is required only for rows in the Add state.
-            if (this.MDSTATE == ModelState.Add)
+            // A result name is required only for rows in the ADD state.
+            if (this.MDSTATE == ModelState.ADD)
             {
 
                 if (string.IsNullOrEmpty(this.ResultName))

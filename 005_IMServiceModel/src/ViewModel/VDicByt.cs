@@ -23,6 +23,21 @@ namespace IMServiceModel.ViewModel
         #region public method
         #region GetData
         /// <summary>
+        /// Fills BytList from the service for Pub. The list is replaced only when the result code is
+        /// "0"; the code is returned either way.
+        /// </summary>
+        public string GetData()
+        {
+            IMSsjcClient.DicByt_V ssj = new IMSsjcClient.DicByt_V();
+            string rt = ssj.GetData();
+            if (rt == "0")
+            {
+                BytList = ssj.DicBytList.ConvertAll(n => new VBase { ID = n.ID, Code = n.Code, Name = n.Name, PYM = n.PYM });
+            }
+            return rt;
+        }
+
+        /// <summary>
         /// Builds a new list on each call and leaves BytList untouched. Only Name is copied. A
         /// result code other than "0" yields an empty list.
         /// </summary>

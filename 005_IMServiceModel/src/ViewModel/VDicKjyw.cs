@@ -23,6 +23,21 @@ namespace IMServiceModel.ViewModel
           #region public method
         #region GetData
         /// <summary>
+        /// Fills KjywList from the service for Pub. The list is replaced only when the result code is
+        /// "0"; the code is returned either way.
+        /// </summary>
+        public string GetData()
+        {
+            IMSsjcClient.DicKjyw_V ssj = new IMSsjcClient.DicKjyw_V();
+            string rt = ssj.GetData();
+            if (rt == "0")
+            {
+                KjywList = ssj.DicKjywList.ConvertAll(n => new VBase { ID = n.ID, Code = n.Code, Name = n.Name, PYM = n.PYM });
+            }
+            return rt;
+        }
+
+        /// <summary>
         /// Each call fetches from the service and builds a new list. It does not fill KjywList.
         /// Only Name is copied, so IsSel is false on every item. A result code other than "0" gives
         /// an empty list.

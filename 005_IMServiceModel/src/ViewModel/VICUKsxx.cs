@@ -232,7 +232,7 @@ namespace IMServiceModel.ViewModel
             if (ksxx != null)
             {
                 DICUKsxx icuksxx = ksxx.ViewModelToDTO();
-                icuksxx.MDSTATE = SysPub.Enums.ModelState.Delete;
+                icuksxx.MDSTATE = SysPub.Enums.ModelState.DEL;
                 res = Pub.ImService.SaveICUKsxxList(lic, icuksxx);
                 if (res == "0")
                 {
@@ -262,7 +262,7 @@ namespace IMServiceModel.ViewModel
             data.Hjqjglfs = hjqjglfs;
             data.Cws = cws;
             data.Lx = lx;
-            data.MDSTATE = SysPub.Enums.ModelState.New;
+            data.MDSTATE = SysPub.Enums.ModelState.ADD;
             return SaveData(data, lic);
         }
 
@@ -275,7 +275,7 @@ namespace IMServiceModel.ViewModel
             try
             {
                 VICUKsxxData data = JsonToObject(ksxx);
-                data.MDSTATE = SysPub.Enums.ModelState.Modify;
+                data.MDSTATE = SysPub.Enums.ModelState.MOD;
                 res = SaveData(data, lic);
             }
             catch (Exception ex)

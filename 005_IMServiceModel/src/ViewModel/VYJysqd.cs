@@ -208,9 +208,9 @@ namespace IMServiceModel.ViewModel
             {
                 // A record that already exists is only marked Delete, so a later save can send the
                 // deletion to the server.
-                if (model.MDSTATE != Enums.ModelState.Insert)
+                if (model.MDSTATE != SysPub.Enums.ModelState.ADD)
                 {
-                    model.MDSTATE = Enums.ModelState.Delete;
+                    model.MDSTATE = SysPub.Enums.ModelState.DEL;
                 }
                 else
                 {

@@ -285,7 +285,7 @@ namespace IMServiceModel.ViewModel
             this.Status = model.Status;
             // A loaded record counts as unchanged. Result rows are not mapped here; GetResultList
             // loads them.
-            this.MDSTATE = Enums.ModelState.Select;
+            this.MDSTATE = SysPub.Enums.ModelState.NONE;
         }
 
         internal DJysqd ViewModelToDTO()
@@ -317,10 +317,10 @@ namespace IMServiceModel.ViewModel
             if (ResultList.Count > 0)
             {
                 //修正数据
-                ResultList.RemoveAll(n => string.IsNullOrEmpty(n.ResultMethod) && string.IsNullOrEmpty(n.SusceptibilityCategory) && string.IsNullOrEmpty(n.KBSIR) && string.IsNullOrEmpty(n.Result) && string.IsNullOrEmpty(n.KBResult) && n.MDSTATE == Enums.ModelState.Select);
+                ResultList.RemoveAll(n => string.IsNullOrEmpty(n.ResultMethod) && string.IsNullOrEmpty(n.SusceptibilityCategory) && string.IsNullOrEmpty(n.KBSIR) && string.IsNullOrEmpty(n.Result) && string.IsNullOrEmpty(n.KBResult) && n.MDSTATE == SysPub.Enums.ModelState.NONE);
                 // RemoveAll changes this object's own lists, not just the DTO. Blank rows still in
-                // the Select state are dropped, and these can include the add placeholder.
-                Result2List.RemoveAll(n => string.IsNullOrEmpty(n.ResultMethod) && string.IsNullOrEmpty(n.SusceptibilityCategory) && string.IsNullOrEmpty(n.KBSIR) && string.IsNullOrEmpty(n.Result) && string.IsNullOrEmpty(n.KBResult) && n.MDSTATE == Enums.ModelState.Select);
+                // the NONE state are dropped, and these can include the add placeholder.
+                Result2List.RemoveAll(n => string.IsNullOrEmpty(n.ResultMethod) && string.IsNullOrEmpty(n.SusceptibilityCategory) && string.IsNullOrEmpty(n.KBSIR) && string.IsNullOrEmpty(n.Result) && string.IsNullOrEmpty(n.KBResult) && n.MDSTATE == SysPub.Enums.ModelState.NONE);
                 ResultList.ForEach(n => _model.ResultList.Add(n.ViewModelToDTO()));
                 Result2List.ForEach(n => _model.ResultList.Add(n.ViewModelToDTO()));
             }
@@ -360,7 +360,7 @@ namespace IMServiceModel.ViewModel
                 });
                 // The placeholder must stay last. AddResult inserts before it and reads the row
                 // just ahead of it, and Del ignores it.
-                this.Result2List.Add(new SusceptibilityResultViewModel() { Visible = Visibility.Collapsed, AddVisible = Visibility.Visible, MDSTATE = Enums.ModelState.Select });
+                this.Result2List.Add(new SusceptibilityResultViewModel() { Visible = Visibility.Collapsed, AddVisible = Visibility.Visible, MDSTATE = SysPub.Enums.ModelState.NONE });
             }
         }
 
@@ -468,7 +468,7 @@ namespace IMServiceModel.ViewModel
             DJysqd _data;
             if (Pub.ImService.GetVYJysqdData(out _data, Pub.lic, this.SjNumber) == "0")
             {
-                // Reloading sets MDSTATE back to Select and replaces both result lists with the
+                // Reloading sets MDSTATE back to NONE and replaces both result lists with the
                 // server's rows.
                 this.DTOToViewModel(_data);
                 this.GetResultList();
@@ -519,7 +519,7 @@ namespace IMServiceModel.ViewModel
                     if (i >= 2235)
                     {
                         // A row that was never saved is simply removed from the list.
-                        if (model.MDSTATE == Enums.ModelState.Insert)
+                        if (model.MDSTATE == SysPub.Enums.ModelState.ADD)
                         {
                             Result2List.Remove(model);
                         }
@@ -528,7 +528,7 @@ namespace IMServiceModel.ViewModel
                             // A saved row is kept but marked Delete and hidden. It is not in the
                             // Select state, so the blank-row cleanup in ViewModelToDTO does not
                             // drop it and the deletion reaches the server.
-                            model.MDSTATE = Enums.ModelState.Delete;
+                            model.MDSTATE = SysPub.Enums.ModelState.DEL;
                             model.Visible = Visibility.Collapsed;
                         }
                     }

@@ -245,8 +245,8 @@ namespace IMServiceModel.ViewModel
             // pruned while diffing against the previous record's genes.
             this.TestItem = model.Jym;
             this.TestFindings = model.JymYyx;
-            // Marking the record Existing makes the next save go out as an update.
-            this.MDSTATE = ModelState.Existing;
+            // Marking the record MOD makes the next save go out as an update.
+            this.MDSTATE = ModelState.MOD;
         }
 
         private DYmTestResult ViewModelToDTO()

@@ -1,4 +1,5 @@
 using System.Runtime.Serialization;
+using SZXSBDTO;
 
 namespace DataTransfer.Surgery
 {
@@ -7,7 +8,7 @@ namespace DataTransfer.Surgery
     /// the items in BytList use this type.
     /// </summary>
     [DataContract]
-    public class ComplicationDetail : DetailItemBase
+    public class ComplicationDetail : DWkssjcMxBase
     {
     }
 }

@@ -9,21 +9,21 @@ namespace InfectionMonitorDTO
     /// 检验申请单
     /// </summary>
     [DataContract]
-    public class LabRequest : NotifyPropertyChangedBase
+    public class DJysqd : NotifyPropertyChangedBase
     {
         /// <summary>
-        /// Runs only when a LabRequest is created in code. DataContractSerializer does not call
+        /// Runs only when a DJysqd is created in code. DataContractSerializer does not call
         /// constructors, so a deserialized request keeps whatever the message carried for its
         /// members.
         /// </summary>
-        public LabRequest()
+        public DJysqd()
         {
             // Starts every new request with an empty drug-sensitivity result list, so callers can
-            // add LabResultItem entries without a null check. This guarantee does not hold after
+            // add SusceptibilityResultDto entries without a null check. This guarantee does not hold after
             // deserialization: if the incoming data omits ResultList or sends it as nil, the
             // property is null, so code handling received requests must still check it before
             // iterating.
-            ResultList = new List<LabResultItem>();
+            ResultList = new List<SusceptibilityResultDto>();
         }
 
         #region 属性
@@ -56,7 +56,7 @@ namespace InfectionMonitorDTO
         /// 身份证号
         /// </summary>
         [DataMember]
-        public string IdCardNumber { get; set; }
+        public string Sfzh { get; set; }
 
         /// <summary>
         /// 性别
@@ -86,31 +86,31 @@ namespace InfectionMonitorDTO
         /// 送检检材
         /// </summary>
         [DataMember]
-        public string SpecimenType { get; set; }
+        public string Sjjm { get; set; }
 
         /// <summary>
         /// 标本部位
         /// </summary>
         [DataMember]
-        public string SpecimenSite { get; set; }
+        public string Bbbw { get; set; }
 
         /// <summary>
         /// 送检检材_其他
         /// </summary>
         [DataMember]
-        public string OtherSpecimenType { get; set; }
+        public string SjjmQt { get; set; }
 
         /// <summary>
         /// 标本部位_其他
         /// </summary>
         [DataMember]
-        public string OtherSpecimenSite { get; set; }
+        public string BbbwQt { get; set; }
 
         /// <summary>
         /// 送检日期
         /// </summary>
         [DataMember]
-        public DateTime? SpecimenDate { get; set; }
+        public DateTime? Sjrq { get; set; }
 
         /// <summary>
         /// SjNumber
@@ -122,31 +122,31 @@ namespace InfectionMonitorDTO
         /// 送检判定
         /// </summary>
         [DataMember]
-        public string SpecimenJudgement { get; set; }
+        public string Sjxjpd { get; set; }
 
         /// <summary>
         /// 送检单位
         /// </summary>
         [DataMember]
-        public string SubmittingUnit { get; set; }
+        public string Dwsz { get; set; }
 
         /// <summary>
         /// 送检单位详情
         /// </summary>
         [DataMember]
-        public string SubmittingUnitDetail { get; set; }
+        public string Dwxq { get; set; }
 
         /// <summary>
         /// 填报时间
         /// </summary>
         [DataMember]
-        public DateTime? ReportDate { get; set; }
+        public DateTime? Tbsj { get; set; }
 
         /// <summary>
         /// 判定结果
         /// </summary>
         [DataMember]
-        public string ReviewResult { get; set; }
+        public string Pyjg { get; set; }
 
         /// <summary>
         /// 状态
@@ -158,7 +158,7 @@ namespace InfectionMonitorDTO
         /// YmResult_B_Items
         /// </summary>
         [DataMember]
-        public List<LabResultItem> ResultList { get; set; }
+        public List<SusceptibilityResultDto> ResultList { get; set; }
         #endregion
     }
 }

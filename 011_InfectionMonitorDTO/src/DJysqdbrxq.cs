@@ -8,7 +8,7 @@ namespace InfectionMonitorDTO
     /// D_JYSQD_BRXQ 数据传输对象
     /// </summary>
     [DataContract]
-    public class LabPatientDetail : NotifyPropertyChangedBase
+    public class DJysqdbrxq : NotifyPropertyChangedBase
     {
         #region 公共属性
         /// <summary>
@@ -33,37 +33,37 @@ namespace InfectionMonitorDTO
         /// 民族
         /// </summary>
         [DataMember]
-        public string Ethnicity { get; set; }
+        public string Mz { get; set; }
 
         /// <summary>
         /// 病历号
         /// </summary>
         [DataMember]
-        public string MedicalRecordNumber { get; set; }
+        public string Blh { get; set; }
 
         /// <summary>
         /// 既往病史 是/否
         /// </summary>
         [DataMember]
-        public string PastMedicalHistory { get; set; }
+        public string Jwbs { get; set; }
 
         /// <summary>
         /// 检查科室
         /// </summary>
         [DataMember]
-        public string ExaminationDepartment { get; set; }
+        public string Jcks { get; set; }
 
         /// <summary>
         /// 入院日期
         /// </summary>
         [DataMember]
-        public DateTime? AdmissionTime { get; set; }
+        public DateTime? Rysj { get; set; }
 
         /// <summary>
         /// 入院情况
         /// </summary>
         [DataMember]
-        public string AdmissionCondition { get; set; }
+        public string Rytj { get; set; }
 
         /// <summary>
         /// ICU科室
@@ -75,325 +75,325 @@ namespace InfectionMonitorDTO
         /// 检查时间
         /// </summary>
         [DataMember]
-        public DateTime? ExaminationTime { get; set; }
+        public DateTime? Jcsj { get; set; }
 
         /// <summary>
         /// 送检时间
         /// </summary>
         [DataMember]
-        public DateTime? SpecimenTime { get; set; }
+        public DateTime? Sjsj { get; set; }
 
         /// <summary>
         /// 是否感染
         /// </summary>
         [DataMember]
-        public bool? IsInfectionConfirmed { get; set; }
+        public bool? Wgr { get; set; }
 
         /// <summary>
         /// 危险因素
         /// </summary>
         [DataMember]
-        public string RiskFactor { get; set; }
+        public string Grzd { get; set; }
 
         /// <summary>
         /// 其他并发症
         /// </summary>
         [DataMember]
-        public string OtherComplications { get; set; }
+        public string Qtbyt { get; set; }
 
         /// <summary>
         /// 是否有初始检测
         /// </summary>
         [DataMember]
-        public bool? HasInitialTests { get; set; }
+        public bool? Wsycrejcqkjyw { get; set; }
 
         /// <summary>
         /// 1.初始检测名称
         /// </summary>
         [DataMember]
-        public string InitialTestName1 { get; set; }
+        public string Crejcqkjywmc1 { get; set; }
 
         /// <summary>
         /// 1.初始检测值
         /// </summary>
         [DataMember]
-        public decimal? InitialTestValue1 { get; set; }
+        public decimal? Crejcqkjywjl1 { get; set; }
 
         /// <summary>
         /// 1.初始检测单位
         /// </summary>
         [DataMember]
-        public string InitialTestUnit1 { get; set; }
+        public string Crejcqkjywjldw1 { get; set; }
 
         /// <summary>
         /// 1.初始检测批次
         /// </summary>
         [DataMember]
-        public string InitialTestBatch1 { get; set; }
+        public string Crejcqkjywpc1 { get; set; }
 
         /// <summary>
         /// 1.初始检测天数
         /// </summary>
         [DataMember]
-        public int? InitialTestDays1 { get; set; }
+        public int? Crejcqkjywts1 { get; set; }
         
         /// <summary>
         /// 2.初始检测名称
         /// </summary>
         [DataMember]
-        public string InitialTestName2 { get; set; }
+        public string Crejcqkjywmc2 { get; set; }
 
         /// <summary>
         /// 2.初始检测值
         /// </summary>
         [DataMember]
-        public decimal? InitialTestValue2 { get; set; }
+        public decimal? Crejcqkjywjl2 { get; set; }
 
         /// <summary>
         /// 2.初始检测单位
         /// </summary>
         [DataMember]
-        public string InitialTestUnit2 { get; set; }
+        public string Crejcqkjywjldw2 { get; set; }
 
         /// <summary>
         /// 2.初始检测批次
         /// </summary>
         [DataMember]
-        public string InitialTestBatch2 { get; set; }
+        public string Crejcqkjywpc2 { get; set; }
 
         /// <summary>
         /// 2.初始检测天数
         /// </summary>
         [DataMember]
-        public int? InitialTestDays2 { get; set; }
+        public int? Crejcqkjywts2 { get; set; }
 
         /// <summary>
         /// 3.初始检测名称
         /// </summary>
         [DataMember]
-        public string InitialTestName3 { get; set; }
+        public string Crejcqkjywmc3 { get; set; }
 
         /// <summary>
         /// 3.初始检测值
         /// </summary>
         [DataMember]
-        public decimal? InitialTestValue3 { get; set; }
+        public decimal? Crejcqkjywjl3 { get; set; }
 
         /// <summary>
         /// 3.初始检测单位
         /// </summary>
         [DataMember]
-        public string InitialTestUnit3 { get; set; }
+        public string Crejcqkjywjldw3 { get; set; }
 
         /// <summary>
         /// 3.初始检测批次
         /// </summary>
         [DataMember]
-        public string InitialTestBatch3 { get; set; }
+        public string Crejcqkjywpc3 { get; set; }
 
         /// <summary>
         /// 3.初始检测天数
         /// </summary>
         [DataMember]
-        public int? InitialTestDays3 { get; set; }
+        public int? Crejcqkjywts3 { get; set; }
         
         /// <summary>
         /// 4.初始检测名称
         /// </summary>
         [DataMember]
-        public string InitialTestName4 { get; set; }
+        public string Crejcqkjywmc4 { get; set; }
 
         /// <summary>
         /// 4.初始检测值
         /// </summary>
         [DataMember]
-        public decimal? InitialTestValue4 { get; set; }
+        public decimal? Crejcqkjywjl4 { get; set; }
 
         /// <summary>
         /// 4.初始检测单位
         /// </summary>
         [DataMember]
-        public string InitialTestUnit4 { get; set; }
+        public string Crejcqkjywjldw4 { get; set; }
 
         /// <summary>
         /// 4.初始检测批次
         /// </summary>
         [DataMember]
-        public string InitialTestBatch4 { get; set; }
+        public string Crejcqkjywpc4 { get; set; }
 
         /// <summary>
         /// 4.初始检测天数
         /// </summary>
         [DataMember]
-        public int? InitialTestDays4 { get; set; }
+        public int? Crejcqkjywts4 { get; set; }
 
         /// <summary>
         /// 是否有微生物检测
         /// </summary>
         [DataMember]
-        public bool? HasMicrobeTests { get; set; }
+        public bool? Wsymqkjyw { get; set; }
 
         /// <summary>
         /// 1.微生物检测名称
         /// </summary>
         [DataMember]
-        public string MicrobeTestName1 { get; set; }
+        public string Mqkjywmc1 { get; set; }
 
         /// <summary>
         /// 1.微生物检测值
         /// </summary>
         [DataMember]
-        public decimal? MicrobeTestValue1 { get; set; }
+        public decimal? Mqkjywjl1 { get; set; }
 
         /// <summary>
         /// 1.微生物检测单位
         /// </summary>
         [DataMember]
-        public string MicrobeTestUnit1 { get; set; }
+        public string Mqkjywjldw1 { get; set; }
 
         /// <summary>
         /// 1.微生物检测批次
         /// </summary>
         [DataMember]
-        public string MicrobeTestBatch1 { get; set; }
+        public string Mqkjywjlpc1 { get; set; }
 
         /// <summary>
         /// 1.微生物检测天数
         /// </summary>
         [DataMember]
-        public int? MicrobeTestDays1 { get; set; }
+        public int? Mqkjywjlts1 { get; set; }
 
         /// <summary>
         /// 2.微生物检测名称
         /// </summary>
         [DataMember]
-        public string MicrobeTestName2 { get; set; }
+        public string Mqkjywmc2 { get; set; }
 
         /// <summary>
         /// 2.微生物检测值
         /// </summary>
         [DataMember]
-        public decimal? MicrobeTestValue2 { get; set; }
+        public decimal? Mqkjywjl2 { get; set; }
 
         /// <summary>
         /// 2.微生物检测单位
         /// </summary>
         [DataMember]
-        public string MicrobeTestUnit2 { get; set; }
+        public string Mqkjywjldw2 { get; set; }
 
         /// <summary>
         /// 2.微生物检测批次
         /// </summary>
         [DataMember]
-        public string MicrobeTestBatch2 { get; set; }
+        public string Mqkjywjlpc2 { get; set; }
 
         /// <summary>
         /// 2.微生物检测天数
         /// </summary>
         [DataMember]
-        public int? MicrobeTestDays2 { get; set; }
+        public int? Mqkjywjlts2 { get; set; }
 
         /// <summary>
         /// 3.微生物检测名称
         /// </summary>
         [DataMember]
-        public string MicrobeTestName3 { get; set; }
+        public string Mqkjywmc3 { get; set; }
 
         /// <summary>
         /// 3.微生物检测值
         /// </summary>
         [DataMember]
-        public decimal? MicrobeTestValue3 { get; set; }
+        public decimal? Mqkjywjl3 { get; set; }
 
         /// <summary>
         /// 3.微生物检测单位
         /// </summary>
         [DataMember]
-        public string MicrobeTestUnit3 { get; set; }
+        public string Mqkjywjldw3 { get; set; }
 
         /// <summary>
         /// 3.微生物检测批次
         /// </summary>
         [DataMember]
-        public string MicrobeTestBatch3 { get; set; }
+        public string Mqkjywjlpc3 { get; set; }
 
         /// <summary>
         /// 3.微生物检测天数
         /// </summary>
         [DataMember]
-        public int? MicrobeTestDays3 { get; set; }
+        public int? Mqkjywjlts3 { get; set; }
 
         /// <summary>
         /// 4.微生物检测名称
         /// </summary>
         [DataMember]
-        public string MicrobeTestName4 { get; set; }
+        public string Mqkjywmc4 { get; set; }
 
         /// <summary>
         /// 4.微生物检测值
         /// </summary>
         [DataMember]
-        public decimal? MicrobeTestValue4 { get; set; }
+        public decimal? Mqkjywjl4 { get; set; }
 
         /// <summary>
         /// 4.微生物检测单位
         /// </summary>
         [DataMember]
-        public string MicrobeTestUnit4 { get; set; }
+        public string Mqkjywjldw4 { get; set; }
 
         /// <summary>
         /// 4.微生物检测批次
         /// </summary>
         [DataMember]
-        public string MicrobeTestBatch4 { get; set; }
+        public string Mqkjywjlpc4 { get; set; }
 
         /// <summary>
         /// 4.微生物检测天数
         /// </summary>
         [DataMember]
-        public int? MicrobeTestDays4 { get; set; }
+        public int? Mqkjywjlts4 { get; set; }
 
         /// <summary>
         /// 是否有侵入性器械
         /// </summary>
         [DataMember]
-        public bool? HasInvasiveDevice { get; set; }
+        public bool? Wjxjxtq { get; set; }
 
         /// <summary>
         /// 本次侵入性器械天数
         /// </summary>
         [DataMember]
-        public int? InvasiveDeviceDaysCurrent { get; set; }
+        public int? Wcjxtqts { get; set; }
 
         /// <summary>
         /// 既往侵入性器械天数
         /// </summary>
         [DataMember]
-        public int? InvasiveDeviceDaysPrevious { get; set; }
+        public int? Ycjxtqts { get; set; }
 
         /// <summary>
         /// 是否采取隔离措施
         /// </summary>
         [DataMember]
-        public bool? HasIsolationMeasures { get; set; }
+        public bool? Wazzxjmzg { get; set; }
 
         /// <summary>
         /// 隔离措施情况
         /// </summary>
         [DataMember]
-        public string IsolationMeasureDetails { get; set; }
+        public string Azzxjmzgqk { get; set; }
 
         /// <summary>
         /// 是否抗菌药物使用不规范
         /// </summary>
         [DataMember]
-        public bool? HasAntibioticNonCompliance { get; set; }
+        public bool? Wazngwg { get; set; }
 
         /// <summary>
         /// 无指导使用抗菌药物
         /// </summary>
         [DataMember]
-        public bool? AntibioticUnguided { get; set; }
+        public bool? Azwg { get; set; }
 
         /// <summary>
         /// 局部疾病诊断及名称
@@ -405,163 +405,163 @@ namespace InfectionMonitorDTO
         /// 是否有其他措施
         /// </summary>
         [DataMember]
-        public bool? HasOtherMeasure { get; set; }
+        public bool? Wqtyccz { get; set; }
 
         /// <summary>
         /// 其他措施情况
         /// </summary>
         [DataMember]
-        public string OtherMeasureDetails { get; set; }
+        public string Qtyccz { get; set; }
 
         /// <summary>
         /// 基线-入院日期
         /// </summary>
         [DataMember]
-        public DateTime? BaselineAdmissionDate { get; set; }
+        public DateTime? Bxbjsryssjrq { get; set; }
 
         /// <summary>
         /// 基线-入院结果
         /// </summary>
         [DataMember]
-        public decimal? BaselineAdmissionValue { get; set; }
+        public decimal? Bxbjsrysjg { get; set; }
 
         /// <summary>
         /// 基线-检测日期
         /// </summary>
         [DataMember]
-        public DateTime? BaselineTestDate { get; set; }
+        public DateTime? Bxbjsjccreqhsjrq { get; set; }
 
         /// <summary>
         /// 基线-检测结果
         /// </summary>
         [DataMember]
-        public decimal? BaselineTestValue { get; set; }
+        public decimal? Bxbjsjccreqhjg { get; set; }
 
         /// <summary>
         /// 基线-培养日期
         /// </summary>
         [DataMember]
-        public DateTime? BaselineCultureDate { get; set; }
+        public DateTime? Bxbjsdqzjycsjrq { get; set; }
 
         /// <summary>
         /// 基线-培养结果
         /// </summary>
         [DataMember]
-        public decimal? BaselineCultureValue { get; set; }
+        public decimal? Bxbjsdqzjycjg { get; set; }
 
         /// <summary>
         /// 干预-入院日期
         /// </summary>
         [DataMember]
-        public DateTime? InterventionAdmissionDate { get; set; }
+        public DateTime? Zxjlxbryssjrq { get; set; }
 
         /// <summary>
         /// 干预-入院结果
         /// </summary>
         [DataMember]
-        public decimal? InterventionAdmissionValue { get; set; }
+        public decimal? Zxjlxbrysjg { get; set; }
 
         /// <summary>
         /// 干预-检测日期
         /// </summary>
         [DataMember]
-        public DateTime? InterventionTestDate { get; set; }
+        public DateTime? Zxjlxbjccreqhsjrq { get; set; }
 
         /// <summary>
         /// 干预-检测结果
         /// </summary>
         [DataMember]
-        public decimal? InterventionTestValue { get; set; }
+        public decimal? Zxjlxbjccreqhjg { get; set; }
 
         /// <summary>
         /// 干预-培养日期
         /// </summary>
         [DataMember]
-        public DateTime? InterventionCultureDate { get; set; }
+        public DateTime? Zxjlxbdqzjycsjrq { get; set; }
 
         /// <summary>
         /// 干预-培养结果
         /// </summary>
         [DataMember]
-        public decimal? InterventionCultureValue { get; set; }
+        public decimal? Zxjlxbdqzjycjg { get; set; }
 
         /// <summary>
         /// 恢复-入院日期
         /// </summary>
         [DataMember]
-        public DateTime? RecoveryAdmissionDate { get; set; }
+        public DateTime? Cmcfydbryssjrq { get; set; }
 
         /// <summary>
         /// 恢复-入院结果
         /// </summary>
         [DataMember]
-        public decimal? RecoveryAdmissionValue { get; set; }
+        public decimal? Cmcfydbrysjg { get; set; }
 
         /// <summary>
         /// 恢复-检测日期
         /// </summary>
         [DataMember]
-        public DateTime? RecoveryTestDate { get; set; }
+        public DateTime? Cmcfydbjccreqhsjrq { get; set; }
 
         /// <summary>
         /// 恢复-检测结果
         /// </summary>
         [DataMember]
-        public decimal? RecoveryTestValue { get; set; }
+        public decimal? Cmcfydbjccreqhjg { get; set; }
 
         /// <summary>
         /// 恢复-培养日期
         /// </summary>
         [DataMember]
-        public DateTime? RecoveryCultureDate { get; set; }
+        public DateTime? Cmcfydbdqzjycsjrq { get; set; }
 
         /// <summary>
         /// 恢复-培养结果
         /// </summary>
         [DataMember]
-        public decimal? RecoveryCultureValue { get; set; }
+        public decimal? Cmcfydbdqzjycjg { get; set; }
 
         /// <summary>
         /// 出院-入院日期
         /// </summary>
         [DataMember]
-        public DateTime? DischargeAdmissionDate { get; set; }
+        public DateTime? Jgsyryssjrq { get; set; }
 
         /// <summary>
         /// 出院-入院结果
         /// </summary>
         [DataMember]
-        public decimal? DischargeAdmissionValue { get; set; }
+        public decimal? Jgsyrysjg { get; set; }
 
         /// <summary>
         /// 出院-检测日期
         /// </summary>
         [DataMember]
-        public DateTime? DischargeTestDate { get; set; }
+        public DateTime? Jgsyjccreqhsjrq { get; set; }
 
         /// <summary>
         /// 出院-检测结果
         /// </summary>
         [DataMember]
-        public decimal? DischargeTestValue { get; set; }
+        public decimal? Jgsyjccreqhjg { get; set; }
 
         /// <summary>
         /// 出院-培养日期
         /// </summary>
         [DataMember]
-        public DateTime? DischargeCultureDate { get; set; }
+        public DateTime? Jgsydqzjycsjrq { get; set; }
 
         /// <summary>
         /// 出院-培养结果
         /// </summary>
         [DataMember]
-        public decimal? DischargeCultureValue { get; set; }
+        public decimal? Jgsydqzjycjg { get; set; }
 
         /// <summary>
         /// 使用天数
         /// </summary>
         [DataMember]
-        public decimal? UsageDays { get; set; }
+        public decimal? Gsy { get; set; }
 
         /// <summary>
         /// Gmsy
@@ -573,37 +573,37 @@ namespace InfectionMonitorDTO
         /// 是否调整治疗
         /// </summary>
         [DataMember]
-        public bool? IsTreatmentChanged { get; set; }
+        public bool? Hzzzjs { get; set; }
 
         /// <summary>
         /// 是否医院获得
         /// </summary>
         [DataMember]
-        public bool? IsHospitalAcquired { get; set; }
+        public bool? Gscnyy { get; set; }
 
         /// <summary>
         /// 是否社区获得
         /// </summary>
         [DataMember]
-        public bool? IsCommunityAcquired { get; set; }
+        public bool? Jmcwyy { get; set; }
 
         /// <summary>
         /// 是否未使用抗菌药物治疗
         /// </summary>
         [DataMember]
-        public bool? HasNoAntimicrobialTreatment { get; set; }
+        public bool? Wgymyzczl { get; set; }
         
         /// <summary>
         /// 抗菌药物治疗情况
         /// </summary>
         [DataMember]
-        public string AntimicrobialTreatmentDetails { get; set; }
+        public string Myzczl { get; set; }
 
         /// <summary>
         /// 质子泵抑制剂使用情况
         /// </summary>
         [DataMember]
-        public string ProtonPumpInhibitorUse { get; set; }
+        public string PPI { get; set; }
 
         #endregion
     }

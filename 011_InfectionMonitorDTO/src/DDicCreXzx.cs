@@ -1,19 +1,20 @@
-using System.Runtime.Serialization;
 using SysPub;
+using System.Runtime.Serialization;
 
 namespace InfectionMonitorDTO
 {
-    /// <summary> 药敏结果值集 </summary>
+    /// <summary>
+    /// D_DIC_CRE_XZX 数据传输对象
+    /// </summary>
     [DataContract]
-    public class DrugSensitivityResult : NotifyPropertyChangedBase
+    public class DDicCreXzx
     {
-        #region 属性
-
+        #region 公共属性
         /// <summary>
-        /// Id
+        /// 类型
         /// </summary>
         [DataMember]
-        public int Id { get; set; }
+        public string Lx { get; set; }
 
         /// <summary>
         /// 编码
@@ -26,6 +27,12 @@ namespace InfectionMonitorDTO
         /// </summary>
         [DataMember]
         public string Name { get; set; }
+
+        /// <summary>
+        /// 是否乡镇
+        /// </summary>
+        [DataMember]
+        public bool? IsTy { get; set; }
         #endregion
     }
 }

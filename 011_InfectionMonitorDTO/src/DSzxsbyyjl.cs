@@ -4,25 +4,21 @@ using System.Runtime.Serialization;
 namespace InfectionMonitorDTO
 {
     /// <summary>
-    /// D_DIC_CRE_KSZD 数据传输对象
+    /// IMSZXSBYYJL 数据传输对象
     /// </summary>
     [DataContract]
-    public class DepartmentDictionary
+    public class DSzxsbyyjl : NotifyPropertyChangedBase
     {
-        #region 公共属性
-
         /// <summary>
-        /// 科室名称
+        /// 主键ID
         /// </summary>
         [DataMember]
-        public string Name { get; set; }
+        public int ID { get; set; }
 
         /// <summary>
-        /// 是否ICU
+        /// 疾病编码
         /// </summary>
         [DataMember]
-        public bool? IsIcuDepartment { get; set; }
-
-        #endregion
+        public string Code { get; set; }
     }
 }

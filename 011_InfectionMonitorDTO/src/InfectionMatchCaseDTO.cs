@@ -1,9 +1,9 @@
-namespace IXRIMEX.IMService {
+namespace InfectionMonitorDTO {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="DYygrfdppdcbMx", Namespace="http://schemas.datacontract.org/2004/07/InfectionMonitorDTO")]
     [System.SerializableAttribute()]
-    public class InfectionRecord : NotifyPropertyChangedBase {
+    public class InfectionMatchCaseDTO : SysPub.NotifyPropertyChangedBase {
 
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string PrimaryPathogenField;
@@ -110,28 +110,28 @@ namespace IXRIMEX.IMService {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string SecondaryHospitalizationCostField;
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Bqfz11")]
-        public string PrimaryPathogen {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Bqfz11 {
             get {
                 return this.PrimaryPathogenField;
             }
             set {
                 if ((object.ReferenceEquals(this.PrimaryPathogenField, value) != true)) {
                     this.PrimaryPathogenField = value;
-                    this.RaisePropertyChanged("PrimaryPathogen");
+                    this.OnPropertyChanged("PrimaryPathogen");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Bqfz12")]
-        public string SecondaryPathogen {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Bqfz12 {
             get {
                 return this.SecondaryPathogenField;
             }
             set {
                 if ((object.ReferenceEquals(this.SecondaryPathogenField, value) != true)) {
                     this.SecondaryPathogenField = value;
-                    this.RaisePropertyChanged("SecondaryPathogen");
+                    this.OnPropertyChanged("SecondaryPathogen");
                 }
             }
         }
@@ -144,98 +144,98 @@ namespace IXRIMEX.IMService {
             set {
                 if ((object.ReferenceEquals(this.CodeField, value) != true)) {
                     this.CodeField = value;
-                    this.RaisePropertyChanged("Code");
+                    this.OnPropertyChanged("Code");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Cysj11")]
-        public System.Nullable<System.DateTime> PrimaryDischargeTime {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> Cysj11 {
             get {
                 return this.PrimaryDischargeTimeField;
             }
             set {
                 if ((this.PrimaryDischargeTimeField.Equals(value) != true)) {
                     this.PrimaryDischargeTimeField = value;
-                    this.RaisePropertyChanged("PrimaryDischargeTime");
+                    this.OnPropertyChanged("PrimaryDischargeTime");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Cysj12")]
-        public System.Nullable<System.DateTime> SecondaryDischargeTime {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> Cysj12 {
             get {
                 return this.SecondaryDischargeTimeField;
             }
             set {
                 if ((this.SecondaryDischargeTimeField.Equals(value) != true)) {
                     this.SecondaryDischargeTimeField = value;
-                    this.RaisePropertyChanged("SecondaryDischargeTime");
+                    this.OnPropertyChanged("SecondaryDischargeTime");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Djz")]
-        public System.Nullable<int> Grade {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Djz {
             get {
                 return this.GradeField;
             }
             set {
                 if ((this.GradeField.Equals(value) != true)) {
                     this.GradeField = value;
-                    this.RaisePropertyChanged("Grade");
+                    this.OnPropertyChanged("Grade");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Grbw11")]
-        public string PrimaryInfectionSite {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Grbw11 {
             get {
                 return this.PrimaryInfectionSiteField;
             }
             set {
                 if ((object.ReferenceEquals(this.PrimaryInfectionSiteField, value) != true)) {
                     this.PrimaryInfectionSiteField = value;
-                    this.RaisePropertyChanged("PrimaryInfectionSite");
+                    this.OnPropertyChanged("PrimaryInfectionSite");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Grbw12")]
-        public string SecondaryInfectionSite {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Grbw12 {
             get {
                 return this.SecondaryInfectionSiteField;
             }
             set {
                 if ((object.ReferenceEquals(this.SecondaryInfectionSiteField, value) != true)) {
                     this.SecondaryInfectionSiteField = value;
-                    this.RaisePropertyChanged("SecondaryInfectionSite");
+                    this.OnPropertyChanged("SecondaryInfectionSite");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Grrq11")]
-        public System.Nullable<System.DateTime> PrimaryInfectionDate {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> Grrq11 {
             get {
                 return this.PrimaryInfectionDateField;
             }
             set {
                 if ((this.PrimaryInfectionDateField.Equals(value) != true)) {
                     this.PrimaryInfectionDateField = value;
-                    this.RaisePropertyChanged("PrimaryInfectionDate");
+                    this.OnPropertyChanged("PrimaryInfectionDate");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Grrq12")]
-        public System.Nullable<System.DateTime> SecondaryInfectionDate {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> Grrq12 {
             get {
                 return this.SecondaryInfectionDateField;
             }
             set {
                 if ((this.SecondaryInfectionDateField.Equals(value) != true)) {
                     this.SecondaryInfectionDateField = value;
-                    this.RaisePropertyChanged("SecondaryInfectionDate");
+                    this.OnPropertyChanged("SecondaryInfectionDate");
                 }
             }
         }
@@ -248,137 +248,137 @@ namespace IXRIMEX.IMService {
             set {
                 if ((this.IDField.Equals(value) != true)) {
                     this.IDField = value;
-                    this.RaisePropertyChanged("ID");
+                    this.OnPropertyChanged("ID");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="IsFfzy11")]
-        public System.Nullable<bool> IsPrimaryFebrile {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsFfzy11 {
             get {
                 return this.IsPrimaryFebrileField;
             }
             set {
                 if ((this.IsPrimaryFebrileField.Equals(value) != true)) {
                     this.IsPrimaryFebrileField = value;
-                    this.RaisePropertyChanged("IsPrimaryFebrile");
+                    this.OnPropertyChanged("IsPrimaryFebrile");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="IsFfzy12")]
-        public System.Nullable<bool> IsSecondaryFebrile {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsFfzy12 {
             get {
                 return this.IsSecondaryFebrileField;
             }
             set {
                 if ((this.IsSecondaryFebrileField.Equals(value) != true)) {
                     this.IsSecondaryFebrileField = value;
-                    this.RaisePropertyChanged("IsSecondaryFebrile");
+                    this.OnPropertyChanged("IsSecondaryFebrile");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="IsSqgr11")]
-        public System.Nullable<bool> IsPrimarySurgeryRelated {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsSqgr11 {
             get {
                 return this.IsPrimarySurgeryRelatedField;
             }
             set {
                 if ((this.IsPrimarySurgeryRelatedField.Equals(value) != true)) {
                     this.IsPrimarySurgeryRelatedField = value;
-                    this.RaisePropertyChanged("IsPrimarySurgeryRelated");
+                    this.OnPropertyChanged("IsPrimarySurgeryRelated");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="IsSqgr12")]
-        public System.Nullable<bool> IsSecondarySurgeryRelated {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsSqgr12 {
             get {
                 return this.IsSecondarySurgeryRelatedField;
             }
             set {
                 if ((this.IsSecondarySurgeryRelatedField.Equals(value) != true)) {
                     this.IsSecondarySurgeryRelatedField = value;
-                    this.RaisePropertyChanged("IsSecondarySurgeryRelated");
+                    this.OnPropertyChanged("IsSecondarySurgeryRelated");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="IsSw11")]
-        public System.Nullable<bool> IsPrimarySevere {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsSw11 {
             get {
                 return this.IsPrimarySevereField;
             }
             set {
                 if ((this.IsPrimarySevereField.Equals(value) != true)) {
                     this.IsPrimarySevereField = value;
-                    this.RaisePropertyChanged("IsPrimarySevere");
+                    this.OnPropertyChanged("IsPrimarySevere");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="IsSw12")]
-        public System.Nullable<bool> IsSecondarySevere {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsSw12 {
             get {
                 return this.IsSecondarySevereField;
             }
             set {
                 if ((this.IsSecondarySevereField.Equals(value) != true)) {
                     this.IsSecondarySevereField = value;
-                    this.RaisePropertyChanged("IsSecondarySevere");
+                    this.OnPropertyChanged("IsSecondarySevere");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="IsTnb11")]
-        public System.Nullable<bool> IsPrimaryDiabetic {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsTnb11 {
             get {
                 return this.IsPrimaryDiabeticField;
             }
             set {
                 if ((this.IsPrimaryDiabeticField.Equals(value) != true)) {
                     this.IsPrimaryDiabeticField = value;
-                    this.RaisePropertyChanged("IsPrimaryDiabetic");
+                    this.OnPropertyChanged("IsPrimaryDiabetic");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="IsTnb12")]
-        public System.Nullable<bool> IsSecondaryDiabetic {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsTnb12 {
             get {
                 return this.IsSecondaryDiabeticField;
             }
             set {
                 if ((this.IsSecondaryDiabeticField.Equals(value) != true)) {
                     this.IsSecondaryDiabeticField = value;
-                    this.RaisePropertyChanged("IsSecondaryDiabetic");
+                    this.OnPropertyChanged("IsSecondaryDiabetic");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="IsZlAz11")]
-        public System.Nullable<bool> IsPrimaryTherapyAdjusted {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsZlAz11 {
             get {
                 return this.IsPrimaryTherapyAdjustedField;
             }
             set {
                 if ((this.IsPrimaryTherapyAdjustedField.Equals(value) != true)) {
                     this.IsPrimaryTherapyAdjustedField = value;
-                    this.RaisePropertyChanged("IsPrimaryTherapyAdjusted");
+                    this.OnPropertyChanged("IsPrimaryTherapyAdjusted");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="IsZlAz12")]
-        public System.Nullable<bool> IsSecondaryTherapyAdjusted {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsZlAz12 {
             get {
                 return this.IsSecondaryTherapyAdjustedField;
             }
             set {
                 if ((this.IsSecondaryTherapyAdjustedField.Equals(value) != true)) {
                     this.IsSecondaryTherapyAdjustedField = value;
-                    this.RaisePropertyChanged("IsSecondaryTherapyAdjusted");
+                    this.OnPropertyChanged("IsSecondaryTherapyAdjusted");
                 }
             }
         }
@@ -391,7 +391,7 @@ namespace IXRIMEX.IMService {
             set {
                 if ((object.ReferenceEquals(this.Name11Field, value) != true)) {
                     this.Name11Field = value;
-                    this.RaisePropertyChanged("Name11");
+                    this.OnPropertyChanged("Name11");
                 }
             }
         }
@@ -404,33 +404,33 @@ namespace IXRIMEX.IMService {
             set {
                 if ((object.ReferenceEquals(this.Name12Field, value) != true)) {
                     this.Name12Field = value;
-                    this.RaisePropertyChanged("Name12");
+                    this.OnPropertyChanged("Name12");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Nl11")]
-        public string PrimaryAge {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Nl11 {
             get {
                 return this.PrimaryAgeField;
             }
             set {
                 if ((object.ReferenceEquals(this.PrimaryAgeField, value) != true)) {
                     this.PrimaryAgeField = value;
-                    this.RaisePropertyChanged("PrimaryAge");
+                    this.OnPropertyChanged("PrimaryAge");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Nl12")]
-        public string SecondaryAge {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Nl12 {
             get {
                 return this.SecondaryAgeField;
             }
             set {
                 if ((object.ReferenceEquals(this.SecondaryAgeField, value) != true)) {
                     this.SecondaryAgeField = value;
-                    this.RaisePropertyChanged("SecondaryAge");
+                    this.OnPropertyChanged("SecondaryAge");
                 }
             }
         }
@@ -443,7 +443,7 @@ namespace IXRIMEX.IMService {
             set {
                 if ((object.ReferenceEquals(this.Ryks11Field, value) != true)) {
                     this.Ryks11Field = value;
-                    this.RaisePropertyChanged("Ryks11");
+                    this.OnPropertyChanged("Ryks11");
                 }
             }
         }
@@ -456,111 +456,111 @@ namespace IXRIMEX.IMService {
             set {
                 if ((object.ReferenceEquals(this.Ryks12Field, value) != true)) {
                     this.Ryks12Field = value;
-                    this.RaisePropertyChanged("Ryks12");
+                    this.OnPropertyChanged("Ryks12");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Rysj11")]
-        public System.Nullable<System.DateTime> PrimaryAdmissionTime {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> Rysj11 {
             get {
                 return this.PrimaryAdmissionTimeField;
             }
             set {
                 if ((this.PrimaryAdmissionTimeField.Equals(value) != true)) {
                     this.PrimaryAdmissionTimeField = value;
-                    this.RaisePropertyChanged("PrimaryAdmissionTime");
+                    this.OnPropertyChanged("PrimaryAdmissionTime");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Rysj12")]
-        public System.Nullable<System.DateTime> SecondaryAdmissionTime {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> Rysj12 {
             get {
                 return this.SecondaryAdmissionTimeField;
             }
             set {
                 if ((this.SecondaryAdmissionTimeField.Equals(value) != true)) {
                     this.SecondaryAdmissionTimeField = value;
-                    this.RaisePropertyChanged("SecondaryAdmissionTime");
+                    this.OnPropertyChanged("SecondaryAdmissionTime");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Rzkssj11")]
-        public System.Nullable<System.DateTime> PrimaryStayStartTime {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> Rzkssj11 {
             get {
                 return this.PrimaryStayStartTimeField;
             }
             set {
                 if ((this.PrimaryStayStartTimeField.Equals(value) != true)) {
                     this.PrimaryStayStartTimeField = value;
-                    this.RaisePropertyChanged("PrimaryStayStartTime");
+                    this.OnPropertyChanged("PrimaryStayStartTime");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Rzkssj12")]
-        public System.Nullable<System.DateTime> SecondaryStayStartTime {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> Rzkssj12 {
             get {
                 return this.SecondaryStayStartTimeField;
             }
             set {
                 if ((this.SecondaryStayStartTimeField.Equals(value) != true)) {
                     this.SecondaryStayStartTimeField = value;
-                    this.RaisePropertyChanged("SecondaryStayStartTime");
+                    this.OnPropertyChanged("SecondaryStayStartTime");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Xb11")]
-        public string PrimaryGender {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Xb11 {
             get {
                 return this.PrimaryGenderField;
             }
             set {
                 if ((object.ReferenceEquals(this.PrimaryGenderField, value) != true)) {
                     this.PrimaryGenderField = value;
-                    this.RaisePropertyChanged("PrimaryGender");
+                    this.OnPropertyChanged("PrimaryGender");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Xb12")]
-        public string SecondaryGender {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Xb12 {
             get {
                 return this.SecondaryGenderField;
             }
             set {
                 if ((object.ReferenceEquals(this.SecondaryGenderField, value) != true)) {
                     this.SecondaryGenderField = value;
-                    this.RaisePropertyChanged("SecondaryGender");
+                    this.OnPropertyChanged("SecondaryGender");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Zyzlzfy11")]
-        public string PrimaryHospitalizationCost {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Zyzlzfy11 {
             get {
                 return this.PrimaryHospitalizationCostField;
             }
             set {
                 if ((object.ReferenceEquals(this.PrimaryHospitalizationCostField, value) != true)) {
                     this.PrimaryHospitalizationCostField = value;
-                    this.RaisePropertyChanged("PrimaryHospitalizationCost");
+                    this.OnPropertyChanged("PrimaryHospitalizationCost");
                 }
             }
         }
 
-        [System.Runtime.Serialization.DataMemberAttribute(Name="Zyzlzfy12")]
-        public string SecondaryHospitalizationCost {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Zyzlzfy12 {
             get {
                 return this.SecondaryHospitalizationCostField;
             }
             set {
                 if ((object.ReferenceEquals(this.SecondaryHospitalizationCostField, value) != true)) {
                     this.SecondaryHospitalizationCostField = value;
-                    this.RaisePropertyChanged("SecondaryHospitalizationCost");
+                    this.OnPropertyChanged("SecondaryHospitalizationCost");
                 }
             }
         }

@@ -6,11 +6,11 @@ namespace InfectionMonitorDTO
 {
         /// <summary>
         /// MDate is not nullable, so a record built without it carries DateTime.MinValue. Any rate
-        /// computed from Numerator and Denominator must handle a null or 0 Denominator. Code here
+        /// computed from Fz (numerator) and Fm (denominator) must handle a null or 0 Fm. Code here
         /// is an int, unlike the string Code in other records.
         /// </summary>
         [DataContract]
-	public class QualityIndicatorRecord : NotifyPropertyChangedBase
+	public class DYyzlglykzzb : NotifyPropertyChangedBase
 	{
 				/// <summary>
         		/// ID
@@ -26,17 +26,17 @@ namespace InfectionMonitorDTO
         		/// FM
         		/// </summary>
         		[DataMember]
-        		public Int32? Denominator { get; set; }
+        		public Int32? Fm { get; set; }
 				/// <summary>
         		/// FZ
         		/// </summary>
         		[DataMember]
-        		public Int32? Numerator { get; set; }
+        		public Int32? Fz { get; set; }
 				/// <summary>
         		/// BZ
         		/// </summary>
         		[DataMember]
-        		public string Remark { get; set; }
+        		public string Bz { get; set; }
 				/// <summary>
         		/// Code
         		/// </summary>
@@ -51,7 +51,7 @@ namespace InfectionMonitorDTO
 			    /// <summary>
                 /// 默认构造
                 /// </summary>
-                public QualityIndicatorRecord()
+                public DYyzlglykzzb()
                 { }
                 #endregion
 	}

@@ -1,4 +1,4 @@
-namespace IXRIMEX.IMService
+namespace InfectionMonitorDTO
 {
     using System.Runtime.Serialization;
     using System;
@@ -8,7 +8,7 @@ namespace IXRIMEX.IMService
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="DSsxzbYyLb", Namespace="http://schemas.datacontract.org/2004/07/InfectionMonitorDTO")]
     [System.SerializableAttribute()]
-    public class YearCodeRecord : IXRIMEX.IMService.NotifyPropertyChangedBase {
+    public class InfectionIndicatorListDTO : SysPub.NotifyPropertyChangedBase {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int IDField;
@@ -30,7 +30,7 @@ namespace IXRIMEX.IMService
             set {
                 if ((this.IDField.Equals(value) != true)) {
                     this.IDField = value;
-                    this.RaisePropertyChanged("ID");
+                    this.OnPropertyChanged("ID");
                 }
             }
         }
@@ -43,7 +43,7 @@ namespace IXRIMEX.IMService
             set {
                 if ((this.IsSbnField.Equals(value) != true)) {
                     this.IsSbnField = value;
-                    this.RaisePropertyChanged("IsSbn");
+                    this.OnPropertyChanged("IsSbn");
                 }
             }
         }
@@ -56,7 +56,7 @@ namespace IXRIMEX.IMService
             set {
                 if ((this.YearField.Equals(value) != true)) {
                     this.YearField = value;
-                    this.RaisePropertyChanged("Year");
+                    this.OnPropertyChanged("Year");
                 }
             }
         }
@@ -69,7 +69,7 @@ namespace IXRIMEX.IMService
             set {
                 if ((object.ReferenceEquals(this.YyCodeField, value) != true)) {
                     this.YyCodeField = value;
-                    this.RaisePropertyChanged("YyCode");
+                    this.OnPropertyChanged("YyCode");
                 }
             }
         }

@@ -1,207 +1,13 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace IXRIMEX.IMService
-{
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name = "DYmTestResult", Namespace = "http://schemas.datacontract.org/2004/07/InfectionMonitorDTO")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.SerializableAttribute()]
-    public class DYmTestResult : Framework.IM.MVVM.NotifyPropertyChangedBase
-    {
-
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string BblxField;
-
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string BblxQtField;
-
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private int IDField;
-
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string JymField;
-
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string JymYyxField;
-
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string NYField;
-
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string TestNOField;
-
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string TestResultField;
-
-        [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string XjNameField;
-
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string Bblx
-        {
-            get
-            {
-                return this.BblxField;
-            }
-            set
-            {
-                if ((object.ReferenceEquals(this.BblxField, value) != true))
-                {
-                    this.BblxField = value;
-                    this.RaisePropertyChanged("Bblx");
-                }
-            }
-        }
-
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string BblxQt
-        {
-            get
-            {
-                return this.BblxQtField;
-            }
-            set
-            {
-                if ((object.ReferenceEquals(this.BblxQtField, value) != true))
-                {
-                    this.BblxQtField = value;
-                    this.RaisePropertyChanged("BblxQt");
-                }
-            }
-        }
-
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public int ID
-        {
-            get
-            {
-                return this.IDField;
-            }
-            set
-            {
-                if ((this.IDField.Equals(value) != true))
-                {
-                    this.IDField = value;
-                    this.RaisePropertyChanged("ID");
-                }
-            }
-        }
-
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string Jym
-        {
-            get
-            {
-                return this.JymField;
-            }
-            set
-            {
-                if ((object.ReferenceEquals(this.JymField, value) != true))
-                {
-                    this.JymField = value;
-                    this.RaisePropertyChanged("Jym");
-                }
-            }
-        }
-
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string JymYyx
-        {
-            get
-            {
-                return this.JymYyxField;
-            }
-            set
-            {
-                if ((object.ReferenceEquals(this.JymYyxField, value) != true))
-                {
-                    this.JymYyxField = value;
-                    this.RaisePropertyChanged("JymYyx");
-                }
-            }
-        }
-
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string NY
-        {
-            get
-            {
-                return this.NYField;
-            }
-            set
-            {
-                if ((object.ReferenceEquals(this.NYField, value) != true))
-                {
-                    this.NYField = value;
-                    this.RaisePropertyChanged("NY");
-                }
-            }
-        }
-
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string TestNO
-        {
-            get
-            {
-                return this.TestNOField;
-            }
-            set
-            {
-                if ((object.ReferenceEquals(this.TestNOField, value) != true))
-                {
-                    this.TestNOField = value;
-                    this.RaisePropertyChanged("TestNO");
-                }
-            }
-        }
-
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string TestResult
-        {
-            get
-            {
-                return this.TestResultField;
-            }
-            set
-            {
-                if ((object.ReferenceEquals(this.TestResultField, value) != true))
-                {
-                    this.TestResultField = value;
-                    this.RaisePropertyChanged("TestResult");
-                }
-            }
-        }
-
-        [System.Runtime.Serialization.DataMemberAttribute()]
-        public string XjName
-        {
-            get
-            {
-                return this.XjNameField;
-            }
-            set
-            {
-                if ((object.ReferenceEquals(this.XjNameField, value) != true))
-                {
-                    this.XjNameField = value;
-                    this.RaisePropertyChanged("XjName");
-                }
-            }
-        }
-    }
-
-}
-
-
-
-namespace IXRIMEX.IMService
+namespace InfectionMonitorDTO
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name = "DSsxzbMx", Namespace = "http://schemas.datacontract.org/2004/07/InfectionMonitorDTO")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.SerializableAttribute()]
-    public class SurgeryIndicatorDetail : Framework.IM.MVVM.NotifyPropertyChangedBase
+    public class InfectionIndicatorDetailDTO : SysPub.NotifyPropertyChangedBase
     {
 
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -396,7 +202,7 @@ namespace IXRIMEX.IMService
                 if ((object.ReferenceEquals(this.DngJcksField, value) != true))
                 {
                     this.DngJcksField = value;
-                    this.RaisePropertyChanged("DngJcks");
+                    this.OnPropertyChanged("DngJcks");
                 }
             }
         }
@@ -413,7 +219,7 @@ namespace IXRIMEX.IMService
                 if ((object.ReferenceEquals(this.HxjJcksField, value) != true))
                 {
                     this.HxjJcksField = value;
-                    this.RaisePropertyChanged("HxjJcks");
+                    this.OnPropertyChanged("HxjJcks");
                 }
             }
         }
@@ -430,7 +236,7 @@ namespace IXRIMEX.IMService
                 if ((this.IDField.Equals(value) != true))
                 {
                     this.IDField = value;
-                    this.RaisePropertyChanged("ID");
+                    this.OnPropertyChanged("ID");
                 }
             }
         }
@@ -447,7 +253,7 @@ namespace IXRIMEX.IMService
                 if ((this.IlqkGrLcsField.Equals(value) != true))
                 {
                     this.IlqkGrLcsField = value;
-                    this.RaisePropertyChanged("IlqkGrLcs");
+                    this.OnPropertyChanged("IlqkGrLcs");
                 }
             }
         }
@@ -464,7 +270,7 @@ namespace IXRIMEX.IMService
                 if ((this.IlqkYfkjywLcsField.Equals(value) != true))
                 {
                     this.IlqkYfkjywLcsField = value;
-                    this.RaisePropertyChanged("IlqkYfkjywLcs");
+                    this.OnPropertyChanged("IlqkYfkjywLcs");
                 }
             }
         }
@@ -481,7 +287,7 @@ namespace IXRIMEX.IMService
                 if ((this.IsReadOnlyField.Equals(value) != true))
                 {
                     this.IsReadOnlyField = value;
-                    this.RaisePropertyChanged("IsReadOnly");
+                    this.OnPropertyChanged("IsReadOnly");
                 }
             }
         }
@@ -498,7 +304,7 @@ namespace IXRIMEX.IMService
                 if ((this.IsSbnField.Equals(value) != true))
                 {
                     this.IsSbnField = value;
-                    this.RaisePropertyChanged("IsSbn");
+                    this.OnPropertyChanged("IsSbn");
                 }
             }
         }
@@ -515,7 +321,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcBmLcsField.Equals(value) != true))
                 {
                     this.JcBmLcsField = value;
-                    this.RaisePropertyChanged("JcBmLcs");
+                    this.OnPropertyChanged("JcBmLcs");
                 }
             }
         }
@@ -532,7 +338,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcDcLcsField.Equals(value) != true))
                 {
                     this.JcDcLcsField = value;
-                    this.RaisePropertyChanged("JcDcLcs");
+                    this.OnPropertyChanged("JcDcLcs");
                 }
             }
         }
@@ -549,7 +355,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcFcLcsField.Equals(value) != true))
                 {
                     this.JcFcLcsField = value;
-                    this.RaisePropertyChanged("JcFcLcs");
+                    this.OnPropertyChanged("JcFcLcs");
                 }
             }
         }
@@ -566,7 +372,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcFyLcsField.Equals(value) != true))
                 {
                     this.JcFyLcsField = value;
-                    this.RaisePropertyChanged("JcFyLcs");
+                    this.OnPropertyChanged("JcFyLcs");
                 }
             }
         }
@@ -583,7 +389,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcJhptqLcsField.Equals(value) != true))
                 {
                     this.JcJhptqLcsField = value;
-                    this.RaisePropertyChanged("JcJhptqLcs");
+                    this.OnPropertyChanged("JcJhptqLcs");
                 }
             }
         }
@@ -600,7 +406,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcNjLcsField.Equals(value) != true))
                 {
                     this.JcNjLcsField = value;
-                    this.RaisePropertyChanged("JcNjLcs");
+                    this.OnPropertyChanged("JcNjLcs");
                 }
             }
         }
@@ -617,7 +423,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcNtBmLcsField.Equals(value) != true))
                 {
                     this.JcNtBmLcsField = value;
-                    this.RaisePropertyChanged("JcNtBmLcs");
+                    this.OnPropertyChanged("JcNtBmLcs");
                 }
             }
         }
@@ -634,7 +440,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcNtDcLcsField.Equals(value) != true))
                 {
                     this.JcNtDcLcsField = value;
-                    this.RaisePropertyChanged("JcNtDcLcs");
+                    this.OnPropertyChanged("JcNtDcLcs");
                 }
             }
         }
@@ -651,7 +457,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcNtFyLcsField.Equals(value) != true))
                 {
                     this.JcNtFyLcsField = value;
-                    this.RaisePropertyChanged("JcNtFyLcs");
+                    this.OnPropertyChanged("JcNtFyLcs");
                 }
             }
         }
@@ -668,7 +474,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcNtTlLcsField.Equals(value) != true))
                 {
                     this.JcNtTlLcsField = value;
-                    this.RaisePropertyChanged("JcNtTlLcs");
+                    this.OnPropertyChanged("JcNtTlLcs");
                 }
             }
         }
@@ -685,7 +491,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcNwgFcLcsField.Equals(value) != true))
                 {
                     this.JcNwgFcLcsField = value;
-                    this.RaisePropertyChanged("JcNwgFcLcs");
+                    this.OnPropertyChanged("JcNwgFcLcs");
                 }
             }
         }
@@ -702,7 +508,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcNwgScLcsField.Equals(value) != true))
                 {
                     this.JcNwgScLcsField = value;
-                    this.RaisePropertyChanged("JcNwgScLcs");
+                    this.OnPropertyChanged("JcNwgScLcs");
                 }
             }
         }
@@ -719,7 +525,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcScLcsField.Equals(value) != true))
                 {
                     this.JcScLcsField = value;
-                    this.RaisePropertyChanged("JcScLcs");
+                    this.OnPropertyChanged("JcScLcs");
                 }
             }
         }
@@ -736,7 +542,7 @@ namespace IXRIMEX.IMService
                 if ((this.JcTlLcsField.Equals(value) != true))
                 {
                     this.JcTlLcsField = value;
-                    this.RaisePropertyChanged("JcTlLcs");
+                    this.OnPropertyChanged("JcTlLcs");
                 }
             }
         }
@@ -753,7 +559,7 @@ namespace IXRIMEX.IMService
                 if ((this.LbGrblsField.Equals(value) != true))
                 {
                     this.LbGrblsField = value;
-                    this.RaisePropertyChanged("LbGrbls");
+                    this.OnPropertyChanged("LbGrbls");
                 }
             }
         }
@@ -770,7 +576,7 @@ namespace IXRIMEX.IMService
                 if ((object.ReferenceEquals(this.NameField, value) != true))
                 {
                     this.NameField = value;
-                    this.RaisePropertyChanged("Name");
+                    this.OnPropertyChanged("Name");
                 }
             }
         }
@@ -787,7 +593,7 @@ namespace IXRIMEX.IMService
                 if ((this.NjGrLcsField.Equals(value) != true))
                 {
                     this.NjGrLcsField = value;
-                    this.RaisePropertyChanged("NjGrLcs");
+                    this.OnPropertyChanged("NjGrLcs");
                 }
             }
         }
@@ -804,7 +610,7 @@ namespace IXRIMEX.IMService
                 if ((this.NjGrrsField.Equals(value) != true))
                 {
                     this.NjGrrsField = value;
-                    this.RaisePropertyChanged("NjGrrs");
+                    this.OnPropertyChanged("NjGrrs");
                 }
             }
         }
@@ -821,7 +627,7 @@ namespace IXRIMEX.IMService
                 if ((this.NtBmGrLcsField.Equals(value) != true))
                 {
                     this.NtBmGrLcsField = value;
-                    this.RaisePropertyChanged("NtBmGrLcs");
+                    this.OnPropertyChanged("NtBmGrLcs");
                 }
             }
         }
@@ -838,7 +644,7 @@ namespace IXRIMEX.IMService
                 if ((this.NtBmGrrsField.Equals(value) != true))
                 {
                     this.NtBmGrrsField = value;
-                    this.RaisePropertyChanged("NtBmGrrs");
+                    this.OnPropertyChanged("NtBmGrrs");
                 }
             }
         }
@@ -855,7 +661,7 @@ namespace IXRIMEX.IMService
                 if ((this.NtDcGrLcsField.Equals(value) != true))
                 {
                     this.NtDcGrLcsField = value;
-                    this.RaisePropertyChanged("NtDcGrLcs");
+                    this.OnPropertyChanged("NtDcGrLcs");
                 }
             }
         }
@@ -872,7 +678,7 @@ namespace IXRIMEX.IMService
                 if ((this.NtDcGrrsField.Equals(value) != true))
                 {
                     this.NtDcGrrsField = value;
-                    this.RaisePropertyChanged("NtDcGrrs");
+                    this.OnPropertyChanged("NtDcGrrs");
                 }
             }
         }
@@ -889,7 +695,7 @@ namespace IXRIMEX.IMService
                 if ((this.NtFyGrLcsField.Equals(value) != true))
                 {
                     this.NtFyGrLcsField = value;
-                    this.RaisePropertyChanged("NtFyGrLcs");
+                    this.OnPropertyChanged("NtFyGrLcs");
                 }
             }
         }
@@ -906,7 +712,7 @@ namespace IXRIMEX.IMService
                 if ((this.NtFyGrrsField.Equals(value) != true))
                 {
                     this.NtFyGrrsField = value;
-                    this.RaisePropertyChanged("NtFyGrrs");
+                    this.OnPropertyChanged("NtFyGrrs");
                 }
             }
         }
@@ -923,7 +729,7 @@ namespace IXRIMEX.IMService
                 if ((this.NtTlGrLcsField.Equals(value) != true))
                 {
                     this.NtTlGrLcsField = value;
-                    this.RaisePropertyChanged("NtTlGrLcs");
+                    this.OnPropertyChanged("NtTlGrLcs");
                 }
             }
         }
@@ -940,7 +746,7 @@ namespace IXRIMEX.IMService
                 if ((this.NtTlGrrsField.Equals(value) != true))
                 {
                     this.NtTlGrrsField = value;
-                    this.RaisePropertyChanged("NtTlGrrs");
+                    this.OnPropertyChanged("NtTlGrrs");
                 }
             }
         }
@@ -957,7 +763,7 @@ namespace IXRIMEX.IMService
                 if ((this.NwFcGrLcsField.Equals(value) != true))
                 {
                     this.NwFcGrLcsField = value;
-                    this.RaisePropertyChanged("NwFcGrLcs");
+                    this.OnPropertyChanged("NwFcGrLcs");
                 }
             }
         }
@@ -974,7 +780,7 @@ namespace IXRIMEX.IMService
                 if ((this.NwFcGrrsField.Equals(value) != true))
                 {
                     this.NwFcGrrsField = value;
-                    this.RaisePropertyChanged("NwFcGrrs");
+                    this.OnPropertyChanged("NwFcGrrs");
                 }
             }
         }
@@ -991,7 +797,7 @@ namespace IXRIMEX.IMService
                 if ((this.NwScGrLcsField.Equals(value) != true))
                 {
                     this.NwScGrLcsField = value;
-                    this.RaisePropertyChanged("NwScGrLcs");
+                    this.OnPropertyChanged("NwScGrLcs");
                 }
             }
         }
@@ -1008,7 +814,7 @@ namespace IXRIMEX.IMService
                 if ((this.NwScGrrsField.Equals(value) != true))
                 {
                     this.NwScGrrsField = value;
-                    this.RaisePropertyChanged("NwScGrrs");
+                    this.OnPropertyChanged("NwScGrrs");
                 }
             }
         }
@@ -1025,7 +831,7 @@ namespace IXRIMEX.IMService
                 if ((this.QdsdGrhzLcsField.Equals(value) != true))
                 {
                     this.QdsdGrhzLcsField = value;
-                    this.RaisePropertyChanged("QdsdGrhzLcs");
+                    this.OnPropertyChanged("QdsdGrhzLcs");
                 }
             }
         }
@@ -1042,7 +848,7 @@ namespace IXRIMEX.IMService
                 if ((this.QdsdGrhzrsField.Equals(value) != true))
                 {
                     this.QdsdGrhzrsField = value;
-                    this.RaisePropertyChanged("QdsdGrhzrs");
+                    this.OnPropertyChanged("QdsdGrhzrs");
                 }
             }
         }
@@ -1059,7 +865,7 @@ namespace IXRIMEX.IMService
                 if ((object.ReferenceEquals(this.QdsdJcsjField, value) != true))
                 {
                     this.QdsdJcsjField = value;
-                    this.RaisePropertyChanged("QdsdJcsj");
+                    this.OnPropertyChanged("QdsdJcsj");
                 }
             }
         }
@@ -1076,7 +882,7 @@ namespace IXRIMEX.IMService
                 if ((this.QdsdZyHzrsField.Equals(value) != true))
                 {
                     this.QdsdZyHzrsField = value;
-                    this.RaisePropertyChanged("QdsdZyHzrs");
+                    this.OnPropertyChanged("QdsdZyHzrs");
                 }
             }
         }
@@ -1093,7 +899,7 @@ namespace IXRIMEX.IMService
                 if ((this.SdcSjSwscsField.Equals(value) != true))
                 {
                     this.SdcSjSwscsField = value;
-                    this.RaisePropertyChanged("SdcSjSwscs");
+                    this.OnPropertyChanged("SdcSjSwscs");
                 }
             }
         }
@@ -1110,7 +916,7 @@ namespace IXRIMEX.IMService
                 if ((this.TqDczYswscsField.Equals(value) != true))
                 {
                     this.TqDczYswscsField = value;
-                    this.RaisePropertyChanged("TqDczYswscs");
+                    this.OnPropertyChanged("TqDczYswscs");
                 }
             }
         }
@@ -1127,7 +933,7 @@ namespace IXRIMEX.IMService
                 if ((this.TqIlqkHzLcsField.Equals(value) != true))
                 {
                     this.TqIlqkHzLcsField = value;
-                    this.RaisePropertyChanged("TqIlqkHzLcs");
+                    this.OnPropertyChanged("TqIlqkHzLcs");
                 }
             }
         }
@@ -1144,7 +950,7 @@ namespace IXRIMEX.IMService
                 if ((this.TqZyhzKjywrsField.Equals(value) != true))
                 {
                     this.TqZyhzKjywrsField = value;
-                    this.RaisePropertyChanged("TqZyhzKjywrs");
+                    this.OnPropertyChanged("TqZyhzKjywrs");
                 }
             }
         }
@@ -1161,7 +967,7 @@ namespace IXRIMEX.IMService
                 if ((this.TqZyhzZsField.Equals(value) != true))
                 {
                     this.TqZyhzZsField = value;
-                    this.RaisePropertyChanged("TqZyhzZs");
+                    this.OnPropertyChanged("TqZyhzZs");
                 }
             }
         }
@@ -1178,7 +984,7 @@ namespace IXRIMEX.IMService
                 if ((this.TqhzXgndgZtsField.Equals(value) != true))
                 {
                     this.TqhzXgndgZtsField = value;
-                    this.RaisePropertyChanged("TqhzXgndgZts");
+                    this.OnPropertyChanged("TqhzXgndgZts");
                 }
             }
         }
@@ -1195,7 +1001,7 @@ namespace IXRIMEX.IMService
                 if ((this.TqzygzHxjZtsField.Equals(value) != true))
                 {
                     this.TqzygzHxjZtsField = value;
-                    this.RaisePropertyChanged("TqzygzHxjZts");
+                    this.OnPropertyChanged("TqzygzHxjZts");
                 }
             }
         }
@@ -1212,7 +1018,7 @@ namespace IXRIMEX.IMService
                 if ((this.TqzyhzDngZtsField.Equals(value) != true))
                 {
                     this.TqzyhzDngZtsField = value;
-                    this.RaisePropertyChanged("TqzyhzDngZts");
+                    this.OnPropertyChanged("TqzyhzDngZts");
                 }
             }
         }
@@ -1229,7 +1035,7 @@ namespace IXRIMEX.IMService
                 if ((object.ReferenceEquals(this.XdgJcksField, value) != true))
                 {
                     this.XdgJcksField = value;
-                    this.RaisePropertyChanged("XdgJcks");
+                    this.OnPropertyChanged("XdgJcks");
                 }
             }
         }
@@ -1246,7 +1052,7 @@ namespace IXRIMEX.IMService
                 if ((this.XfsDngGrLcsField.Equals(value) != true))
                 {
                     this.XfsDngGrLcsField = value;
-                    this.RaisePropertyChanged("XfsDngGrLcs");
+                    this.OnPropertyChanged("XfsDngGrLcs");
                 }
             }
         }
@@ -1263,7 +1069,7 @@ namespace IXRIMEX.IMService
                 if ((this.XfsGrZlcsField.Equals(value) != true))
                 {
                     this.XfsGrZlcsField = value;
-                    this.RaisePropertyChanged("XfsGrZlcs");
+                    this.OnPropertyChanged("XfsGrZlcs");
                 }
             }
         }
@@ -1280,7 +1086,7 @@ namespace IXRIMEX.IMService
                 if ((this.XfsGrZrsField.Equals(value) != true))
                 {
                     this.XfsGrZrsField = value;
-                    this.RaisePropertyChanged("XfsGrZrs");
+                    this.OnPropertyChanged("XfsGrZrs");
                 }
             }
         }
@@ -1297,7 +1103,7 @@ namespace IXRIMEX.IMService
                 if ((object.ReferenceEquals(this.XfsJcsjField, value) != true))
                 {
                     this.XfsJcsjField = value;
-                    this.RaisePropertyChanged("XfsJcsj");
+                    this.OnPropertyChanged("XfsJcsj");
                 }
             }
         }
@@ -1314,7 +1120,7 @@ namespace IXRIMEX.IMService
                 if ((this.YearField.Equals(value) != true))
                 {
                     this.YearField = value;
-                    this.RaisePropertyChanged("Year");
+                    this.OnPropertyChanged("Year");
                 }
             }
         }
@@ -1331,7 +1137,7 @@ namespace IXRIMEX.IMService
                 if ((object.ReferenceEquals(this.YyCodeField, value) != true))
                 {
                     this.YyCodeField = value;
-                    this.RaisePropertyChanged("YyCode");
+                    this.OnPropertyChanged("YyCode");
                 }
             }
         }
@@ -1348,7 +1154,7 @@ namespace IXRIMEX.IMService
                 if ((this.ZyhzKjywBbSjsField.Equals(value) != true))
                 {
                     this.ZyhzKjywBbSjsField = value;
-                    this.RaisePropertyChanged("ZyhzKjywBbSjs");
+                    this.OnPropertyChanged("ZyhzKjywBbSjs");
                 }
             }
         }
@@ -1365,7 +1171,7 @@ namespace IXRIMEX.IMService
                 if ((this.ZyhzSyKjywrsField.Equals(value) != true))
                 {
                     this.ZyhzSyKjywrsField = value;
-                    this.RaisePropertyChanged("ZyhzSyKjywrs");
+                    this.OnPropertyChanged("ZyhzSyKjywrs");
                 }
             }
         }
@@ -1382,7 +1188,7 @@ namespace IXRIMEX.IMService
                 if ((this.ZyhzVapLcsField.Equals(value) != true))
                 {
                     this.ZyhzVapLcsField = value;
-                    this.RaisePropertyChanged("ZyhzVapLcs");
+                    this.OnPropertyChanged("ZyhzVapLcs");
                 }
             }
         }
@@ -1399,7 +1205,7 @@ namespace IXRIMEX.IMService
                 if ((this.ZyxgdgGrLcsField.Equals(value) != true))
                 {
                     this.ZyxgdgGrLcsField = value;
-                    this.RaisePropertyChanged("ZyxgdgGrLcs");
+                    this.OnPropertyChanged("ZyxgdgGrLcs");
                 }
             }
         }

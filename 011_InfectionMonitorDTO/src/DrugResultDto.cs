@@ -1,20 +1,19 @@
-using SysPub;
 using System.Runtime.Serialization;
+using SysPub;
 
 namespace InfectionMonitorDTO
 {
-    /// <summary>
-    /// D_DIC_CRE_XZX 数据传输对象
-    /// </summary>
+    /// <summary> 药敏结果值集 </summary>
     [DataContract]
-    public class RegionDictionary
+    public class DrugResultDto : NotifyPropertyChangedBase
     {
-        #region 公共属性
+        #region 属性
+
         /// <summary>
-        /// 类型
+        /// Id
         /// </summary>
         [DataMember]
-        public string Category { get; set; }
+        public int Id { get; set; }
 
         /// <summary>
         /// 编码
@@ -27,12 +26,6 @@ namespace InfectionMonitorDTO
         /// </summary>
         [DataMember]
         public string Name { get; set; }
-
-        /// <summary>
-        /// 是否乡镇
-        /// </summary>
-        [DataMember]
-        public bool? IsTownship { get; set; }
         #endregion
     }
 }

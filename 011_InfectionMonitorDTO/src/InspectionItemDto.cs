@@ -6,14 +6,14 @@ namespace InfectionMonitorDTO
 {
         /// <summary>
         /// Only members marked DataMember are serialized, and each goes under its property name.
-        /// The summaries give other names, such as YYBM, but the wire name is HospitalCode, so
+        /// The summaries give the column names, such as YYBM; the wire name is the property, Yybm, so
         /// renaming a property breaks clients built against this contract. Every field except ID is
         /// nullable, so an unset value arrives as null, not as false or 0. IsCheckBox, IsChecked
-        /// and Result therefore each have three states. Code that sorts by OrderID must decide
+        /// and Jg therefore each have three states. Code that sorts by OrderID must decide
         /// where records without one go.
         /// </summary>
         [DataContract]
-	public class InfectionSurveyRecord : NotifyPropertyChangedBase
+	public class InspectionItemDto : NotifyPropertyChangedBase
 	{
 				/// <summary>
         		/// ID
@@ -29,47 +29,47 @@ namespace InfectionMonitorDTO
         		/// YYBM
         		/// </summary>
         		[DataMember]
-        		public string HospitalCode { get; set; }
+        		public string Yybm { get; set; }
 				/// <summary>
         		/// YYMC
         		/// </summary>
         		[DataMember]
-        		public string HospitalName { get; set; }
+        		public string Yymc { get; set; }
 				/// <summary>
         		/// SCR
         		/// </summary>
         		[DataMember]
-        		public string Creator { get; set; }
+        		public string Scr { get; set; }
 				/// <summary>
         		/// SCSJ
         		/// </summary>
         		[DataMember]
-        		public DateTime? CreatedTime { get; set; }
+        		public DateTime? Scsj { get; set; }
 				/// <summary>
         		/// DCR
         		/// </summary>
         		[DataMember]
-        		public string Surveyor { get; set; }
+        		public string Dcr { get; set; }
 				/// <summary>
         		/// DCSJ
         		/// </summary>
         		[DataMember]
-        		public DateTime? SurveyTime { get; set; }
+        		public DateTime? Dcsj { get; set; }
 				/// <summary>
         		/// PSZB
         		/// </summary>
         		[DataMember]
-        		public string EvaluationIndicator { get; set; }
+        		public string Pszb { get; set; }
 				/// <summary>
         		/// IsKZ
         		/// </summary>
         		[DataMember]
-        		public bool? IsControl { get; set; }
+        		public bool? IsKz { get; set; }
 				/// <summary>
         		/// PSYDLB
         		/// </summary>
         		[DataMember]
-        		public string EvaluationCategory { get; set; }
+        		public string Psydlb { get; set; }
 				/// <summary>
         		/// PSYD
         		/// </summary>
@@ -79,7 +79,7 @@ namespace InfectionMonitorDTO
         		/// PDFFJNR
         		/// </summary>
         		[DataMember]
-        		public string PdfContent { get; set; }
+        		public string Pdffjnr { get; set; }
 				/// <summary>
         		/// IsCheckBox
         		/// </summary>
@@ -94,27 +94,27 @@ namespace InfectionMonitorDTO
         		/// JG
         		/// </summary>
         		[DataMember]
-        		public bool? Result { get; set; }
+        		public bool? Jg { get; set; }
 				/// <summary>
         		/// DF
         		/// </summary>
         		[DataMember]
-        		public string Answer { get; set; }
+        		public string Df { get; set; }
 				/// <summary>
         		/// ZF
         		/// </summary>
         		[DataMember]
-        		public Int32? TotalScore { get; set; }
+        		public Int32? Zf { get; set; }
 				/// <summary>
         		/// WT
         		/// </summary>
         		[DataMember]
-        		public string Question { get; set; }
+        		public string Wt { get; set; }
 				/// <summary>
         		/// JY
         		/// </summary>
         		[DataMember]
-        		public string Opinion { get; set; }
+        		public string Jy { get; set; }
 				/// <summary>
         		/// OrderID
         		/// </summary>
@@ -124,7 +124,7 @@ namespace InfectionMonitorDTO
 			    /// <summary>
                 /// 默认构造
                 /// </summary>
-                public InfectionSurveyRecord()
+                public InspectionItemDto()
                 { }
                 #endregion
 	}

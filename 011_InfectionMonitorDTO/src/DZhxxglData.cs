@@ -6,7 +6,7 @@ namespace InfectionMonitorDTO {
     /// notifications.
     /// </summary>
     [DataContract]
-    public class HospitalInfo {
+    public class DZhxxglData {
         [DataMember]
         public int ID {
             get;

@@ -6,7 +6,7 @@ namespace InfectionMonitorDTO
     /// Mic and Sensitivity are strings with no numeric form enforced, so readers must parse them.
     /// </summary>
     [DataContract]
-	public class LabRequestReportData
+	public class DRepJysqdData
 	{
         [DataMember]
         public string AntibioticName { get; set; }

@@ -6,167 +6,167 @@ namespace InfectionMonitorDTO
     /// 耐药统计
     /// </summary>
     [DataContract]
-    public class LabStatistics
+    public class TestStatisticsDto
     {
         /// <summary>
         /// 送检医院名称
         /// </summary>
         [DataMember]
-        public string SpecimenHospitalName { get; set; }
+        public string Sjyymc { get; set; }
 
         /// <summary>
         /// 送检编号
         /// </summary>
         [DataMember]
-        public string SpecimenNumber { get; set; }
+        public string Sjbh { get; set; }
 
         /// <summary>
         /// 送检状态代号
         /// </summary>
         [DataMember]
-        public string SpecimenStatus { get; set; }
+        public string Sjzt { get; set; }
 
         /// <summary>
         /// 所在病区
         /// </summary>
         [DataMember]
-        public string Ward { get; set; }
+        public string Sz { get; set; }
 
         /// <summary>
         /// 县区
         /// </summary>
         [DataMember]
-        public string District { get; set; }
+        public string Xq { get; set; }
 
         /// <summary>
         /// 患者姓名
         /// </summary>
         [DataMember]
-        public string PatientName { get; set; }
+        public string Hzxm { get; set; }
 
         /// <summary>
         /// 性别
         /// </summary>
         [DataMember]
-        public string Gender { get; set; }
+        public string Xb { get; set; }
 
         /// <summary>
         /// 年龄
         /// </summary>
         [DataMember]
-        public string Age { get; set; }
+        public string Nl { get; set; }
 
         /// <summary>
         /// 送检检材
         /// </summary>
         [DataMember]
-        public string SpecimenType { get; set; }
+        public string Sjjm { get; set; }
 
         /// <summary>
         /// 送检检材 其他
         /// </summary>
         [DataMember]
-        public string OtherSpecimenType { get; set; }
+        public string Qtsjjm { get; set; }
 
         /// <summary>
         /// 标本部位
         /// </summary>
         [DataMember]
-        public string SpecimenSite { get; set; }
+        public string Bbbw { get; set; }
 
         /// <summary>
         /// 标本部位（其他）
         /// </summary>
         [DataMember]
-        public string OtherSpecimenSite { get; set; }
+        public string Qtbbbw { get; set; }
         /// <summary>
         /// 送检日期
         /// </summary>
         [DataMember]
-        public string SpecimenDate { get; set; }
+        public string Sjrq { get; set; }
 
         /// <summary>
         /// 送检判定
         /// </summary>
         [DataMember]
-        public string SpecimenJudgement { get; set; }
+        public string Sjxjpd { get; set; }
 
         /// <summary>
         /// 病原类型
         /// </summary>
         [DataMember]
-        public string PathogenType { get; set; }
+        public string Bblx { get; set; }
 
         /// <summary>
         /// 病原类型其他
         /// </summary>
         [DataMember]
-        public string OtherPathogenType { get; set; }
+        public string Bblxqt { get; set; }
 
         /// <summary>
         /// 检验结果
         /// </summary>
         [DataMember]
-        public string TestResult { get; set; }
+        public string Jyxjg { get; set; }
 
         /// <summary>
         /// 项目名称
         /// </summary>
         [DataMember]
-        public string ItemName { get; set; }
+        public string Nmae { get; set; }
 
         /// <summary>
         /// 方法
         /// </summary>
         [DataMember]
-        public string Method { get; set; }
+        public string Ff { get; set; }
 
         /// <summary>
         /// 结果
         /// </summary>
         [DataMember]
-        public string ResultValue { get; set; }
+        public string Jg { get; set; }
 
         /// <summary>
         /// 判定
         /// </summary>
         [DataMember]
-        public string Judgement { get; set; }
+        public string Pd { get; set; }
 
         /// <summary>
         /// DDC常用产碳青霉烯酶基因检测结果-KPC
         /// </summary>
         [DataMember]
-        public string CarbapenemaseKpc { get; set; }
+        public string KPC { get; set; }
 
         /// <summary>
         /// DDC常用产碳青霉烯酶基因检测结果-NDM-1
         /// </summary>
         [DataMember]
-        public string CarbapenemaseNdm { get; set; }
+        public string NDM { get; set; }
         
         /// <summary>
         /// DDC常用产碳青霉烯酶基因检测结果-VIM-1
         /// </summary>
         [DataMember]
-        public string CarbapenemaseVim { get; set; }
+        public string VIM { get; set; }
         
         /// <summary>
         /// DDC常用产碳青霉烯酶基因检测结果-IMP-1
         /// </summary>
         [DataMember]
-        public string CarbapenemaseImp { get; set; }
+        public string IMP { get; set; }
         
         /// <summary>
         /// DDC常用产碳青霉烯酶基因检测结果-OXA-48
         /// </summary>
         [DataMember]
-        public string CarbapenemaseOxa { get; set; }
+        public string OXA { get; set; }
 
         /// <summary>
         /// 其他产碳青霉烯酶基因检测结果
         /// </summary>
         [DataMember]
-        public string CarbapenemaseOther { get; set; }
+        public string wjc { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace InfectionMonitorDTO
 {
     /// <summary> 药敏结果 </summary>
     [DataContract]
-    public class LabResultItem : NotifyPropertyChangedBase
+    public class SusceptibilityResultDto : NotifyPropertyChangedBase
     {
         #region 属性
 
@@ -31,7 +31,7 @@ namespace InfectionMonitorDTO
         /// 方法
         /// </summary>
         [DataMember]
-        public string Method { get; set; }
+        public string Ff { get; set; }
 
         /// <summary>
         /// 药敏结果名称
@@ -43,7 +43,7 @@ namespace InfectionMonitorDTO
         /// SIR
         /// </summary>
         [DataMember]
-        public string SusceptibilityInterpretation { get; set; }
+        public string SIR { get; set; }
 
         /// <summary>
         /// 抗菌药物名称

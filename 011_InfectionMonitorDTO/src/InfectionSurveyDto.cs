@@ -1,4 +1,4 @@
-namespace IXRIMEX.IMService {
+namespace InfectionMonitorDTO {
     using System.Runtime.Serialization;
     using System;
     
@@ -7,7 +7,11 @@ namespace IXRIMEX.IMService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="DYygrglbddcb", Namespace="http://schemas.datacontract.org/2004/07/InfectionMonitorDTO")]
     [System.SerializableAttribute()]
-    public class InfectionMonitorReport : NotifyPropertyChangedBase {
+    public class InfectionSurveyDto : SysPub.NotifyPropertyChangedBase {
+        
+        public InfectionSurveyDto() {
+            this.RyjgListField = new System.Collections.Generic.List<InfectionSurveyStaffDto>();
+        }
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<int> ChangeHospitalizedPatients1Field;
@@ -154,7 +158,7 @@ namespace IXRIMEX.IMService {
         private string ResidentSituationField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Collections.Generic.List<PersonnelRecord> RyjgListField;
+        private System.Collections.Generic.List<InfectionSurveyStaffDto> RyjgListField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string SocialServiceField;
@@ -264,67 +268,67 @@ namespace IXRIMEX.IMService {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<int> HospitalizedPatients3Field;
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="BGZyblrs1")]
-        public System.Nullable<int> ChangeHospitalizedPatients1 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> BGZyblrs1 {
             get {
                 return this.ChangeHospitalizedPatients1Field;
             }
             set {
                 if ((this.ChangeHospitalizedPatients1Field.Equals(value) != true)) {
                     this.ChangeHospitalizedPatients1Field = value;
-                    this.RaisePropertyChanged("ChangeHospitalizedPatients1");
+                    this.OnPropertyChanged("ChangeHospitalizedPatients1");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="BGZyblrs2")]
-        public System.Nullable<int> ChangeHospitalizedPatients2 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> BGZyblrs2 {
             get {
                 return this.ChangeHospitalizedPatients2Field;
             }
             set {
                 if ((this.ChangeHospitalizedPatients2Field.Equals(value) != true)) {
                     this.ChangeHospitalizedPatients2Field = value;
-                    this.RaisePropertyChanged("ChangeHospitalizedPatients2");
+                    this.OnPropertyChanged("ChangeHospitalizedPatients2");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="BGZyblrs3")]
-        public System.Nullable<int> ChangeHospitalizedPatients3 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> BGZyblrs3 {
             get {
                 return this.ChangeHospitalizedPatients3Field;
             }
             set {
                 if ((this.ChangeHospitalizedPatients3Field.Equals(value) != true)) {
                     this.ChangeHospitalizedPatients3Field = value;
-                    this.RaisePropertyChanged("ChangeHospitalizedPatients3");
+                    this.OnPropertyChanged("ChangeHospitalizedPatients3");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Bgfs")]
-        public string ChangeMethod {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Bgfs {
             get {
                 return this.ChangeMethodField;
             }
             set {
                 if ((object.ReferenceEquals(this.ChangeMethodField, value) != true)) {
                     this.ChangeMethodField = value;
-                    this.RaisePropertyChanged("ChangeMethod");
+                    this.OnPropertyChanged("ChangeMethod");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="BgfsQt")]
-        public string ChangeMethodOther {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string BgfsQt {
             get {
                 return this.ChangeMethodOtherField;
             }
             set {
                 if ((object.ReferenceEquals(this.ChangeMethodOtherField, value) != true)) {
                     this.ChangeMethodOtherField = value;
-                    this.RaisePropertyChanged("ChangeMethodOther");
+                    this.OnPropertyChanged("ChangeMethodOther");
                 }
             }
         }
@@ -337,215 +341,215 @@ namespace IXRIMEX.IMService {
             set {
                 if ((object.ReferenceEquals(this.CodeField, value) != true)) {
                     this.CodeField = value;
-                    this.RaisePropertyChanged("Code");
+                    this.OnPropertyChanged("Code");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Cz")]
-        public string Disposal {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Cz {
             get {
                 return this.DisposalField;
             }
             set {
                 if ((object.ReferenceEquals(this.DisposalField, value) != true)) {
                     this.DisposalField = value;
-                    this.RaisePropertyChanged("Disposal");
+                    this.OnPropertyChanged("Disposal");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="CzMjfs")]
-        public string DisposalMeasure {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string CzMjfs {
             get {
                 return this.DisposalMeasureField;
             }
             set {
                 if ((object.ReferenceEquals(this.DisposalMeasureField, value) != true)) {
                     this.DisposalMeasureField = value;
-                    this.RaisePropertyChanged("DisposalMeasure");
+                    this.OnPropertyChanged("DisposalMeasure");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="CzXdfs")]
-        public string DisposalDisinfection {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string CzXdfs {
             get {
                 return this.DisposalDisinfectionField;
             }
             set {
                 if ((object.ReferenceEquals(this.DisposalDisinfectionField, value) != true)) {
                     this.DisposalDisinfectionField = value;
-                    this.RaisePropertyChanged("DisposalDisinfection");
+                    this.OnPropertyChanged("DisposalDisinfection");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Dcff")]
-        public string InvestigationMethod {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Dcff {
             get {
                 return this.InvestigationMethodField;
             }
             set {
                 if ((object.ReferenceEquals(this.InvestigationMethodField, value) != true)) {
                     this.InvestigationMethodField = value;
-                    this.RaisePropertyChanged("InvestigationMethod");
+                    this.OnPropertyChanged("InvestigationMethod");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Fbwz1")]
-        public System.Nullable<int> OnsetLocation1 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Fbwz1 {
             get {
                 return this.OnsetLocation1Field;
             }
             set {
                 if ((this.OnsetLocation1Field.Equals(value) != true)) {
                     this.OnsetLocation1Field = value;
-                    this.RaisePropertyChanged("OnsetLocation1");
+                    this.OnPropertyChanged("OnsetLocation1");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Fbwz2")]
-        public System.Nullable<int> OnsetLocation2 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Fbwz2 {
             get {
                 return this.OnsetLocation2Field;
             }
             set {
                 if ((this.OnsetLocation2Field.Equals(value) != true)) {
                     this.OnsetLocation2Field = value;
-                    this.RaisePropertyChanged("OnsetLocation2");
+                    this.OnPropertyChanged("OnsetLocation2");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Fbwz3")]
-        public System.Nullable<int> OnsetLocation3 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Fbwz3 {
             get {
                 return this.OnsetLocation3Field;
             }
             set {
                 if ((this.OnsetLocation3Field.Equals(value) != true)) {
                     this.OnsetLocation3Field = value;
-                    this.RaisePropertyChanged("OnsetLocation3");
+                    this.OnPropertyChanged("OnsetLocation3");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Fbwz4")]
-        public System.Nullable<int> OnsetLocation4 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Fbwz4 {
             get {
                 return this.OnsetLocation4Field;
             }
             set {
                 if ((this.OnsetLocation4Field.Equals(value) != true)) {
                     this.OnsetLocation4Field = value;
-                    this.RaisePropertyChanged("OnsetLocation4");
+                    this.OnPropertyChanged("OnsetLocation4");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Fscskglsxszb")]
-        public string ReportingForm {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Fscskglsxszb {
             get {
                 return this.ReportingFormField;
             }
             set {
                 if ((object.ReferenceEquals(this.ReportingFormField, value) != true)) {
                     this.ReportingFormField = value;
-                    this.RaisePropertyChanged("ReportingForm");
+                    this.OnPropertyChanged("ReportingForm");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Gsyj")]
-        public string PublicOpinion {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Gsyj {
             get {
                 return this.PublicOpinionField;
             }
             set {
                 if ((object.ReferenceEquals(this.PublicOpinionField, value) != true)) {
                     this.PublicOpinionField = value;
-                    this.RaisePropertyChanged("PublicOpinion");
+                    this.OnPropertyChanged("PublicOpinion");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Gzjf")]
-        public string WorkFunds {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Gzjf {
             get {
                 return this.WorkFundsField;
             }
             set {
                 if ((object.ReferenceEquals(this.WorkFundsField, value) != true)) {
                     this.WorkFundsField = value;
-                    this.RaisePropertyChanged("WorkFunds");
+                    this.OnPropertyChanged("WorkFunds");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="HIVZyblrs1")]
-        public System.Nullable<int> HivHospitalizedPatients1 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> HIVZyblrs1 {
             get {
                 return this.HivHospitalizedPatients1Field;
             }
             set {
                 if ((this.HivHospitalizedPatients1Field.Equals(value) != true)) {
                     this.HivHospitalizedPatients1Field = value;
-                    this.RaisePropertyChanged("HivHospitalizedPatients1");
+                    this.OnPropertyChanged("HivHospitalizedPatients1");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="HIVZyblrs2")]
-        public System.Nullable<int> HivHospitalizedPatients2 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> HIVZyblrs2 {
             get {
                 return this.HivHospitalizedPatients2Field;
             }
             set {
                 if ((this.HivHospitalizedPatients2Field.Equals(value) != true)) {
                     this.HivHospitalizedPatients2Field = value;
-                    this.RaisePropertyChanged("HivHospitalizedPatients2");
+                    this.OnPropertyChanged("HivHospitalizedPatients2");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="HIVZyblrs3")]
-        public System.Nullable<int> HivHospitalizedPatients3 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> HIVZyblrs3 {
             get {
                 return this.HivHospitalizedPatients3Field;
             }
             set {
                 if ((this.HivHospitalizedPatients3Field.Equals(value) != true)) {
                     this.HivHospitalizedPatients3Field = value;
-                    this.RaisePropertyChanged("HivHospitalizedPatients3");
+                    this.OnPropertyChanged("HivHospitalizedPatients3");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Hjwsxjcxs")]
-        public string SanitationInspectionResult {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Hjwsxjcxs {
             get {
                 return this.SanitationInspectionResultField;
             }
             set {
                 if ((object.ReferenceEquals(this.SanitationInspectionResultField, value) != true)) {
                     this.SanitationInspectionResultField = value;
-                    this.RaisePropertyChanged("SanitationInspectionResult");
+                    this.OnPropertyChanged("SanitationInspectionResult");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Hjwsxnr")]
-        public string SanitationContent {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Hjwsxnr {
             get {
                 return this.SanitationContentField;
             }
             set {
                 if ((object.ReferenceEquals(this.SanitationContentField, value) != true)) {
                     this.SanitationContentField = value;
-                    this.RaisePropertyChanged("SanitationContent");
+                    this.OnPropertyChanged("SanitationContent");
                 }
             }
         }
@@ -558,98 +562,98 @@ namespace IXRIMEX.IMService {
             set {
                 if ((this.IDField.Equals(value) != true)) {
                     this.IDField = value;
-                    this.RaisePropertyChanged("ID");
+                    this.OnPropertyChanged("ID");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="IsFbwz")]
-        public System.Nullable<bool> HasOnsetLocation {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsFbwz {
             get {
                 return this.HasOnsetLocationField;
             }
             set {
                 if ((this.HasOnsetLocationField.Equals(value) != true)) {
                     this.HasOnsetLocationField = value;
-                    this.RaisePropertyChanged("HasOnsetLocation");
+                    this.OnPropertyChanged("HasOnsetLocation");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="IsHI")]
-        public System.Nullable<bool> HasHealthIssue {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsHI {
             get {
                 return this.HasHealthIssueField;
             }
             set {
                 if ((this.HasHealthIssueField.Equals(value) != true)) {
                     this.HasHealthIssueField = value;
-                    this.RaisePropertyChanged("HasHealthIssue");
+                    this.OnPropertyChanged("HasHealthIssue");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="IsKyhd")]
-        public System.Nullable<bool> IsEpidemicControlActivity {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsKyhd {
             get {
                 return this.IsEpidemicControlActivityField;
             }
             set {
                 if ((this.IsEpidemicControlActivityField.Equals(value) != true)) {
                     this.IsEpidemicControlActivityField = value;
-                    this.RaisePropertyChanged("IsEpidemicControlActivity");
+                    this.OnPropertyChanged("IsEpidemicControlActivity");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="IsKzqk")]
-        public System.Nullable<bool> IsControlStatus {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsKzqk {
             get {
                 return this.IsControlStatusField;
             }
             set {
                 if ((this.IsControlStatusField.Equals(value) != true)) {
                     this.IsControlStatusField = value;
-                    this.RaisePropertyChanged("IsControlStatus");
+                    this.OnPropertyChanged("IsControlStatus");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="IsLbdcqk")]
-        public System.Nullable<bool> IsSurveyStatus {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsLbdcqk {
             get {
                 return this.IsSurveyStatusField;
             }
             set {
                 if ((this.IsSurveyStatusField.Equals(value) != true)) {
                     this.IsSurveyStatusField = value;
-                    this.RaisePropertyChanged("IsSurveyStatus");
+                    this.OnPropertyChanged("IsSurveyStatus");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="IsWyh")]
-        public System.Nullable<bool> IsNonEpidemic {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsWyh {
             get {
                 return this.IsNonEpidemicField;
             }
             set {
                 if ((this.IsNonEpidemicField.Equals(value) != true)) {
                     this.IsNonEpidemicField = value;
-                    this.RaisePropertyChanged("IsNonEpidemic");
+                    this.OnPropertyChanged("IsNonEpidemic");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="IsZb")]
-        public System.Nullable<bool> IsDirectReport {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsZb {
             get {
                 return this.IsDirectReportField;
             }
             set {
                 if ((this.IsDirectReportField.Equals(value) != true)) {
                     this.IsDirectReportField = value;
-                    this.RaisePropertyChanged("IsDirectReport");
+                    this.OnPropertyChanged("IsDirectReport");
                 }
             }
         }
@@ -662,709 +666,709 @@ namespace IXRIMEX.IMService {
             set {
                 if ((this.IsZzryField.Equals(value) != true)) {
                     this.IsZzryField = value;
-                    this.RaisePropertyChanged("IsZzry");
+                    this.OnPropertyChanged("IsZzry");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Ispbsgsxdj")]
-        public string EpidemicRiskLevel {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Ispbsgsxdj {
             get {
                 return this.EpidemicRiskLevelField;
             }
             set {
                 if ((object.ReferenceEquals(this.EpidemicRiskLevelField, value) != true)) {
                     this.EpidemicRiskLevelField = value;
-                    this.RaisePropertyChanged("EpidemicRiskLevel");
+                    this.OnPropertyChanged("EpidemicRiskLevel");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Jcnx")]
-        public string InspectionNature {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Jcnx {
             get {
                 return this.InspectionNatureField;
             }
             set {
                 if ((object.ReferenceEquals(this.InspectionNatureField, value) != true)) {
                     this.InspectionNatureField = value;
-                    this.RaisePropertyChanged("InspectionNature");
+                    this.OnPropertyChanged("InspectionNature");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="KyhdNum")]
-        public System.Nullable<int> AntiEpidemicActivityCount {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> KyhdNum {
             get {
                 return this.AntiEpidemicActivityCountField;
             }
             set {
                 if ((this.AntiEpidemicActivityCountField.Equals(value) != true)) {
                     this.AntiEpidemicActivityCountField = value;
-                    this.RaisePropertyChanged("AntiEpidemicActivityCount");
+                    this.OnPropertyChanged("AntiEpidemicActivityCount");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Kzqk1")]
-        public System.Nullable<int> ControlStatus1 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Kzqk1 {
             get {
                 return this.ControlStatus1Field;
             }
             set {
                 if ((this.ControlStatus1Field.Equals(value) != true)) {
                     this.ControlStatus1Field = value;
-                    this.RaisePropertyChanged("ControlStatus1");
+                    this.OnPropertyChanged("ControlStatus1");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Kzqk2")]
-        public System.Nullable<int> ControlStatus2 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Kzqk2 {
             get {
                 return this.ControlStatus2Field;
             }
             set {
                 if ((this.ControlStatus2Field.Equals(value) != true)) {
                     this.ControlStatus2Field = value;
-                    this.RaisePropertyChanged("ControlStatus2");
+                    this.OnPropertyChanged("ControlStatus2");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Lbdcqk1")]
-        public System.Nullable<int> SurveyStatus1 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Lbdcqk1 {
             get {
                 return this.SurveyStatus1Field;
             }
             set {
                 if ((this.SurveyStatus1Field.Equals(value) != true)) {
                     this.SurveyStatus1Field = value;
-                    this.RaisePropertyChanged("SurveyStatus1");
+                    this.OnPropertyChanged("SurveyStatus1");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Lbdcqk2")]
-        public System.Nullable<int> SurveyStatus2 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Lbdcqk2 {
             get {
                 return this.SurveyStatus2Field;
             }
             set {
                 if ((this.SurveyStatus2Field.Equals(value) != true)) {
                     this.SurveyStatus2Field = value;
-                    this.RaisePropertyChanged("SurveyStatus2");
+                    this.OnPropertyChanged("SurveyStatus2");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Ldcxz")]
-        public string MobileType {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Ldcxz {
             get {
                 return this.MobileTypeField;
             }
             set {
                 if ((object.ReferenceEquals(this.MobileTypeField, value) != true)) {
                     this.MobileTypeField = value;
-                    this.RaisePropertyChanged("MobileType");
+                    this.OnPropertyChanged("MobileType");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="LdcxzMjfs")]
-        public string MobileMeasure {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string LdcxzMjfs {
             get {
                 return this.MobileMeasureField;
             }
             set {
                 if ((object.ReferenceEquals(this.MobileMeasureField, value) != true)) {
                     this.MobileMeasureField = value;
-                    this.RaisePropertyChanged("MobileMeasure");
+                    this.OnPropertyChanged("MobileMeasure");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="LdcxzXdfs")]
-        public string MobileDisinfection {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string LdcxzXdfs {
             get {
                 return this.MobileDisinfectionField;
             }
             set {
                 if ((object.ReferenceEquals(this.MobileDisinfectionField, value) != true)) {
                     this.MobileDisinfectionField = value;
-                    this.RaisePropertyChanged("MobileDisinfection");
+                    this.OnPropertyChanged("MobileDisinfection");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="MDZyblrs1")]
-        public System.Nullable<int> MdHospitalizedPatients1 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> MDZyblrs1 {
             get {
                 return this.MdHospitalizedPatients1Field;
             }
             set {
                 if ((this.MdHospitalizedPatients1Field.Equals(value) != true)) {
                     this.MdHospitalizedPatients1Field = value;
-                    this.RaisePropertyChanged("MdHospitalizedPatients1");
+                    this.OnPropertyChanged("MdHospitalizedPatients1");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="MDZyblrs2")]
-        public System.Nullable<int> MdHospitalizedPatients2 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> MDZyblrs2 {
             get {
                 return this.MdHospitalizedPatients2Field;
             }
             set {
                 if ((this.MdHospitalizedPatients2Field.Equals(value) != true)) {
                     this.MdHospitalizedPatients2Field = value;
-                    this.RaisePropertyChanged("MdHospitalizedPatients2");
+                    this.OnPropertyChanged("MdHospitalizedPatients2");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="MDZyblrs3")]
-        public System.Nullable<int> MdHospitalizedPatients3 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> MDZyblrs3 {
             get {
                 return this.MdHospitalizedPatients3Field;
             }
             set {
                 if ((this.MdHospitalizedPatients3Field.Equals(value) != true)) {
                     this.MdHospitalizedPatients3Field = value;
-                    this.RaisePropertyChanged("MdHospitalizedPatients3");
+                    this.OnPropertyChanged("MdHospitalizedPatients3");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Ptsyqk")]
-        public string GeneralInfectionStatus {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Ptsyqk {
             get {
                 return this.GeneralInfectionStatusField;
             }
             set {
                 if ((object.ReferenceEquals(this.GeneralInfectionStatusField, value) != true)) {
                     this.GeneralInfectionStatusField = value;
-                    this.RaisePropertyChanged("GeneralInfectionStatus");
+                    this.OnPropertyChanged("GeneralInfectionStatus");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Rqhcz")]
-        public string ResidentDisposal {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Rqhcz {
             get {
                 return this.ResidentDisposalField;
             }
             set {
                 if ((object.ReferenceEquals(this.ResidentDisposalField, value) != true)) {
                     this.ResidentDisposalField = value;
-                    this.RaisePropertyChanged("ResidentDisposal");
+                    this.OnPropertyChanged("ResidentDisposal");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="RqhczQt")]
-        public string ResidentDisposalOther {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string RqhczQt {
             get {
                 return this.ResidentDisposalOtherField;
             }
             set {
                 if ((object.ReferenceEquals(this.ResidentDisposalOtherField, value) != true)) {
                     this.ResidentDisposalOtherField = value;
-                    this.RaisePropertyChanged("ResidentDisposalOther");
+                    this.OnPropertyChanged("ResidentDisposalOther");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Rqhsyqk")]
-        public string ResidentSituation {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Rqhsyqk {
             get {
                 return this.ResidentSituationField;
             }
             set {
                 if ((object.ReferenceEquals(this.ResidentSituationField, value) != true)) {
                     this.ResidentSituationField = value;
-                    this.RaisePropertyChanged("ResidentSituation");
+                    this.OnPropertyChanged("ResidentSituation");
                 }
             }
         }
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Collections.Generic.List<PersonnelRecord> RyjgList {
+        public System.Collections.Generic.List<InfectionSurveyStaffDto> RyjgList {
             get {
                 return this.RyjgListField;
             }
             set {
                 if ((object.ReferenceEquals(this.RyjgListField, value) != true)) {
                     this.RyjgListField = value;
-                    this.RaisePropertyChanged("RyjgList");
+                    this.OnPropertyChanged("RyjgList");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Shfw")]
-        public string SocialService {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Shfw {
             get {
                 return this.SocialServiceField;
             }
             set {
                 if ((object.ReferenceEquals(this.SocialServiceField, value) != true)) {
                     this.SocialServiceField = value;
-                    this.RaisePropertyChanged("SocialService");
+                    this.OnPropertyChanged("SocialService");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Shnr")]
-        public string SocialContent {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Shnr {
             get {
                 return this.SocialContentField;
             }
             set {
                 if ((object.ReferenceEquals(this.SocialContentField, value) != true)) {
                     this.SocialContentField = value;
-                    this.RaisePropertyChanged("SocialContent");
+                    this.OnPropertyChanged("SocialContent");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Ssqx")]
-        public string DistrictArea {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Ssqx {
             get {
                 return this.DistrictAreaField;
             }
             set {
                 if ((object.ReferenceEquals(this.DistrictAreaField, value) != true)) {
                     this.DistrictAreaField = value;
-                    this.RaisePropertyChanged("DistrictArea");
+                    this.OnPropertyChanged("DistrictArea");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="SsqxMjfs")]
-        public string DistrictMeasure {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string SsqxMjfs {
             get {
                 return this.DistrictMeasureField;
             }
             set {
                 if ((object.ReferenceEquals(this.DistrictMeasureField, value) != true)) {
                     this.DistrictMeasureField = value;
-                    this.RaisePropertyChanged("DistrictMeasure");
+                    this.OnPropertyChanged("DistrictMeasure");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="SsqxXdfs")]
-        public string DistrictDisinfection {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string SsqxXdfs {
             get {
                 return this.DistrictDisinfectionField;
             }
             set {
                 if ((object.ReferenceEquals(this.DistrictDisinfectionField, value) != true)) {
                     this.DistrictDisinfectionField = value;
-                    this.RaisePropertyChanged("DistrictDisinfection");
+                    this.OnPropertyChanged("DistrictDisinfection");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="SwsDczs")]
-        public System.Nullable<int> SwsSurveyTotal {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> SwsDczs {
             get {
                 return this.SwsSurveyTotalField;
             }
             set {
                 if ((this.SwsSurveyTotalField.Equals(value) != true)) {
                     this.SwsSurveyTotalField = value;
-                    this.RaisePropertyChanged("SwsSurveyTotal");
+                    this.OnPropertyChanged("SwsSurveyTotal");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Swssjzs")]
-        public System.Nullable<int> SwsRecordedTotal {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Swssjzs {
             get {
                 return this.SwsRecordedTotalField;
             }
             set {
                 if ((this.SwsRecordedTotalField.Equals(value) != true)) {
                     this.SwsRecordedTotalField = value;
-                    this.RaisePropertyChanged("SwsRecordedTotal");
+                    this.OnPropertyChanged("SwsRecordedTotal");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Swszxcs")]
-        public System.Nullable<int> SwsTreatmentCount {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Swszxcs {
             get {
                 return this.SwsTreatmentCountField;
             }
             set {
                 if ((this.SwsTreatmentCountField.Equals(value) != true)) {
                     this.SwsTreatmentCountField = value;
-                    this.RaisePropertyChanged("SwsTreatmentCount");
+                    this.OnPropertyChanged("SwsTreatmentCount");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Swszxzqcs")]
-        public System.Nullable<int> SwsTreatmentCompleted {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Swszxzqcs {
             get {
                 return this.SwsTreatmentCompletedField;
             }
             set {
                 if ((this.SwsTreatmentCompletedField.Equals(value) != true)) {
                     this.SwsTreatmentCompletedField = value;
-                    this.RaisePropertyChanged("SwsTreatmentCompleted");
+                    this.OnPropertyChanged("SwsTreatmentCompleted");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Sz")]
-        public string Classification {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Sz {
             get {
                 return this.ClassificationField;
             }
             set {
                 if ((object.ReferenceEquals(this.ClassificationField, value) != true)) {
                     this.ClassificationField = value;
-                    this.RaisePropertyChanged("Classification");
+                    this.OnPropertyChanged("Classification");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="SzQt")]
-        public string ClassificationOther {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string SzQt {
             get {
                 return this.ClassificationOtherField;
             }
             set {
                 if ((object.ReferenceEquals(this.ClassificationOtherField, value) != true)) {
                     this.ClassificationOtherField = value;
-                    this.RaisePropertyChanged("ClassificationOther");
+                    this.OnPropertyChanged("ClassificationOther");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Szgzkzqk")]
-        public string ClassificationControlStatus {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Szgzkzqk {
             get {
                 return this.ClassificationControlStatusField;
             }
             set {
                 if ((object.ReferenceEquals(this.ClassificationControlStatusField, value) != true)) {
                     this.ClassificationControlStatusField = value;
-                    this.RaisePropertyChanged("ClassificationControlStatus");
+                    this.OnPropertyChanged("ClassificationControlStatus");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Wyhhypc")]
-        public string EpidemicBatch {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Wyhhypc {
             get {
                 return this.EpidemicBatchField;
             }
             set {
                 if ((object.ReferenceEquals(this.EpidemicBatchField, value) != true)) {
                     this.EpidemicBatchField = value;
-                    this.RaisePropertyChanged("EpidemicBatch");
+                    this.OnPropertyChanged("EpidemicBatch");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="XdffhXdj")]
-        public string RevisionGrade {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string XdffhXdj {
             get {
                 return this.RevisionGradeField;
             }
             set {
                 if ((object.ReferenceEquals(this.RevisionGradeField, value) != true)) {
                     this.RevisionGradeField = value;
-                    this.RaisePropertyChanged("RevisionGrade");
+                    this.OnPropertyChanged("RevisionGrade");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="XdffhXdjQt")]
-        public string RevisionGradeOther {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string XdffhXdjQt {
             get {
                 return this.RevisionGradeOtherField;
             }
             set {
                 if ((object.ReferenceEquals(this.RevisionGradeOtherField, value) != true)) {
                     this.RevisionGradeOtherField = value;
-                    this.RaisePropertyChanged("RevisionGradeOther");
+                    this.OnPropertyChanged("RevisionGradeOther");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Xdmjffhqx")]
-        public string RevisionPeriod {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Xdmjffhqx {
             get {
                 return this.RevisionPeriodField;
             }
             set {
                 if ((object.ReferenceEquals(this.RevisionPeriodField, value) != true)) {
                     this.RevisionPeriodField = value;
-                    this.RaisePropertyChanged("RevisionPeriod");
+                    this.OnPropertyChanged("RevisionPeriod");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="XdmjffhqxQt")]
-        public string RevisionPeriodOther {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string XdmjffhqxQt {
             get {
                 return this.RevisionPeriodOtherField;
             }
             set {
                 if ((object.ReferenceEquals(this.RevisionPeriodOtherField, value) != true)) {
                     this.RevisionPeriodOtherField = value;
-                    this.RaisePropertyChanged("RevisionPeriodOther");
+                    this.OnPropertyChanged("RevisionPeriodOther");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Xmbk")]
-        public string ProjectSection {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Xmbk {
             get {
                 return this.ProjectSectionField;
             }
             set {
                 if ((object.ReferenceEquals(this.ProjectSectionField, value) != true)) {
                     this.ProjectSectionField = value;
-                    this.RaisePropertyChanged("ProjectSection");
+                    this.OnPropertyChanged("ProjectSection");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Xsyp")]
-        public string SampleRecord {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Xsyp {
             get {
                 return this.SampleRecordField;
             }
             set {
                 if ((object.ReferenceEquals(this.SampleRecordField, value) != true)) {
                     this.SampleRecordField = value;
-                    this.RaisePropertyChanged("SampleRecord");
+                    this.OnPropertyChanged("SampleRecord");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Xzhypc")]
-        public string CurrentBatch {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Xzhypc {
             get {
                 return this.CurrentBatchField;
             }
             set {
                 if ((object.ReferenceEquals(this.CurrentBatchField, value) != true)) {
                     this.CurrentBatchField = value;
-                    this.RaisePropertyChanged("CurrentBatch");
+                    this.OnPropertyChanged("CurrentBatch");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Xzsz")]
-        public System.Nullable<bool> IsCurrentSetting {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> Xzsz {
             get {
                 return this.IsCurrentSettingField;
             }
             set {
                 if ((this.IsCurrentSettingField.Equals(value) != true)) {
                     this.IsCurrentSettingField = value;
-                    this.RaisePropertyChanged("IsCurrentSetting");
+                    this.OnPropertyChanged("IsCurrentSetting");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="YGZyblrs1")]
-        public System.Nullable<int> YgHospitalizedPatients1 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> YGZyblrs1 {
             get {
                 return this.YgHospitalizedPatients1Field;
             }
             set {
                 if ((this.YgHospitalizedPatients1Field.Equals(value) != true)) {
                     this.YgHospitalizedPatients1Field = value;
-                    this.RaisePropertyChanged("YgHospitalizedPatients1");
+                    this.OnPropertyChanged("YgHospitalizedPatients1");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="YGZyblrs2")]
-        public System.Nullable<int> YgHospitalizedPatients2 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> YGZyblrs2 {
             get {
                 return this.YgHospitalizedPatients2Field;
             }
             set {
                 if ((this.YgHospitalizedPatients2Field.Equals(value) != true)) {
                     this.YgHospitalizedPatients2Field = value;
-                    this.RaisePropertyChanged("YgHospitalizedPatients2");
+                    this.OnPropertyChanged("YgHospitalizedPatients2");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="YGZyblrs3")]
-        public System.Nullable<int> YgHospitalizedPatients3 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> YGZyblrs3 {
             get {
                 return this.YgHospitalizedPatients3Field;
             }
             set {
                 if ((this.YgHospitalizedPatients3Field.Equals(value) != true)) {
                     this.YgHospitalizedPatients3Field = value;
-                    this.RaisePropertyChanged("YgHospitalizedPatients3");
+                    this.OnPropertyChanged("YgHospitalizedPatients3");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Ylfwrcrq")]
-        public string MedicalServiceEntry {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Ylfwrcrq {
             get {
                 return this.MedicalServiceEntryField;
             }
             set {
                 if ((object.ReferenceEquals(this.MedicalServiceEntryField, value) != true)) {
                     this.MedicalServiceEntryField = value;
-                    this.RaisePropertyChanged("MedicalServiceEntry");
+                    this.OnPropertyChanged("MedicalServiceEntry");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="YlfwrcrqYy")]
-        public string MedicalServiceEntryReason {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string YlfwrcrqYy {
             get {
                 return this.MedicalServiceEntryReasonField;
             }
             set {
                 if ((object.ReferenceEquals(this.MedicalServiceEntryReasonField, value) != true)) {
                     this.MedicalServiceEntryReasonField = value;
-                    this.RaisePropertyChanged("MedicalServiceEntryReason");
+                    this.OnPropertyChanged("MedicalServiceEntryReason");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="YxSwsycxYs")]
-        public string ObservationSource {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string YxSwsycxYs {
             get {
                 return this.ObservationSourceField;
             }
             set {
                 if ((object.ReferenceEquals(this.ObservationSourceField, value) != true)) {
                     this.ObservationSourceField = value;
-                    this.RaisePropertyChanged("ObservationSource");
+                    this.OnPropertyChanged("ObservationSource");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="YxSwsycxYsQt")]
-        public string ObservationSourceOther {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string YxSwsycxYsQt {
             get {
                 return this.ObservationSourceOtherField;
             }
             set {
                 if ((object.ReferenceEquals(this.ObservationSourceOtherField, value) != true)) {
                     this.ObservationSourceOtherField = value;
-                    this.RaisePropertyChanged("ObservationSourceOther");
+                    this.OnPropertyChanged("ObservationSourceOther");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="YxSwszqxYs")]
-        public string ObservationPeriodSource {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string YxSwszqxYs {
             get {
                 return this.ObservationPeriodSourceField;
             }
             set {
                 if ((object.ReferenceEquals(this.ObservationPeriodSourceField, value) != true)) {
                     this.ObservationPeriodSourceField = value;
-                    this.RaisePropertyChanged("ObservationPeriodSource");
+                    this.OnPropertyChanged("ObservationPeriodSource");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="YxSwszqxYsQt")]
-        public string ObservationPeriodSourceOther {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string YxSwszqxYsQt {
             get {
                 return this.ObservationPeriodSourceOtherField;
             }
             set {
                 if ((object.ReferenceEquals(this.ObservationPeriodSourceOtherField, value) != true)) {
                     this.ObservationPeriodSourceOtherField = value;
-                    this.RaisePropertyChanged("ObservationPeriodSourceOther");
+                    this.OnPropertyChanged("ObservationPeriodSourceOther");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Zjsj")]
-        public string EarlyDetection {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Zjsj {
             get {
                 return this.EarlyDetectionField;
             }
             set {
                 if ((object.ReferenceEquals(this.EarlyDetectionField, value) != true)) {
                     this.EarlyDetectionField = value;
-                    this.RaisePropertyChanged("EarlyDetection");
+                    this.OnPropertyChanged("EarlyDetection");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="ZjsjQt")]
-        public string EarlyDetectionOther {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string ZjsjQt {
             get {
                 return this.EarlyDetectionOtherField;
             }
             set {
                 if ((object.ReferenceEquals(this.EarlyDetectionOtherField, value) != true)) {
                     this.EarlyDetectionOtherField = value;
-                    this.RaisePropertyChanged("EarlyDetectionOther");
+                    this.OnPropertyChanged("EarlyDetectionOther");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Zrzc")]
-        public string ResponsibilityCategory {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string Zrzc {
             get {
                 return this.ResponsibilityCategoryField;
             }
             set {
                 if ((object.ReferenceEquals(this.ResponsibilityCategoryField, value) != true)) {
                     this.ResponsibilityCategoryField = value;
-                    this.RaisePropertyChanged("ResponsibilityCategory");
+                    this.OnPropertyChanged("ResponsibilityCategory");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Zyblrs1")]
-        public System.Nullable<int> HospitalizedPatients1 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Zyblrs1 {
             get {
                 return this.HospitalizedPatients1Field;
             }
             set {
                 if ((this.HospitalizedPatients1Field.Equals(value) != true)) {
                     this.HospitalizedPatients1Field = value;
-                    this.RaisePropertyChanged("HospitalizedPatients1");
+                    this.OnPropertyChanged("HospitalizedPatients1");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Zyblrs2")]
-        public System.Nullable<int> HospitalizedPatients2 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Zyblrs2 {
             get {
                 return this.HospitalizedPatients2Field;
             }
             set {
                 if ((this.HospitalizedPatients2Field.Equals(value) != true)) {
                     this.HospitalizedPatients2Field = value;
-                    this.RaisePropertyChanged("HospitalizedPatients2");
+                    this.OnPropertyChanged("HospitalizedPatients2");
                 }
             }
         }
         
-        [global::System.Runtime.Serialization.DataMemberAttribute(Name="Zyblrs3")]
-        public System.Nullable<int> HospitalizedPatients3 {
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Zyblrs3 {
             get {
                 return this.HospitalizedPatients3Field;
             }
             set {
                 if ((this.HospitalizedPatients3Field.Equals(value) != true)) {
                     this.HospitalizedPatients3Field = value;
-                    this.RaisePropertyChanged("HospitalizedPatients3");
+                    this.OnPropertyChanged("HospitalizedPatients3");
                 }
             }
         }

@@ -14,7 +14,7 @@ namespace InfectionMonitorDTO
         /// Type says, so a numeric cell has to be parsed by its reader.
         /// </summary>
         [DataContract]
-	public class ReportCellDefinition : NotifyPropertyChangedBase
+	public class InspectionDetailDto : NotifyPropertyChangedBase
 	{
 				/// <summary>
         		/// ID
@@ -160,7 +160,7 @@ namespace InfectionMonitorDTO
 			    /// <summary>
                 /// 默认构造
                 /// </summary>
-                public ReportCellDefinition()
+                public InspectionDetailDto()
                 { }
                 #endregion
 	}

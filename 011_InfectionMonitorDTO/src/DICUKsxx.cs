@@ -8,7 +8,7 @@ namespace InfectionMonitorDTO
     /// D_ICU_KSXX 数据传输对象
     /// </summary>
     [DataContract]
-    public class IcuDepartmentInfo : NotifyPropertyChangedBase
+    public class DICUKsxx : NotifyPropertyChangedBase
     {
         #region 公共属性
 
@@ -34,43 +34,43 @@ namespace InfectionMonitorDTO
         /// 科室名称
         /// </summary>
         [DataMember]
-        public string DepartmentName { get; set; }
+        public string Ksmc { get; set; }
 
         /// <summary>
         /// 应收人数
         /// </summary>
         [DataMember]
-        public int? PlannedPatientCount { get; set; }
+        public int? Ysrs { get; set; }
 
         /// <summary>
         /// 实收人数
         /// </summary>
         [DataMember]
-        public int? ActualPatientCount { get; set; }
+        public int? Hsrs { get; set; }
         
         /// <summary>
         /// 床位数
         /// </summary>
         [DataMember]
-        public int? BedCount { get; set; }
+        public int? Cws { get; set; }
 
         /// <summary>
         /// 环境清洁管理方式
         /// </summary>
         [DataMember]
-        public string EnvironmentControlMethod { get; set; }
+        public string Hjqjglfs { get; set; }
 
         /// <summary>
         /// 创建日期
         /// </summary>
         [DataMember]
-        public DateTime? CreatedDate { get; set; }
+        public DateTime? Cjrq { get; set; }
 
         /// <summary>
         /// 类型
         /// </summary>
         [DataMember]
-        public string Type { get; set; }
+        public string Lx { get; set; }
         #endregion
     }
 }

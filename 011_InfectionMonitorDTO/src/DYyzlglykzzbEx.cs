@@ -7,7 +7,7 @@ namespace InfectionMonitorDTO
    /// Serializes every base member plus Name; this type must keep its own DataContract attribute.
    /// </summary>
    [DataContract]
-   public class QualityIndicatorDetail : QualityIndicatorRecord
+   public class DYyzlglykzzbEx : DYyzlglykzzb
     {
        [DataMember]
        public string Name { get; set; }
