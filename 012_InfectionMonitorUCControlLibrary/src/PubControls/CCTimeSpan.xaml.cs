@@ -5,8 +5,7 @@ using System.Windows;
 using System.Windows.Documents;
 using System.ComponentModel;
 
-using Microsoft.Windows.Controls;
-using DatePicker = Microsoft.Windows.Controls.DatePicker;
+using DatePicker = System.Windows.Controls.DatePicker;
 namespace InfectionMonitor.UCControlLibrary.PubControls
 {
     /// <summary>

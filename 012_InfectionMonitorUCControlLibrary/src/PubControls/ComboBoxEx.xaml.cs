@@ -17,7 +17,6 @@ using System.Threading;
 using SysPub;
 using System.Windows.Automation.Peers;
 using System.Windows.Automation.Provider;
-using IMClient;
 
 namespace InfectionMonitor.UCControlLibrary.PubControls
 {

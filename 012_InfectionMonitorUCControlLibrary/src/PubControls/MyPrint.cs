@@ -8,6 +8,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using SysPub;
+using Win32 = DraraTec.Win32;
 using Microsoft.Reporting.WinForms;
 
 
@@ -221,7 +222,7 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
                     return;
                 }
                 Win32.PRINTER_INFO_2 pInfo = (Win32.PRINTER_INFO_2)Marshal.PtrToStructure(pAddr, typeof(Win32.PRINTER_INFO_2));
-                status = pInfo.Status;
+                status = (int)pInfo.Status;
                 Marshal.FreeHGlobal(pAddr);
                 Win32.ClosePrinter(hPrinter);
             }

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
+using System.Windows.Controls;
 using System.Windows.Input;
-using Microsoft.Windows.Controls;
 
 namespace InfectionMonitor.UCControlLibrary.PubControls
 {

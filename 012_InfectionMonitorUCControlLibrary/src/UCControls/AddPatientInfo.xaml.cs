@@ -9,6 +9,7 @@ using IMServiceModel.IMService;
 using  SysPub;
 using System.ComponentModel;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls
 {

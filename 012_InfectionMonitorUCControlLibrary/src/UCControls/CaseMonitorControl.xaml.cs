@@ -10,6 +10,7 @@ using System.Windows.Shapes;
 using System.Windows.Media.Animation;
 using IMServiceModel.IMService;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
 using SysPub;
 using Microsoft.Reporting.WinForms;
 using System.IO;
@@ -170,7 +171,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             StatisticsColumn();
         }
 
-        private void grdCaseMonitorList_CellEditEnding(object sender, Microsoft.Windows.Controls.DataGridCellEditEndingEventArgs e)
+        private void grdCaseMonitorList_CellEditEnding(object sender, System.Windows.Controls.DataGridCellEditEndingEventArgs e)
         {
         }
 
@@ -179,7 +180,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void grdCaseMonitorList_LoadingRow(object sender, Microsoft.Windows.Controls.DataGridRowEventArgs e)
+        private void grdCaseMonitorList_LoadingRow(object sender, System.Windows.Controls.DataGridRowEventArgs e)
         {
             // GetIndex is zero-based, so adding 1 makes the first row read 1.
             e.Row.Header = (object)(e.Row.GetIndex() + 1);

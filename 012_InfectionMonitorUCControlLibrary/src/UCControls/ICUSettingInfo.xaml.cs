@@ -6,6 +6,7 @@ using System.Windows.Input;
 using IMServiceModel.IMService;
 using SysPub;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
 namespace InfectionMonitor.UCControlLibrary.UCControls
 {
     /// <summary>

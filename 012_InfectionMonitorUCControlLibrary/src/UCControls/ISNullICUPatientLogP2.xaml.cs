@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using InfectionMonitor.UCControlLibrary.PubControls;
 using IMServiceModel.IMService;
-using InfectionMonitor.UCControlLibrary.ServicePubClass;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls
 {

@@ -1,8 +1,8 @@
 using IMServiceModel.IMService;
 using IMServiceModel.ViewModel;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
 using Microsoft.Reporting.WinForms;
-using Microsoft.Windows.Controls;
 using Microsoft.Win32;
 using SysPub;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using InfectionMonitor.UCControlLibrary.ServicePubClass;
 using System.Windows.Input;
 using IMServiceModel.IMService;
 

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using InfectionMonitor.UCControlLibrary.ServicePubClass;
 using IMServiceModel.IMService;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls

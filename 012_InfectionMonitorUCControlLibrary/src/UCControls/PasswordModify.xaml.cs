@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using IMServiceModel.IMService;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using InfectionMonitor.UCControlLibrary.ServicePubClass;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls
 {

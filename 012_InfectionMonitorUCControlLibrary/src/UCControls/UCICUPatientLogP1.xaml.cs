@@ -8,8 +8,8 @@ using System.Windows.Input;
 using System.Windows.Shapes;
 using IMServiceModel.IMService;
 using System.Collections.ObjectModel;
-using Microsoft.Windows.Controls;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = SysPub.MessageBoxEx;
 using SysPub;
 using System.Windows.Interop;
 using InfectionMonitor.UCControlLibrary.Pages.PatientLog;
@@ -79,7 +79,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             {
                 for (int i = 1; i <= 31; i++)
                 {
-                    Microsoft.Windows.Controls.DataGridTemplateColumn dc = new Microsoft.Windows.Controls.DataGridTemplateColumn();
+                    System.Windows.Controls.DataGridTemplateColumn dc = new System.Windows.Controls.DataGridTemplateColumn();
                     dc.Width = 20;
                     // Only the display template carries the Checked and Unchecked handlers. A box
                     // shown from the editing template changes the value through the binding

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media.Animation;
-using IMsjcClient.IMsjcService;
 using IMServiceModel.IMService;
 using SysPub;
 using SysPub.Enums;
@@ -354,7 +353,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             System.Windows.RoutedEventArgs arg = new System.Windows.RoutedEventArgs();
 
             List<HospitalInfection> lst = new List<HospitalInfection>();
-            if (hi.MDSTATE == SysPub.Enums.ModelState.Add)
+            if (hi.MDSTATE == SysPub.Enums.ModelState.ADD)
             {
                 HospitalInfection hi2 = new HospitalInfection();
                 hi2.PatientNo = hi.PatientNo;
@@ -376,7 +375,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             }
             else
             {
-                hi.MDSTATE = ModelState.Delete;
+                hi.MDSTATE = ModelState.DEL;
                 lst.Add(hi);
                 rtnValue = ClientPub.ImService.SaveHospitalInfection(ClientPub.lic,lst);
                 if (rtnValue == "0")
@@ -431,7 +430,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             // A record not in Add state is taken as already stored. It ends up as Modify if it
             // passes the checks, or as Delete when its date is cleared or the user confirms
             // removal.
-            if (infection.MDSTATE != ModelState.Add)
+            if (infection.MDSTATE != ModelState.ADD)
             {
                 if (infection.InfectionDateTime != null)
                 {
@@ -474,7 +473,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                                 if (infection.TestDate <= ClientPub.ImService.GetDateTime(ClientPub.lic))
                                 {
                                     hi = infection;
-                                    hi.MDSTATE = ModelState.Modify;
+                                    hi.MDSTATE = ModelState.MOD;
                                     return true;
                                 }
                                 else
@@ -498,7 +497,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                             }
                         }
                         hi = infection;
-                        hi.MDSTATE = ModelState.Modify;
+                        hi.MDSTATE = ModelState.MOD;
                         return true;
                     }
                     else
@@ -507,7 +506,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                         // skipping only this slot.
                         if (MessageBoxEx.ShowMsg("确认删除医院感然   " + infection.InfrctionXh + "？\n删除之后无法恢复，请谨慎操作....", "提示", MessageBoxButton.YesNo, MyMessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes)
                         {
-                            infection.MDSTATE = ModelState.Delete;
+                            infection.MDSTATE = ModelState.DEL;
                             hi = infection;
                             return true;
                         }
@@ -522,7 +521,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 {
                     // A stored record whose infection date has been cleared is marked Delete
                     // without asking the user.
-                    infection.MDSTATE = ModelState.Delete;
+                    infection.MDSTATE = ModelState.DEL;
                     hi = infection;
                     return true;
                 }
@@ -559,7 +558,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                                 if (infection.TestDate <= ClientPub.ImService.GetDateTime(ClientPub.lic))
                                 {
                                     hi = infection;
-                                    hi.MDSTATE = ModelState.Add;
+                                    hi.MDSTATE = ModelState.ADD;
                                     return true;
                                 }
                                 else
@@ -583,7 +582,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                             }
                         }
                         hi = infection;
-                        hi.MDSTATE = ModelState.Add;
+                        hi.MDSTATE = ModelState.ADD;
                         return true;
                     }
                     else
@@ -818,7 +817,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             {
                 case 1:
                     oldhi = Infection1.dataGrid.DataContext as HospitalInfection;
-                    if (oldhi.MDSTATE == ModelState.Add)
+                    if (oldhi.MDSTATE == ModelState.ADD)
                     {
                         // dt is parsed with the local DateTime.Now as the fallback, whereas
                         // FindInfection falls back to the service time.
@@ -842,7 +841,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     }
                 case 2:
                     oldhi = Infection2.dataGrid.DataContext as HospitalInfection;
-                    if (oldhi.MDSTATE == ModelState.Add)
+                    if (oldhi.MDSTATE == ModelState.ADD)
                     {
                         newhi.InfectionDateTime = WelvaraConvert.CDateTimeNull(dt, DateTime.Now);
                         newhi.HIR = HIRelationship.NoDataMark;
@@ -867,7 +866,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     }
                 case 3:
                     oldhi = Infection3.dataGrid.DataContext as HospitalInfection;
-                    if (oldhi.MDSTATE == ModelState.Add)
+                    if (oldhi.MDSTATE == ModelState.ADD)
                     {
                         newhi.InfectionDateTime = WelvaraConvert.CDateTimeNull(dt, DateTime.Now);
                         newhi.HIR = HIRelationship.NoDataMark;

@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
 using Microsoft.Reporting.WinForms;
 using SysPub;
 
@@ -408,7 +409,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         /// Keeps the cell's shown value from before the edit, so CellEditEnding can remove it from
         /// the total. An empty value means the cell had no count.
         /// </summary>
-        private void ICULogList_BeginningEdit(object sender, Microsoft.Windows.Controls.DataGridBeginningEditEventArgs e)
+        private void ICULogList_BeginningEdit(object sender, System.Windows.Controls.DataGridBeginningEditEventArgs e)
         {
             strInit = (e.Column.GetCellContent(e.Row) as TextBlock).Text.Trim();
         }
@@ -417,7 +418,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         /// rather than re-summed. Example: total 120, cell changed from 5 to 8 gives 123. Text that
         /// is not an integer clears the editor and leaves the totals alone.
         /// </summary>
-        private void ICULogList_CellEditEnding(object sender, Microsoft.Windows.Controls.DataGridCellEditEndingEventArgs e)
+        private void ICULogList_CellEditEnding(object sender, System.Windows.Controls.DataGridCellEditEndingEventArgs e)
         {
             var j = 0;
             if (!int.TryParse((e.EditingElement as TextBox).Text, out j))

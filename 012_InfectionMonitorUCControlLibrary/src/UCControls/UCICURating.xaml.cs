@@ -6,6 +6,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using IMServiceModel.IMService;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
 using Microsoft.Reporting.WinForms;
 using SysPub;
 

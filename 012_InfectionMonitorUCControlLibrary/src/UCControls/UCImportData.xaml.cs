@@ -5,6 +5,7 @@ using SysPub;
 using SysPub.Enums;
 using InfectionMonitor.UCControlLibrary.Model;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -176,7 +177,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                             m.IllnessLevel = n.IllnessLevel.Trim();
                             m.LevelScore = n.LevelScore;
                             m.MDate = n.MDate;
-                            m.MDSTATE = ModelState.Modified;
+                            m.MDSTATE = ModelState.MOD;
                             m.WeekFourCount = n.WeekFourCount;
                             m.WeekOneCount = n.WeekOneCount;
                             m.WeekThreeCount = n.WeekThreeCount;
@@ -223,7 +224,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                             m.KPassRate = n.KPassRate;
                             m.KSamplesCount = n.KSamplesCount;
                             m.MDate = n.MDate;
-                            m.MDSTATE = ModelState.Modified;
+                            m.MDSTATE = ModelState.MOD;
                             m.NPassCount = n.NPassCount;
                             m.NPassRate = n.NPassRate;
                             m.NSamplesCount = n.NSamplesCount;
@@ -251,7 +252,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                             m.KPassRate = n.KPassRate;
                             m.KSamplesCount = n.KSamplesCount;
                             m.MDate = n.MDate;
-                            m.MDSTATE = ModelState.Modified;
+                            m.MDSTATE = ModelState.MOD;
                             m.NPassCount = n.NPassCount;
                             m.NPassRate = n.NPassRate;
                             m.NSamplesCount = n.NSamplesCount;
@@ -315,7 +316,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     sp.LogMonth = sumPara.LogMonth.Trim();
                     sp.LogYear = sumPara.LogYear.Trim();
                     sp.GRLCS = sumPara.GRLCS;
-                    sp.MDSTATE = ModelState.Modified;
+                    sp.MDSTATE = ModelState.MOD;
                     sp.VAP = sumPara.VAP;
                 }
                 else
@@ -340,7 +341,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                             m.DeptID = n.DeptID.Trim();
                             m.HospitalID = n.HospitalID.Trim();
                             m.MDate = n.MDate;
-                            m.MDSTATE = ModelState.Modified;
+                            m.MDSTATE = ModelState.MOD;
                             m.NewInCount = n.NewInCount;
                             m.PatientCount = n.PatientCount;
                             m.RUTCount = n.RUTCount;
@@ -393,7 +394,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                             m.LeaveCount = n.LeaveCount;
                             m.LRespireCount = n.LRespireCount;
                             m.MDate = n.MDate;
-                            m.MDSTATE = ModelState.Modified;
+                            m.MDSTATE = ModelState.MOD;
                             m.OtherCount = n.OtherCount;
                             m.Remark = n.Remark; ;
                             m.SkinCount = n.SkinCount;
@@ -470,7 +471,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     model.InfrctionXh = n.InfrctionXh;
                     // Every infection is flagged as modified and all of them go to the service in
                     // a single call.
-                    model.MDSTATE = ModelState.Modified;
+                    model.MDSTATE = ModelState.MOD;
                     model.PatientNo = n.PatientNo;
                     model.SitesID = n.SitesID;
                     model.SpecimenID = n.SpecimenID;

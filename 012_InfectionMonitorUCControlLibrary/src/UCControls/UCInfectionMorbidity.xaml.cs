@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Data;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using InfectionMonitor.UCControlLibrary.PubClass;
+using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
 using IMServiceModel.IMService;
 using Microsoft.Reporting.WinForms;
 using SysPub;

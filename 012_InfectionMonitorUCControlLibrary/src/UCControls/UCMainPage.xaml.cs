@@ -154,12 +154,12 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
 
             if (ClientPub.Settings.City != "0245")
             {
-                _list.RemoveAll(n => n.Content.Equals(ButtonEnum.医院管理快捷注册.ToString()));
+                _list.RemoveAll(n => n.Content.Equals(ButtonEnum.自贡市医院质量管理与控制指标录入.ToString()));
             }
 
             if (ClientPub.Settings.City != "0244")
             {
-                _list.RemoveAll(n => n.Content.Equals(ButtonEnum.公卫信息录入.ToString()));
+                _list.RemoveAll(n => n.Content.Equals(ButtonEnum.四川省医疗机构消毒供应中心两规一标执行情况调查表.ToString()));
             }
 
             #region 创建一个3列的表格
@@ -203,57 +203,57 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             RoutedEventHandler handler = null;
             switch (result)
             {
-                case ButtonEnum.医ICU康复注册: //添加事件 
+                case ButtonEnum.医院基础信息: //添加事件 
                     {
                         handler = new RoutedEventHandler(this.Button_Click_1);
                     }
                     break;
-                case ButtonEnum.医院管理: //添加事件 
+                case ButtonEnum.医疗机构医院感染管理本底调查表: //添加事件 
                     {
                         handler = new RoutedEventHandler(this.Button_Click);
                     }
                     break;
-                case ButtonEnum.病人调查系统: //添加事件 
+                case ButtonEnum.医院现患率调查平台: //添加事件 
                     {
                         handler = new RoutedEventHandler(this.Button_Click_2);
                     }
                     break;
-                case ButtonEnum.小护理上报: //添加事件 
+                case ButtonEnum.现患率上报省中心: //添加事件 
                     {
                         handler = new RoutedEventHandler(this.XHLSB_Click);
                     }
                     break;
-                case ButtonEnum.医院管理快捷注册: //添加事件 
+                case ButtonEnum.自贡市医院质量管理与控制指标录入: //添加事件 
                     {
                         handler = new RoutedEventHandler(this.yyzlglkzzb_Click_1);
                     }
                     break;
-                case ButtonEnum.Vac导入: //添加事件 
+                case ButtonEnum.VAC监测信息上报: //添加事件 
                     {
                         handler = new RoutedEventHandler(this.vaclr_Click);
                     }
                     break;
-                case ButtonEnum.抗生素Xpert检验申请单: //添加事件 
+                case ButtonEnum.耐碳青霉烯类肠杆菌CRE耐药基因检测申请: //添加事件 
                     {
                         handler = new RoutedEventHandler(this.jysqd_Click);
                     }
                     break;
-                case ButtonEnum.管路相关数据统计: //添加事件 
+                case ButtonEnum.上报13项医院感染质量指标: //添加事件 
                     {
                         handler = new RoutedEventHandler(this.sbzlzb_Click);
                     }
                     break;
-                case ButtonEnum.微可疑病原体检测: //添加事件 
+                case ButtonEnum.外科手术部位感染监测: //添加事件 
                     {
                         handler = new RoutedEventHandler(this.wkssbwjc_Click);
                     }
                     break;
-                case ButtonEnum.公卫信息录入: //添加事件 
+                case ButtonEnum.四川省医疗机构消毒供应中心两规一标执行情况调查表: //添加事件 
                     {
                         handler = new RoutedEventHandler(this.IcuKssb_Click_1);
                     }
                     break;
-                case ButtonEnum.保证金缴纳:
+                case ButtonEnum.医疗废物登记:
                     {
                         handler = new RoutedEventHandler(this.Ylfwdj_Click_1);
                     }

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using InfectionMonitor.UCControlLibrary.PubControls;
 using System.Windows.Data;
  
-using Microsoft.Windows.Controls;
 
 
 namespace InfectionMonitor.UCControlLibrary.Pages.HospitalInfoSerch

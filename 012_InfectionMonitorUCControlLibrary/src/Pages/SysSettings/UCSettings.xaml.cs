@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using ConstValue;
 using IMServiceModel.IMService;
 using InfectionMonitor.UCControlLibrary.PubControls;
 

@@ -3,8 +3,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using UCControls;
-using ConstValue;
 using IMServiceModel.IMService;
 using System.ServiceModel;
 using InfectionMonitor.UCControlLibrary.UCControls;

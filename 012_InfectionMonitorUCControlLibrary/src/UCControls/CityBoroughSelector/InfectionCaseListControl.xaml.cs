@@ -8,6 +8,7 @@ using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Input;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
 {
@@ -107,7 +108,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
         {
             dg_List.ItemsSource = null;
             // Rows marked Delete are hidden from the grid but stay in the caller's list.
-            dg_List.ItemsSource = modelList.FindAll(n => n.MDSTATE != SysPub.Enums.ModelState.Delete);
+            dg_List.ItemsSource = modelList.FindAll(n => n.MDSTATE != SysPub.Enums.ModelState.DEL);
             // The page stays hidden until a row is selected again.
             A4Content.DataContext = null;
             A4Content.Visibility = Visibility.Collapsed;

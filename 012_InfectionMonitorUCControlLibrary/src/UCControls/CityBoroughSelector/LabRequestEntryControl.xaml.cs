@@ -10,6 +10,7 @@ using IMServiceModel.ViewModel;
 using IMServiceModel.IMService;
 using SysPub;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
 using System.ServiceModel;
 using Microsoft.Reporting.WinForms;
 namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector

@@ -1,6 +1,5 @@
 using IMServiceModel.ViewModel;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using Microsoft.Windows.Controls;
 using SysPub.Enums;
 using System.Windows;
 using System.Windows.Controls;

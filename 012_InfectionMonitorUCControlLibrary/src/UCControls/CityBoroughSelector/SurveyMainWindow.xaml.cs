@@ -1,5 +1,6 @@
 using IMServiceModel.ViewModel;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
 using SysPub;
 using SysPub.Enums;
 using System.Linq;

@@ -43,7 +43,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
 
             jcks.ItemsSource = v_model.DicCreKszdList;
 
-            mz.ItemsSource = v_model.DicCreXzxList.FindAll(n => n.Lx == CreEnum.历史检查.ToString());
+            mz.ItemsSource = v_model.DicCreXzxList.FindAll(n => n.Lx == CreEnum.民族.ToString());
 
             // All eight antibiotic pickers share the one kjywList instance.
             Crejcqkjywmc1.DropDownList = v_model.kjywList;
@@ -83,7 +83,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
         {
             // ShowDialog blocks until the dialog closes. The field is then overwritten with
             // result, however the dialog was closed.
-            FrmJysqdXzx _frm = new FrmJysqdXzx(v_model.GetXzxByLx(CreEnum.病史.ToString()), v_model.Jwbs);
+            FrmJysqdXzx _frm = new FrmJysqdXzx(v_model.GetXzxByLx(CreEnum.既往病史.ToString()), v_model.Jwbs);
             _frm.ShowDialog();
             v_model.Jwbs = _frm.result;
         }
@@ -180,21 +180,21 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
 
         private void azzxjmzgqk_Click(object sender, RoutedEventArgs e)
         {
-            FrmJysqdXzx _frm = new FrmJysqdXzx(v_model.GetXzxByLx(CreEnum.诊治.ToString()), v_model.Azzxjmzgqk);
+            FrmJysqdXzx _frm = new FrmJysqdXzx(v_model.GetXzxByLx(CreEnum.静脉置管.ToString()), v_model.Azzxjmzgqk);
             _frm.ShowDialog();
             v_model.Azzxjmzgqk = _frm.result;
         }
 
         private void qtyccz_Click(object sender, RoutedEventArgs e)
         {
-            FrmJysqdXzx _frm = new FrmJysqdXzx(v_model.GetXzxByLx(CreEnum.院感防控.ToString()), v_model.Qtyccz);
+            FrmJysqdXzx _frm = new FrmJysqdXzx(v_model.GetXzxByLx(CreEnum.有创操作.ToString()), v_model.Qtyccz);
             _frm.ShowDialog();
             v_model.Qtyccz = _frm.result;
         }
 
         private void myzczl_Click(object sender, RoutedEventArgs e)
         {
-            FrmJysqdXzx _frm = new FrmJysqdXzx(v_model.GetXzxByLx(CreEnum.免疫治疗.ToString()), v_model.Myzczl);
+            FrmJysqdXzx _frm = new FrmJysqdXzx(v_model.GetXzxByLx(CreEnum.免疫支持.ToString()), v_model.Myzczl);
             _frm.ShowDialog();
             v_model.Myzczl = _frm.result;
         }

@@ -1,6 +1,5 @@
 using IMServiceModel;
 using IMServiceModel.ViewModel;
-using Microsoft.Windows.Controls;
 using System.Windows.Input;
 using System.Data;
 using System.Windows;
@@ -70,7 +69,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
             return v_model.Save();
         }
 
-        private void grdCaseMonitorList_LoadingRow(object sender, Microsoft.Windows.Controls.DataGridRowEventArgs e)
+        private void grdCaseMonitorList_LoadingRow(object sender, System.Windows.Controls.DataGridRowEventArgs e)
         {
             // The row header is 1-based: the first row shows 1.
             e.Row.Header = e.Row.GetIndex() + 1;

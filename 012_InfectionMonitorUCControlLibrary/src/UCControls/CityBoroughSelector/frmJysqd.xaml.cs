@@ -9,7 +9,6 @@ using IMServiceModel;
 using SysPub;
 using SysPub.Enums;
 using IMServiceModel.ViewModel;
-using Microsoft.Windows.Controls;
 namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
 {
     /// <summary>
@@ -97,7 +96,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
                 // When Del only marks the record as Delete, SaveData is what persists the removal.
                 // Otherwise Del's result alone decides success.
                 string v_save = v_model.Del(v_Data);
-                if (v_save == "0" && v_Data.MDSTATE == ModelState.Delete)
+                if (v_save == "0" && v_Data.MDSTATE == ModelState.DEL)
                 {
                     v_save = v_model.SaveData(v_Data);
                 }
@@ -156,7 +155,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
         {
             // The request form cannot be printed while the patient-info record is still in Build
             // state.
-            if (UCJysqdBrxx.v_model.MDSTATE== ModelState.Build)
+            if (UCJysqdBrxx.v_model.MDSTATE== ModelState.ADD)
             {
                 MessageBoxEx.ShowMsg("请先填写并保存CRE患者相关信息表！再打印检验申请单！", MyMessageBoxImage.Warning);
                 return;

@@ -1,0 +1,101 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Media.Imaging;
+
+namespace InfectionMonitor.UCControlLibrary.PubControls
+{
+    /// <summary>
+    /// 各程序共用的登录窗体。登录由程序自己做：点“登录”时调用程序交来的处理，
+    /// 它用 GetUserNumber/GetPassWord 取得输入，成功后关闭本窗体。
+    /// </summary>
+    public partial class FrmLogin : Window
+    {
+        private RoutedEventHandler login;
+
+        /// <summary>
+        /// "程序名|可执行文件名"，交给升级程序
+        /// </summary>
+        private string programs;
+
+        /// <param name="title">系统名称</param>
+        /// <param name="company">技术支持单位</param>
+        /// <param name="programs">"程序名|可执行文件名"，如 "IMStatisticalClient|IMStatisticalClient.exe"</param>
+        /// <param name="login">点“登录”时执行</param>
+        /// <param name="imagePath">登录图片的地址</param>
+        public FrmLogin(string title, string company, string programs, RoutedEventHandler login, string imagePath)
+        {
+            InitializeComponent();
+            this.Title = title;
+            this.title.Text = title;
+            this.company.Text = company;
+            this.programs = programs;
+            this.login = login;
+            if (!string.IsNullOrEmpty(imagePath))
+            {
+                try
+                {
+                    image.Source = new BitmapImage(new Uri(imagePath, UriKind.RelativeOrAbsolute));
+                }
+                catch (Exception)
+                {
+                    // The picture is decoration only; a missing one leaves the window usable.
+                }
+            }
+            this.Loaded += (s, e) => txtUserNumber.Focus();
+        }
+
+        /// <summary>
+        /// 启动升级程序（程序目录下的 Update.exe），参数为 "程序名|可执行文件名"
+        /// </summary>
+        public void CheckUpdateProgram()
+        {
+            string update = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Update.exe");
+            if (File.Exists(update))
+            {
+                Process.Start(update, "\"" + programs + "\"");
+            }
+        }
+
+        public string GetUserNumber()
+        {
+            return txtUserNumber.Text.Trim();
+        }
+
+        public string GetPassWord()
+        {
+            return txtPassword.Password;
+        }
+
+        private void btnLogin_Click(object sender, RoutedEventArgs e)
+        {
+            if (login != null)
+            {
+                login(sender, e);
+            }
+        }
+
+        private void btnCancel_Click(object sender, RoutedEventArgs e)
+        {
+            Application.Current.Shutdown();
+        }
+
+        private void txtUserNumber_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Key == Key.Return)
+            {
+                txtPassword.Focus();
+            }
+        }
+
+        private void txtPassword_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Key == Key.Return)
+            {
+                btnLogin_Click(sender, e);
+            }
+        }
+    }
+}
