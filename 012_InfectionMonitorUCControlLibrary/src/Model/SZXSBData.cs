@@ -47,7 +47,7 @@ namespace InfectionMonitor.UCControlLibrary.Model
             {
                 List<DDicAddress> citylist = new List<DDicAddress>();
                 List<DDicAddress> arealist = new List<DDicAddress>();
-                result = ClientPub.ImService.GetCityAndAreaListByProvienceCode(ref citylist, ref arealist, lic, provinceCode);
+                result = ClientPub.ImService.GetCityAndAreaListByProvienceCode(out citylist, out arealist, lic, provinceCode);
                 // These are replaced even when the service returns an error string. Only an
                 // exception leaves the previous lists in place.
                 this.Citylist = citylist;

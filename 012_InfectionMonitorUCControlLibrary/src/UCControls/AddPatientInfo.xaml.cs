@@ -224,7 +224,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             DictDept dict = new DictDept();
             // The newborn flag is fetched again from the service for the department being saved,
             // rather than taken from isXSE.
-            ClientPub.ImService.GetDictDept(ref dict, patientInf.InDeptID ,ClientPub.lic);
+            ClientPub.ImService.GetDictDept(out dict, patientInf.InDeptID ,ClientPub.lic);
 
             //只有新生儿科室记录体重
             if (dict.isXSE)
@@ -255,7 +255,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             patientInf.ReportDate = SysPub.WelvaraConvert.CDateTimeNull(null, null);
             //调用业务层方法添加病人信息
             PatientInf patient_inf = new PatientInf();
-            string msg = ClientPub.ImService.AddPatientInf1(ref patient_inf, ClientPub.lic, patientInf, ((ComboBoxItem)ICUCode.SelectedItem).DataContext.ToString());
+            string msg = ClientPub.ImService.AddPatientInf1(out patient_inf, ClientPub.lic, patientInf, ((ComboBoxItem)ICUCode.SelectedItem).DataContext.ToString());
             // "0" means success. Any other string is the error text and is shown as is.
             if (msg =="0")
             {
@@ -391,7 +391,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             //获取ICU Code
             string code =  ((ComboBoxItem)ICUCode.SelectedItem).DataContext.ToString();
             DictDept dept = new DictDept();
-            ClientPub.ImService.GetDictDept(ref dept, code,ClientPub.lic);
+            ClientPub.ImService.GetDictDept(out dept, code,ClientPub.lic);
 
            isXSE = dept.isXSE;
             // The weight choice is reset on every ICU change, so a class picked for another
@@ -436,7 +436,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         private void Window_Loaded_1(object sender, System.Windows.RoutedEventArgs e)
         {
             List<DictDept> dept_list = new List<DictDept>();
-            ClientPub.ImService.GetAllDictDept(ref dept_list, ClientPub.lic);
+            ClientPub.ImService.GetAllDictDept(out dept_list, ClientPub.lic);
             if (dept_list != null)
             {
                 //创建病室数据集合
@@ -449,12 +449,12 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     cmboitem.Content = dept_list[i].CName.ToString();
                     InDeptID.Items.Add(cmboitem);
                 }
-                // The same list is reused as the ref target for the ICU call, so it is emptied
+                // The same list is reused as the out target for the ICU call, so it is emptied
                 // first.
                 dept_list.Clear();
 
                 // The ICU list is only loaded when the all-department list came back non-null.
-                ClientPub.ImService.GetICUDictDept(ref dept_list, ClientPub.lic);
+                ClientPub.ImService.GetICUDictDept(out dept_list, ClientPub.lic);
                 for (int i = 0; i < dept_list.Count; i++)
                 {
                     ComboBoxItem cmboitem = new ComboBoxItem();

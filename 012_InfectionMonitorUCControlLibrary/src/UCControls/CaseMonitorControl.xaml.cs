@@ -253,9 +253,9 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         public void GetList(string year)
         {
             lblMDate.Content = "时间：" + year + "年";
-            // The service fills Modellist through ref. Any reply other than "0" is error text that
+            // The service fills Modellist through out. Any reply other than "0" is error text that
             // is shown to the user, and the grid is not rebound.
-            string str = ClientPub.ImService.GetCaseMonitorList(ref Modellist, ClientPub.lic, year);
+            string str = ClientPub.ImService.GetCaseMonitorList(out Modellist, ClientPub.lic, year);
             if (str != "0")//非空
             {
                 MessageBoxEx.ShowMsg(str, System.Windows.MessageBoxImage.Error);

@@ -56,13 +56,13 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         private void GetDictStandardDeptAndDictDept()
         {
             SystemSettings ss = new SystemSettings();
-            ClientPub.ImService.GetSystemSettings(ref ss, ClientPub.lic);
+            ClientPub.ImService.GetSystemSettings(out ss, ClientPub.lic);
             DeptInformation.DataContext = ss ;
             // Cleared first so a reload does not duplicate the standard-department entries.
             biaozhunkeshi.Items.Clear();
            BingDingInfo();
             //获取标准科室
-            ClientPub.ImService.GetAllDictStandardDept(ref sdList, ClientPub.lic);
+            ClientPub.ImService.GetAllDictStandardDept(out sdList, ClientPub.lic);
             if (sdList != null)
             {
                 foreach (DictStandardDept dept in sdList)
@@ -177,7 +177,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 if (isAllDept == true)
                 {
                     dictDeptList = new List<DictDept>();
-                    string msg =  ClientPub.ImService.GetAllDictDept(ref dictDeptList, ClientPub.lic);
+                    string msg =  ClientPub.ImService.GetAllDictDept(out dictDeptList, ClientPub.lic);
                     // "0" means success. Otherwise the message is shown and the grid keeps its
                     // previous rows.
                     if (msg != "0")
@@ -195,7 +195,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 else
                 {
                     dictDeptList = new List<DictDept>();
-                    string msg =  ClientPub.ImService.GetICUDictDept(ref dictDeptList, ClientPub.lic);
+                    string msg =  ClientPub.ImService.GetICUDictDept(out dictDeptList, ClientPub.lic);
                     if (msg != "0")
                     {
                         MessageBoxEx.ShowMsg(msg,  MessageBoxImage.Hand);

@@ -644,9 +644,9 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         public void SetComBoxExData()
         {
             List<DictDept> dd = new List<DictDept>();
-            // GetICUDictDept fills the list through ref. A null result leaves the department list
+            // GetICUDictDept fills the list through out. A null result leaves the department list
             // empty.
-            ClientPub.ImService.GetICUDictDept(ref dd, ClientPub.lic);
+            ClientPub.ImService.GetICUDictDept(out dd, ClientPub.lic);
             List<DictDept> dept = new List<DictDept>();
             if (dd != null)
             {
@@ -749,7 +749,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             }
             this.grdPage.DataContext = null;
             this.grdPage.DataContext = patientInf;
-            string msg = ClientPub.ImService.GetICUPatientLogView(ref ipView, ClientPub.lic, patientInf.PatientNo);
+            string msg = ClientPub.ImService.GetICUPatientLogView(out ipView, ClientPub.lic, patientInf.PatientNo);
             if (msg == "0")
             {
                 this.LogID = ipView.LogID;
@@ -923,7 +923,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             load = true;
             this.grdPage.DataContext = null;
             this.grdPage.DataContext = patientInf;
-            if (ClientPub.ImService.GetICUPatientLogViewByPage(ref ipView, ClientPub.lic, patientInf.PatientNo, page) == "0")
+            if (ClientPub.ImService.GetICUPatientLogViewByPage(out ipView, ClientPub.lic, patientInf.PatientNo, page) == "0")
             {
                 this.LogID = ipView.LogID;
                 dgPatentLog.ItemsSource = null;
@@ -1009,7 +1009,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     p = GetBirthYMD(p);
                     patient.Add(p);
                     List<DictDept> dept = new List<DictDept>();
-                    ClientPub.ImService.GetICUDictDept(ref dept, ClientPub.lic);
+                    ClientPub.ImService.GetICUDictDept(out dept, ClientPub.lic);
                     if (dept != null)
                     {
                         foreach (DictDept d in dept)
@@ -1022,7 +1022,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                         }
                     }
                     List<UserInfo> userinfo = new List<UserInfo>();
-                    ClientPub.ImService.GetAllUserInfoList(ref userinfo, ClientPub.lic);
+                    ClientPub.ImService.GetAllUserInfoList(out userinfo, ClientPub.lic);
                     if (userinfo != null)
                     {
                         foreach (UserInfo s in userinfo)
@@ -1442,7 +1442,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             // loaded with the patient is restored and the service's message is shown, at the cost
             // of a second service call. The method returns the bound PatientInf itself, changed in
             // place.
-            if (ClientPub.ImService.GetDictDept(ref pd, PatientLogInf.InDeptID, ClientPub.lic) == "0")
+            if (ClientPub.ImService.GetDictDept(out pd, PatientLogInf.InDeptID, ClientPub.lic) == "0")
             {
                 if (!pd.isXSE)
                 {
@@ -1452,7 +1452,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             else
             {
                 PatientLogInf.Weight = pinf.Weight;
-                MessageBoxEx.ShowMsg(ClientPub.ImService.GetDictDept(ref pd, PatientLogInf.InDeptID, ClientPub.lic), MyMessageBoxImage.Information);
+                MessageBoxEx.ShowMsg(ClientPub.ImService.GetDictDept(out pd, PatientLogInf.InDeptID, ClientPub.lic), MyMessageBoxImage.Information);
             }
 
             return PatientLogInf;

@@ -132,7 +132,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 patien_inf = p;
 
                 List<HospitalInfection> list = new List<HospitalInfection>();
-                ClientPub.ImService.GetHospitalInfectionByPatentIDANDBetweenDate(ref list,ClientPub.lic, p.PatientNo,
+                ClientPub.ImService.GetHospitalInfectionByPatentIDANDBetweenDate(out list,ClientPub.lic, p.PatientNo,
                     dt1, dt2, p.InDeptID);
                 // A null or empty result leaves the three controls bound to whatever they showed
                 // before. Only lt and Num are reset.

@@ -200,7 +200,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         public void ICUBind(string ICUDate, string DeptID)
         {
             // Fills dd by reference, and dd supplies the ICU name printed on the report.
-            ClientPub.ImService.GetDictDept(ref dd, DeptID, ClientPub.lic);
+            ClientPub.ImService.GetDictDept(out dd, DeptID, ClientPub.lic);
             var year = ICUDate.Substring(0, 4);
             var month = ICUDate.Substring(4, 2);
             tbRiqi.Text = year + "年" + month + "月";
@@ -208,7 +208,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             IMServiceModel.IMService.ICUPatientLogParas t = new IMServiceModel.IMService.ICUPatientLogParas();
             // The service returns "0" on success. Any other string is the message shown to the
             // user.
-            string strError = ClientPub.ImService.GetICULogSumList(ref IcuLogList, ref t, ClientPub.lic, ICUDate, DeptID);
+            string strError = ClientPub.ImService.GetICULogSumList(out IcuLogList, out t, ClientPub.lic, ICUDate, DeptID);
             if (strError == "0")
             {
                 ICULogList.ItemsSource = IcuLogList;

@@ -49,7 +49,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             // shorter string makes Substring throw.
             Date.Text = dt.Substring(0, 4) + "年" + dt.Substring(4) + "月";
             List<ICURating> lirtTmp = new List<ICURating>();
-            ClientPub.ImService.GetICURatingList(ref lirtTmp, ClientPub.lic, dt, dept.DeptID);
+            ClientPub.ImService.GetICURatingList(out lirtTmp, ClientPub.lic, dt, dept.DeptID);
             foreach (ICURating irt in lirtTmp)
             {
                 // Records are placed by LevelScore 1 to 5. Other scores are ignored, and a later

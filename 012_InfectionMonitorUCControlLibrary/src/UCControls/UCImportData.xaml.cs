@@ -163,7 +163,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 if (reslut != "0")
                     break;
 
-                reslut = ClientPub.ImService.GetICURatingList(ref models, ClientPub.lic, item.YearMoth, item.DeptID.Trim());
+                reslut = ClientPub.ImService.GetICURatingList(out models, ClientPub.lic, item.YearMoth, item.DeptID.Trim());
                 // Only records the service returns are updated and saved; file rows with no
                 // matching server record for the month, department and illness level are dropped.
                 models.ForEach(m =>
@@ -207,7 +207,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 if (reslut != "0")
                     break;
 
-                reslut = ClientPub.ImService.GetHygieneMonitorList(ref models, ClientPub.lic, item.Year);
+                reslut = ClientPub.ImService.GetHygieneMonitorList(out models, ClientPub.lic, item.Year);
                 models.ForEach(m =>
                 {
                     modelList.ForEach(n =>
@@ -303,7 +303,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 IMServiceModel.IMService.ICUPatientLogParas sp = new ICUPatientLogParas();
                 if (reslut != "0")
                     break;
-                reslut = ClientPub.ImService.GetICULogSumList(ref ss, ref sp, ClientPub.lic, item.YearMoth, item.DeptID.Trim());
+                reslut = ClientPub.ImService.GetICULogSumList(out ss, out sp, ClientPub.lic, item.YearMoth, item.DeptID.Trim());
                 if (sumPara != null)
                 {
                     if (sp == null)
@@ -375,7 +375,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
 
                 if (reslut != "0")
                     break;
-                reslut = ClientPub.ImService.GetCaseMonitorList(ref models, ClientPub.lic, item.Year);
+                reslut = ClientPub.ImService.GetCaseMonitorList(out models, ClientPub.lic, item.Year);
                 // A failed fetch ends the loop before an empty list can be saved for that year.
                 if (reslut != "0")
                     break;

@@ -24,9 +24,9 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
 
         public void ICUBing(string Year, string Dept)
         {
-            // imlist is passed by ref, so the service may replace the list. Both the grid and the
+            // imlist is passed as out, so the service may replace the list. Both the grid and the
             // report data source read that field.
-            string returnValue = ClientPub.ImService.GetInfectionMorbidityByYearList(ref imlist, ClientPub.lic, Year, Dept);
+            string returnValue = ClientPub.ImService.GetInfectionMorbidityByYearList(out imlist, ClientPub.lic, Year, Dept);
 
             // "0" means success. Any other return value is itself the message shown to the user.
             if (returnValue == "0")

@@ -147,7 +147,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         private void InitData()
         {
             List<MainPageButton> _list = new List<MainPageButton>();
-            ClientPub.ImService.GetMainPageButton(ref _list, ClientPub.lic);
+            ClientPub.ImService.GetMainPageButton(out _list, ClientPub.lic);
 
             //动态创建按钮
             string HospitalID = ClientPub.curUserInfo.HospitalID;

@@ -36,7 +36,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.HospitalInfoSerch
         {
             // Limited to the current user's HospitalID. "0" means success, and any other string is
             // shown as the error.
-            string result = ClientPub.ImService.GetHospitalInfoByCondition(ref target_dicHsopitalInfolist, ClientPub.lic, ClientPub.curUserInfo.HospitalID);
+            string result = ClientPub.ImService.GetHospitalInfoByCondition(out target_dicHsopitalInfolist, ClientPub.lic, ClientPub.curUserInfo.HospitalID);
             if (result == "0")
             {
                 this.dg_HospitalList.ItemsSource = target_dicHsopitalInfolist;

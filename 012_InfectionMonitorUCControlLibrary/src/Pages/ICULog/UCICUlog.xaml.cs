@@ -46,7 +46,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.ICULog
                 DTYM.myEvent += new RoutedEventHandler(my1_YMEvent);
                 //初始化科室名称
                 List<IMServiceModel.IMService.DictDept> dictDeptslist = new List<IMServiceModel.IMService.DictDept>();
-                string t = ClientPub.ImService.GetAllDictDept(ref dictDeptslist, ClientPub.lic);
+                string t = ClientPub.ImService.GetAllDictDept(out dictDeptslist, ClientPub.lic);
                 if (t != "0")
                 {
                     // The service returns "0" on success; any other string is the error text. The

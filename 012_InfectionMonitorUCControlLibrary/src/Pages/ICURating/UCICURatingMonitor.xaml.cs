@@ -41,7 +41,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.ICURating
                 DTYM.myEvent += new RoutedEventHandler(this.my1_YMEvent);
                 List<DictDept> list = new List<DictDept>();
                 List<DictDept> dlist = new List<DictDept>();
-                string strerr = ClientPub.ImService.GetAllDictDept(ref list, ClientPub.lic);
+                string strerr = ClientPub.ImService.GetAllDictDept(out list, ClientPub.lic);
                 if (strerr != "0")
                 {
                     MessageBoxEx.ShowMsg(strerr, MessageBoxImage.Hand);

@@ -36,7 +36,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.InfectionMorbidity
                 //事件=年月控件的年月值发生变化
                 DTYM.myEvent += new RoutedEventHandler(DTYM_myEvent);
                 List<DictDept> list = new List<DictDept>();
-                string strerr = ClientPub.ImService.GetAllDictDept(ref list, ClientPub.lic);
+                string strerr = ClientPub.ImService.GetAllDictDept(out list, ClientPub.lic);
                 if (strerr != "0")
                 {
                     MessageBoxEx.ShowMsg(strerr, MessageBoxImage.Hand);

@@ -116,7 +116,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.PatientLog
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
             List<DictDept> list = new List<DictDept>();
-            string strerr = ClientPub.ImService.GetICUDictDept(ref list, ClientPub.lic);
+            string strerr = ClientPub.ImService.GetICUDictDept(out list, ClientPub.lic);
             // "0" means success; any other string is an error text for the user. Returning here
             // leaves isloaded false, so the next Loaded tries again.
             if (strerr != "0")
@@ -159,7 +159,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.PatientLog
         public void InitDept()
         {
             List<DictDept> list = new List<DictDept>();
-            ClientPub.ImService.GetICUDictDept(ref list, ClientPub.lic);
+            ClientPub.ImService.GetICUDictDept(out list, ClientPub.lic);
             this.cboDeptList.ItemsSource = list;
             inited = false;
             this.cboDeptList.SelectedIndex = 0;
@@ -184,7 +184,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.PatientLog
             if (d != null)
             {
                 List<PatientInf> lp = new List<PatientInf>();
-                ClientPub.ImService.GetAllPatientInfListByDept(ref lp, ClientPub.lic, d.DeptID);
+                ClientPub.ImService.GetAllPatientInfListByDept(out lp, ClientPub.lic, d.DeptID);
                 this.PatientList.ItemsSource = lp;
                 // Selecting the first patient runs SelectPatient through lb_ksry_SelectionChanged.
                 this.PatientList.SelectedIndex = 0;
@@ -202,9 +202,9 @@ namespace InfectionMonitor.UCControlLibrary.Pages.PatientLog
             {
                 List<PatientInf> lp = new List<PatientInf>();
                 // Patients are loaded by model.InDeptID; d only has to be non-null.
-                ClientPub.ImService.GetAllPatientInfListByDept(ref lp, ClientPub.lic, model.InDeptID);
+                ClientPub.ImService.GetAllPatientInfListByDept(out lp, ClientPub.lic, model.InDeptID);
                 List<DictDept> list = new List<DictDept>();
-                ClientPub.ImService.GetICUDictDept(ref list, ClientPub.lic);
+                ClientPub.ImService.GetICUDictDept(out list, ClientPub.lic);
                 this.cboDeptList.ItemsSource = list;
                 this.PatientList.ItemsSource = lp;
 
@@ -245,7 +245,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.PatientLog
         public void ShuaXin()
         {
             List<DictDept> list = new List<DictDept>();
-            ClientPub.ImService.GetICUDictDept(ref list, ClientPub.lic);
+            ClientPub.ImService.GetICUDictDept(out list, ClientPub.lic);
             this.cboDeptList.ItemsSource = list;
         }
 
@@ -256,7 +256,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.PatientLog
         public void ShuaXin(DictDept d)
         {
             List<PatientInf> lp = new List<PatientInf>();
-            ClientPub.ImService.GetAllPatientInfListByDept(ref lp, ClientPub.lic, d.DeptID);
+            ClientPub.ImService.GetAllPatientInfListByDept(out lp, ClientPub.lic, d.DeptID);
             this.PatientList.ItemsSource = lp;
             if (lp.Count > 0)
             {

@@ -87,19 +87,19 @@ namespace InfectionMonitor.UCControlLibrary.Pages.SysSettings
                 List<DictSystemSettings> lstHPLeve = new List<DictSystemSettings>();
                 List<DictSystemSettings> lstHPNature = new List<DictSystemSettings>();
                 //医院类型
-                if (ClientPub.ImService.GetDictSystemSettings(ref lstHPCategory, ClientPub.lic, "YYLX") == "0")
+                if (ClientPub.ImService.GetDictSystemSettings(out lstHPCategory, ClientPub.lic, "YYLX") == "0")
                 {
                     DictSystemSettings cat = lstHPCategory.Find(n => n.ID.ToString() == ClientPub.Settings.HPCategory);
                     if (cat != null) cb_HospitalCategory.Text = cat.Name;
                 }
                 //医院等级
-                if (ClientPub.ImService.GetDictSystemSettings(ref lstHPLeve, ClientPub.lic, "YYDJ") == "0")
+                if (ClientPub.ImService.GetDictSystemSettings(out lstHPLeve, ClientPub.lic, "YYDJ") == "0")
                 {
                     DictSystemSettings Leve = lstHPLeve.Find(n => n.ID.ToString() == ClientPub.Settings.HPLeve);
                     if (Leve != null) cb_HospitalLeve.Text = Leve.Name;
                 }
                 //医院性质
-                if (ClientPub.ImService.GetDictSystemSettings(ref lstHPNature, ClientPub.lic, "YYXZ") == "0")
+                if (ClientPub.ImService.GetDictSystemSettings(out lstHPNature, ClientPub.lic, "YYXZ") == "0")
                 {
                     DictSystemSettings Nature = lstHPNature.Find(n => n.ID.ToString() == ClientPub.Settings.HPNature);
                     if (Nature != null) cb_HospitalNature.Text = Nature.Name;
@@ -125,7 +125,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.SysSettings
         private void LoadXzqh()
         {
 
-            if (ClientPub.ImService.GetProvinceList(ref ProList, ClientPub.lic,ClientPub.ProvinceId) == "0")
+            if (ClientPub.ImService.GetProvinceList(out ProList, ClientPub.lic,ClientPub.ProvinceId) == "0")
              {
             cb_shen.ItemsSource = ProList;
             cb_shen.DisplayMemberPath = "Province";
@@ -145,7 +145,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.SysSettings
             // Cleared before the call, so the previous province's cities are not passed back in.
             CityList = null;
 
-            if (ClientPub.ImService.GetCityList(ref CityList, ClientPub.lic, ProvId) == "0")
+            if (ClientPub.ImService.GetCityList(out CityList, ClientPub.lic, ProvId) == "0")
             {
                 cb_shi.ItemsSource = CityList;
                 cb_shi.DisplayMemberPath = "City";
@@ -169,7 +169,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.SysSettings
                 string CityId = (e.AddedItems[0] as DicCity).CityId;
                 Borlist = null;
 
-                if(ClientPub.ImService.GetBoroughList(ref Borlist, ClientPub.lic, CityId )=="0")
+                if(ClientPub.ImService.GetBoroughList(out Borlist, ClientPub.lic, CityId )=="0")
                 {
 
             cb_xian.ItemsSource = Borlist;
@@ -302,10 +302,10 @@ namespace InfectionMonitor.UCControlLibrary.Pages.SysSettings
             #region "医院性质"
             
             List<DictSystemSettings> lstDict = new List<DictSystemSettings>();
-            // One list variable is reused, through ref, for every dictionary call. A failed call
+            // One list variable is reused, through out, for every dictionary call. A failed call
             // shows the message and returns. That leaves the later combos empty, including the
             // fixed orientation and ownership lists at the end.
-            string strmsg = ClientPub.ImService.GetDictSystemSettings(ref lstDict, ClientPub.lic, CategoryType.医院性质.ToString());
+            string strmsg = ClientPub.ImService.GetDictSystemSettings(out lstDict, ClientPub.lic, CategoryType.YYXZ.ToString());
             if (strmsg != "0")
             {
                 MessageBoxEx.ShowMsg(strmsg, MessageBoxImage.Error);
@@ -325,7 +325,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.SysSettings
             }
             #endregion
             #region "医院类型"
-            strmsg = ClientPub.ImService.GetDictSystemSettings(ref lstDict, ClientPub.lic, CategoryType.医院类型.ToString());
+            strmsg = ClientPub.ImService.GetDictSystemSettings(out lstDict, ClientPub.lic, CategoryType.YYLX.ToString());
             if (strmsg != "0")
             {
                 MessageBoxEx.ShowMsg(strmsg, MessageBoxImage.Error);
@@ -345,7 +345,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.SysSettings
             }
             #endregion
             #region "医院等级"
-            strmsg = ClientPub.ImService.GetDictSystemSettings(ref lstDict, ClientPub.lic, CategoryType.医院等级.ToString());
+            strmsg = ClientPub.ImService.GetDictSystemSettings(out lstDict, ClientPub.lic, CategoryType.YYDJ.ToString());
             if (strmsg != "0")
             {
                 MessageBoxEx.ShowMsg(strmsg, MessageBoxImage.Error);

@@ -13,7 +13,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
     /// </summary>
     public partial class FrmFindPInfo : Window
     {
-        public IMService.PatientInf pInfo { get; set; }
+        public IMServiceModel.IMService.PatientInf pInfo { get; set; }
         InfectionCaseDetail mx;
         /// <summary>
         /// Queries once on open with the model's date range. pInfo stays null unless the user
@@ -28,10 +28,10 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
         }
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            List<IMService.PatientInf> v_list = new List<IMService.PatientInf>();
+            List<IMServiceModel.IMService.PatientInf> v_list = new List<IMServiceModel.IMService.PatientInf>();
             // The grid is replaced only when the service returns "0"; otherwise the rows already
             // shown stay as they are.
-            if (ClientPub.ImService.GetPatientInfoListByOutDate(ref v_list, SysPub.WelvaraConvert.CDateTimeNull(mx.SDate), SysPub.WelvaraConvert.CDateTimeNull(mx.EDate), ClientPub.lic) == "0")
+            if (ClientPub.ImService.GetPatientInfoListByOutDate(out v_list, SysPub.WelvaraConvert.CDateTimeNull(mx.SDate), SysPub.WelvaraConvert.CDateTimeNull(mx.EDate), ClientPub.lic) == "0")
             {
                 dg_List.ItemsSource = v_list;
             }
@@ -40,7 +40,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
         {
             if (dg_List.SelectedItem != null)
             {
-                pInfo = dg_List.SelectedItem as IMService.PatientInf;
+                pInfo = dg_List.SelectedItem as IMServiceModel.IMService.PatientInf;
                 this.Close();
             }
             else 

@@ -22,7 +22,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
         {
             yygrfdppdcb = new SurveyViewModel();
             this.InitializeComponent();
-            ClientPub.ImService.GetAllDictDept(ref ClientPub.dicDeptList, ClientPub.lic);
+            ClientPub.ImService.GetAllDictDept(out ClientPub.dicDeptList, ClientPub.lic);
             
             this.DataContext = yygrfdppdcb;
             yygrfdppdcb.GetData();

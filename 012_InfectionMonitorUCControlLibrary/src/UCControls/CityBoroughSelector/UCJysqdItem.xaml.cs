@@ -21,7 +21,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
         public UCJysqdItem()
         {
             InitializeComponent();
-            if (Pub.IsSy)
+            if (IMServiceModel.Pub.IsSy)
             {
                 grdPage.IsEnabled = true;
             }
