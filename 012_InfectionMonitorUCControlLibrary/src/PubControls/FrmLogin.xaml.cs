@@ -48,15 +48,27 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
         }
 
         /// <summary>
-        /// 启动升级程序（程序目录下的 Update.exe），参数为 "程序名|可执行文件名"
+        /// 升级程序启动本程序时带着的环境变量
+        /// </summary>
+        private const string UpdatedVariable = "IM_UPDATE_CHECKED";
+
+        /// <summary>
+        /// 启动升级程序（程序目录下的 Update.exe），参数为 "程序名|可执行文件名"，本程序退出：
+        /// 升级程序更新文件后再启动本程序。再启动的程序从升级程序继承 UpdatedVariable，不再升级。
         /// </summary>
         public void CheckUpdateProgram()
         {
             string update = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Update.exe");
-            if (File.Exists(update))
+            if (!File.Exists(update) || Environment.GetEnvironmentVariable(UpdatedVariable) == "1")
             {
-                Process.Start(update, "\"" + programs + "\"");
+                return;
             }
+            ProcessStartInfo info = new ProcessStartInfo(update, "\"" + programs + "\"");
+            info.UseShellExecute = false;
+            info.EnvironmentVariables[UpdatedVariable] = "1";
+            Process.Start(info);
+            Application.Current.Shutdown();
+            Environment.Exit(Environment.ExitCode);
         }
 
         public string GetUserNumber()

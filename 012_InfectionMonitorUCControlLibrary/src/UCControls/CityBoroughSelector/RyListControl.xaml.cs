@@ -23,7 +23,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
             {
                 // FindAll builds a new list, so the grid shows a snapshot; call this again after
                 // RyjgList changes. DataContext must be a HospitalInfo here.
-                this.dg_RYList.ItemsSource = (this.DataContext as HospitalInfo).RyjgList.FindAll(n => n.MDSTATE != ModelState.已删除);
+                this.dg_RYList.ItemsSource = (this.DataContext as HospitalInfo).RyjgList.FindAll(n => n.MDSTATE != ModelState.DEL);
             }
         }
 

@@ -113,7 +113,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
             string state = "";
             // Checks run only when at least one row is not deleted, and stop at the first row that
             // reports a problem. The user may still choose to save.
-            if (yygrfdppdcb.Yygrfdppdcb.YygrfdppdcbMxList.FindAll(n => n.MDSTATE != ModelState.Del).Count > 0)
+            if (yygrfdppdcb.Yygrfdppdcb.YygrfdppdcbMxList.FindAll(n => n.MDSTATE != ModelState.DEL).Count > 0)
             {
                 for (int i = 0; i < yygrfdppdcb.Yygrfdppdcb.YygrfdppdcbMxList.Count; i++)
                 {
@@ -207,7 +207,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
             {
                 InfectionCaseDetail mx = new InfectionCaseDetail();
                 // With no rows, or only deleted ones, numbering restarts at ID 0 and Djz 1.
-                if (yygrfdppdcb.Yygrfdppdcb.YygrfdppdcbMxList.FindAll(n => n.MDSTATE != ModelState.Del).Count == 0)
+                if (yygrfdppdcb.Yygrfdppdcb.YygrfdppdcbMxList.FindAll(n => n.MDSTATE != ModelState.DEL).Count == 0)
                 {
                     mx.ID = 0;
                     mx.Djz = 1;
