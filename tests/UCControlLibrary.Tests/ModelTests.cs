@@ -58,12 +58,12 @@ namespace UCControlLibrary.Tests
             VSZXSB data = ReadReport(Report);
 
             Assert.Equal(2, data.icuRatingList.Count);
-            Assert.Equal(1, data.hygieneMonitor.Count);
-            Assert.Equal(1, data.icuLogSumList.Count);
-            Assert.Equal(1, data.icuPatientLogParas.Count);
-            Assert.Equal(1, data.caseMonitor.Count);
-            Assert.Equal(1, data.patientInfList.Count);
-            Assert.Equal(1, data.hinfectList.Count);
+            Assert.Single(data.hygieneMonitor);
+            Assert.Single(data.icuLogSumList);
+            Assert.Single(data.icuPatientLogParas);
+            Assert.Single(data.caseMonitor);
+            Assert.Single(data.patientInfList);
+            Assert.Single(data.hinfectList);
             // The values the import matches server rows by (month, dept, level) and copies over.
             SICURating rating = data.icuRatingList[0];
             Assert.Equal("201303", rating.MDate.Value.ToString("yyyyMM"));

@@ -464,7 +464,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 {
                     HospitalInfection model = new HospitalInfection();
                     model.Byt = n.Byt;
-                    model.HIR = n.HIR;
+                    model.HIR = (HIRelationship)n.HIR;
                     model.InDeptID = n.InDeptID;
                     model.InfectionDateTime = n.InfectionDateTime;
                     model.InfectionId = n.InfectionId;
