@@ -29,9 +29,7 @@ namespace VACServiceInterface
         static DateTime? serverDateTime = null;
         /// <summary>
         /// All state in this class is static, so every VacPub instance shares one host, one
-        /// DBHelper, one client channel and both code counters. VACDAL is typed as
-        /// IVACInterfaceDataAccess, so the hospital and Code lookups that exist only on
-        /// VACInterfaceDataAccess are not reachable through it.
+        /// DBHelper, one client channel and both code counters.
         /// </summary>
         internal static IVACInterfaceDataAccess VACDAL = new VACInterfaceDataAccess();
 
@@ -90,7 +88,7 @@ namespace VACServiceInterface
                     // The client channel in VACService uses the same address name "Imvac" and
                     // BasicHttpBinding, so changing one side alone breaks the other.
                     host = ServiceModelFactory.ServiceModelFactory.CreateHost(typeof(IVACInterface), typeof(VACInterface), ip, port
-                                                                                , "Imvac", WcfBindingType.BasicHttpBinding);
+                                                                                , "Imvac", WcfBindingType.HTTP);
                     if (host != null)
                     {
                         host.Open();
@@ -258,7 +256,7 @@ namespace VACServiceInterface
                 {
                     try
                     {
-                        VacPub._VACService = ServiceModelFactory.ServiceModelFactory.CreateClientChannel<IVACInterface>(IP, Port, "Imvac", WcfBindingType.BasicHttpBinding);
+                        VacPub._VACService = ServiceModelFactory.ServiceModelFactory.CreateClientChannel<IVACInterface>(IP, Port, "Imvac", WcfBindingType.HTTP);
                     }
                     catch (Exception ex)
                     {
@@ -278,7 +276,7 @@ namespace VACServiceInterface
                     {
                         try
                         {
-                            VacPub._VACService = ServiceModelFactory.ServiceModelFactory.CreateClientChannel<IVACInterface>(IP, Port, "Imvac", WcfBindingType.BasicHttpBinding);
+                            VacPub._VACService = ServiceModelFactory.ServiceModelFactory.CreateClientChannel<IVACInterface>(IP, Port, "Imvac", WcfBindingType.HTTP);
                         }
                         catch (Exception ex)
                         {
