@@ -34,12 +34,12 @@ namespace IMService.Tests
         {
             ImServiceAnswers.Details.Add(new InfectionIndicatorDetailDTO { YyCode = "H01", XfsGrZrs = 12, XfsGrZlcs = 40, TqZyhzZs = 800, LbGrbls = 2, JcNjLcs = 15, JcJhptqLcs = 60 });
             ImServiceAnswers.Details.Add(new InfectionIndicatorDetailDTO { YyCode = "H02", TqZyhzZs = 0 });
-            var vm = new SurgicalInfectionReportViewModel
+            var vm = new VRepSsxzb
             {
                 SDate = new DateTime(2020, 1, 1),
                 // Same hour as the server clock (14:05), so it is not "later than now".
                 EDate = new DateTime(2020, 6, 15, 14, 59, 0),
-                HospitalGrade = "三级"
+                Yydj = "三级"
             };
 
             Assert.Equal("0", vm.GetData());
@@ -50,7 +50,7 @@ namespace IMService.Tests
             Assert.Equal("H01", call[8]);
             Assert.Equal(2, vm.RepStaticList.Count);
             var first = vm.RepStaticList[0];
-            Assert.Equal(12, first.NewInfectionPatientCount);
+            Assert.Equal(12, first.XfsGrZrs);
             Assert.Equal(1.5m, first.XfsGrRate);
             Assert.Equal(5m, first.XfsGrlcRate);
             Assert.Equal(5m, first.LbGrblsRate);
@@ -62,15 +62,15 @@ namespace IMService.Tests
         [Fact]
         public void SurgicalInfectionReport_checks_dates_against_the_server_clock_and_asks_nothing_when_they_fail()
         {
-            var vm = new SurgicalInfectionReportViewModel
+            var vm = new VRepSsxzb
             {
                 SDate = new DateTime(2020, 1, 1),
                 EDate = new DateTime(2020, 6, 15, 15, 0, 0),
-                ScopeFilter = "全省"
+                Tjfw = "全省"
             };
             Assert.Equal("结束时间不能大于当前时间、\n", vm.GetData());
 
-            vm = new SurgicalInfectionReportViewModel();
+            vm = new VRepSsxzb();
             Assert.Equal("时间不能为空！\n范围、等级、性质、方位，请确认至少勾选一个！\n", vm.GetData());
             Assert.Empty(CallsTo("GetRepStaticSsxDataList"));
         }
@@ -78,11 +78,11 @@ namespace IMService.Tests
         [Fact]
         public void InfectionIndicator_save_refuses_counts_above_their_base_and_reloads_after_a_save()
         {
-            var vm = new InfectionIndicatorViewModel { YyCode = "H01", Year = 2019, IsReported = 1, PeriodInpatientTotal = 100, NewInfectionPatientCount = 101, NewInfectionEpisodeCount = 100 };
+            var vm = new VSsxYygrzlzb { YyCode = "H01", Year = 2019, IsSbn = 1, TqZyhzZs = 100, XfsGrZrs = 101, XfsGrZlcs = 100 };
             Assert.Equal("新发生医院感染的总人数不能大于同期住院患者总数" + Environment.NewLine, vm.Save());
             Assert.Empty(CallsTo("SaveSsxYygrzlzb"));
 
-            vm.NewInfectionPatientCount = 100;
+            vm.XfsGrZrs = 100;
             ImServiceAnswers.Details.Add(new InfectionIndicatorDetailDTO { ID = 7, YyCode = "H01", Year = 2019, IsSbn = 1, TqZyhzZs = 100, XfsGrZrs = 100 });
             Assert.Equal("0", vm.Save());
 
@@ -155,15 +155,15 @@ namespace IMService.Tests
         public void TestStatistics_rows_come_from_the_answer_and_a_failed_answer_keeps_them()
         {
             ImServiceAnswers.Statistics.Add(new TestStatisticsDto { Sjbh = "S1", Hzxm = "张三", Nmae = "肺炎克雷伯菌", KPC = "阳性", wjc = "未检出" });
-            var vm = new TestStatisticsViewModel();
+            var vm = new VJysqdTj();
 
             Assert.Equal("0", vm.GetData());
             var row = vm.CacheList.Single();
-            Assert.Equal("S1", row.SpecimenCode);
-            Assert.Equal("张三", row.PatientName);
-            Assert.Equal("肺炎克雷伯菌", row.OrganismName);
+            Assert.Equal("S1", row.Sjbh);
+            Assert.Equal("张三", row.Hzxm);
+            Assert.Equal("肺炎克雷伯菌", row.Nmae);
             Assert.Equal("阳性", row.KPC);
-            Assert.Equal("未检出", row.Remark);
+            Assert.Equal("未检出", row.wjc);
 
             ImServiceAnswers.Result = "查询失败";
             Assert.Equal("查询失败", vm.GetData());

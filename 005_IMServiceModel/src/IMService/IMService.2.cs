@@ -13,97 +13,97 @@ namespace IMServiceModel.IMService {
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column1Field;
+        private string A1Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column10Field;
+        private string A10Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column11Field;
+        private string A11Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column12Field;
+        private string A12Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column13Field;
+        private string A13Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column14Field;
+        private string A14Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column15Field;
+        private string A15Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column16Field;
+        private string A16Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column17Field;
+        private string A17Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column18Field;
+        private string A18Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column19Field;
+        private string A19Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column2Field;
+        private string A2Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column20Field;
+        private string A20Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column21Field;
+        private string A21Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column22Field;
+        private string A22Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column23Field;
+        private string A23Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column24Field;
+        private string A24Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column25Field;
+        private string A25Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column26Field;
+        private string A26Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column27Field;
+        private string A27Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column28Field;
+        private string A28Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column29Field;
+        private string A29Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column3Field;
+        private string A3Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column30Field;
+        private string A30Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column31Field;
+        private string A31Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column4Field;
+        private string A4Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column5Field;
+        private string A5Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column6Field;
+        private string A6Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column7Field;
+        private string A7Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column8Field;
+        private string A8Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private string Column9Field;
+        private string A9Field;
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -116,404 +116,404 @@ namespace IMServiceModel.IMService {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A1")]
-        public string Column1 {
+        public string A1 {
             get {
-                return this.Column1Field;
+                return this.A1Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column1Field, value) != true)) {
-                    this.Column1Field = value;
-                    this.RaisePropertyChanged("Column1");
+                if ((object.ReferenceEquals(this.A1Field, value) != true)) {
+                    this.A1Field = value;
+                    this.RaisePropertyChanged("A1");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A10")]
-        public string Column10 {
+        public string A10 {
             get {
-                return this.Column10Field;
+                return this.A10Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column10Field, value) != true)) {
-                    this.Column10Field = value;
-                    this.RaisePropertyChanged("Column10");
+                if ((object.ReferenceEquals(this.A10Field, value) != true)) {
+                    this.A10Field = value;
+                    this.RaisePropertyChanged("A10");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A11")]
-        public string Column11 {
+        public string A11 {
             get {
-                return this.Column11Field;
+                return this.A11Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column11Field, value) != true)) {
-                    this.Column11Field = value;
-                    this.RaisePropertyChanged("Column11");
+                if ((object.ReferenceEquals(this.A11Field, value) != true)) {
+                    this.A11Field = value;
+                    this.RaisePropertyChanged("A11");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A12")]
-        public string Column12 {
+        public string A12 {
             get {
-                return this.Column12Field;
+                return this.A12Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column12Field, value) != true)) {
-                    this.Column12Field = value;
-                    this.RaisePropertyChanged("Column12");
+                if ((object.ReferenceEquals(this.A12Field, value) != true)) {
+                    this.A12Field = value;
+                    this.RaisePropertyChanged("A12");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A13")]
-        public string Column13 {
+        public string A13 {
             get {
-                return this.Column13Field;
+                return this.A13Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column13Field, value) != true)) {
-                    this.Column13Field = value;
-                    this.RaisePropertyChanged("Column13");
+                if ((object.ReferenceEquals(this.A13Field, value) != true)) {
+                    this.A13Field = value;
+                    this.RaisePropertyChanged("A13");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A14")]
-        public string Column14 {
+        public string A14 {
             get {
-                return this.Column14Field;
+                return this.A14Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column14Field, value) != true)) {
-                    this.Column14Field = value;
-                    this.RaisePropertyChanged("Column14");
+                if ((object.ReferenceEquals(this.A14Field, value) != true)) {
+                    this.A14Field = value;
+                    this.RaisePropertyChanged("A14");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A15")]
-        public string Column15 {
+        public string A15 {
             get {
-                return this.Column15Field;
+                return this.A15Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column15Field, value) != true)) {
-                    this.Column15Field = value;
-                    this.RaisePropertyChanged("Column15");
+                if ((object.ReferenceEquals(this.A15Field, value) != true)) {
+                    this.A15Field = value;
+                    this.RaisePropertyChanged("A15");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A16")]
-        public string Column16 {
+        public string A16 {
             get {
-                return this.Column16Field;
+                return this.A16Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column16Field, value) != true)) {
-                    this.Column16Field = value;
-                    this.RaisePropertyChanged("Column16");
+                if ((object.ReferenceEquals(this.A16Field, value) != true)) {
+                    this.A16Field = value;
+                    this.RaisePropertyChanged("A16");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A17")]
-        public string Column17 {
+        public string A17 {
             get {
-                return this.Column17Field;
+                return this.A17Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column17Field, value) != true)) {
-                    this.Column17Field = value;
-                    this.RaisePropertyChanged("Column17");
+                if ((object.ReferenceEquals(this.A17Field, value) != true)) {
+                    this.A17Field = value;
+                    this.RaisePropertyChanged("A17");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A18")]
-        public string Column18 {
+        public string A18 {
             get {
-                return this.Column18Field;
+                return this.A18Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column18Field, value) != true)) {
-                    this.Column18Field = value;
-                    this.RaisePropertyChanged("Column18");
+                if ((object.ReferenceEquals(this.A18Field, value) != true)) {
+                    this.A18Field = value;
+                    this.RaisePropertyChanged("A18");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A19")]
-        public string Column19 {
+        public string A19 {
             get {
-                return this.Column19Field;
+                return this.A19Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column19Field, value) != true)) {
-                    this.Column19Field = value;
-                    this.RaisePropertyChanged("Column19");
+                if ((object.ReferenceEquals(this.A19Field, value) != true)) {
+                    this.A19Field = value;
+                    this.RaisePropertyChanged("A19");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A2")]
-        public string Column2 {
+        public string A2 {
             get {
-                return this.Column2Field;
+                return this.A2Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column2Field, value) != true)) {
-                    this.Column2Field = value;
-                    this.RaisePropertyChanged("Column2");
+                if ((object.ReferenceEquals(this.A2Field, value) != true)) {
+                    this.A2Field = value;
+                    this.RaisePropertyChanged("A2");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A20")]
-        public string Column20 {
+        public string A20 {
             get {
-                return this.Column20Field;
+                return this.A20Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column20Field, value) != true)) {
-                    this.Column20Field = value;
-                    this.RaisePropertyChanged("Column20");
+                if ((object.ReferenceEquals(this.A20Field, value) != true)) {
+                    this.A20Field = value;
+                    this.RaisePropertyChanged("A20");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A21")]
-        public string Column21 {
+        public string A21 {
             get {
-                return this.Column21Field;
+                return this.A21Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column21Field, value) != true)) {
-                    this.Column21Field = value;
-                    this.RaisePropertyChanged("Column21");
+                if ((object.ReferenceEquals(this.A21Field, value) != true)) {
+                    this.A21Field = value;
+                    this.RaisePropertyChanged("A21");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A22")]
-        public string Column22 {
+        public string A22 {
             get {
-                return this.Column22Field;
+                return this.A22Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column22Field, value) != true)) {
-                    this.Column22Field = value;
-                    this.RaisePropertyChanged("Column22");
+                if ((object.ReferenceEquals(this.A22Field, value) != true)) {
+                    this.A22Field = value;
+                    this.RaisePropertyChanged("A22");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A23")]
-        public string Column23 {
+        public string A23 {
             get {
-                return this.Column23Field;
+                return this.A23Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column23Field, value) != true)) {
-                    this.Column23Field = value;
-                    this.RaisePropertyChanged("Column23");
+                if ((object.ReferenceEquals(this.A23Field, value) != true)) {
+                    this.A23Field = value;
+                    this.RaisePropertyChanged("A23");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A24")]
-        public string Column24 {
+        public string A24 {
             get {
-                return this.Column24Field;
+                return this.A24Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column24Field, value) != true)) {
-                    this.Column24Field = value;
-                    this.RaisePropertyChanged("Column24");
+                if ((object.ReferenceEquals(this.A24Field, value) != true)) {
+                    this.A24Field = value;
+                    this.RaisePropertyChanged("A24");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A25")]
-        public string Column25 {
+        public string A25 {
             get {
-                return this.Column25Field;
+                return this.A25Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column25Field, value) != true)) {
-                    this.Column25Field = value;
-                    this.RaisePropertyChanged("Column25");
+                if ((object.ReferenceEquals(this.A25Field, value) != true)) {
+                    this.A25Field = value;
+                    this.RaisePropertyChanged("A25");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A26")]
-        public string Column26 {
+        public string A26 {
             get {
-                return this.Column26Field;
+                return this.A26Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column26Field, value) != true)) {
-                    this.Column26Field = value;
-                    this.RaisePropertyChanged("Column26");
+                if ((object.ReferenceEquals(this.A26Field, value) != true)) {
+                    this.A26Field = value;
+                    this.RaisePropertyChanged("A26");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A27")]
-        public string Column27 {
+        public string A27 {
             get {
-                return this.Column27Field;
+                return this.A27Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column27Field, value) != true)) {
-                    this.Column27Field = value;
-                    this.RaisePropertyChanged("Column27");
+                if ((object.ReferenceEquals(this.A27Field, value) != true)) {
+                    this.A27Field = value;
+                    this.RaisePropertyChanged("A27");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A28")]
-        public string Column28 {
+        public string A28 {
             get {
-                return this.Column28Field;
+                return this.A28Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column28Field, value) != true)) {
-                    this.Column28Field = value;
-                    this.RaisePropertyChanged("Column28");
+                if ((object.ReferenceEquals(this.A28Field, value) != true)) {
+                    this.A28Field = value;
+                    this.RaisePropertyChanged("A28");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A29")]
-        public string Column29 {
+        public string A29 {
             get {
-                return this.Column29Field;
+                return this.A29Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column29Field, value) != true)) {
-                    this.Column29Field = value;
-                    this.RaisePropertyChanged("Column29");
+                if ((object.ReferenceEquals(this.A29Field, value) != true)) {
+                    this.A29Field = value;
+                    this.RaisePropertyChanged("A29");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A3")]
-        public string Column3 {
+        public string A3 {
             get {
-                return this.Column3Field;
+                return this.A3Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column3Field, value) != true)) {
-                    this.Column3Field = value;
-                    this.RaisePropertyChanged("Column3");
+                if ((object.ReferenceEquals(this.A3Field, value) != true)) {
+                    this.A3Field = value;
+                    this.RaisePropertyChanged("A3");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A30")]
-        public string Column30 {
+        public string A30 {
             get {
-                return this.Column30Field;
+                return this.A30Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column30Field, value) != true)) {
-                    this.Column30Field = value;
-                    this.RaisePropertyChanged("Column30");
+                if ((object.ReferenceEquals(this.A30Field, value) != true)) {
+                    this.A30Field = value;
+                    this.RaisePropertyChanged("A30");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A31")]
-        public string Column31 {
+        public string A31 {
             get {
-                return this.Column31Field;
+                return this.A31Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column31Field, value) != true)) {
-                    this.Column31Field = value;
-                    this.RaisePropertyChanged("Column31");
+                if ((object.ReferenceEquals(this.A31Field, value) != true)) {
+                    this.A31Field = value;
+                    this.RaisePropertyChanged("A31");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A4")]
-        public string Column4 {
+        public string A4 {
             get {
-                return this.Column4Field;
+                return this.A4Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column4Field, value) != true)) {
-                    this.Column4Field = value;
-                    this.RaisePropertyChanged("Column4");
+                if ((object.ReferenceEquals(this.A4Field, value) != true)) {
+                    this.A4Field = value;
+                    this.RaisePropertyChanged("A4");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A5")]
-        public string Column5 {
+        public string A5 {
             get {
-                return this.Column5Field;
+                return this.A5Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column5Field, value) != true)) {
-                    this.Column5Field = value;
-                    this.RaisePropertyChanged("Column5");
+                if ((object.ReferenceEquals(this.A5Field, value) != true)) {
+                    this.A5Field = value;
+                    this.RaisePropertyChanged("A5");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A6")]
-        public string Column6 {
+        public string A6 {
             get {
-                return this.Column6Field;
+                return this.A6Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column6Field, value) != true)) {
-                    this.Column6Field = value;
-                    this.RaisePropertyChanged("Column6");
+                if ((object.ReferenceEquals(this.A6Field, value) != true)) {
+                    this.A6Field = value;
+                    this.RaisePropertyChanged("A6");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A7")]
-        public string Column7 {
+        public string A7 {
             get {
-                return this.Column7Field;
+                return this.A7Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column7Field, value) != true)) {
-                    this.Column7Field = value;
-                    this.RaisePropertyChanged("Column7");
+                if ((object.ReferenceEquals(this.A7Field, value) != true)) {
+                    this.A7Field = value;
+                    this.RaisePropertyChanged("A7");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A8")]
-        public string Column8 {
+        public string A8 {
             get {
-                return this.Column8Field;
+                return this.A8Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column8Field, value) != true)) {
-                    this.Column8Field = value;
-                    this.RaisePropertyChanged("Column8");
+                if ((object.ReferenceEquals(this.A8Field, value) != true)) {
+                    this.A8Field = value;
+                    this.RaisePropertyChanged("A8");
                 }
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute(Name="A9")]
-        public string Column9 {
+        public string A9 {
             get {
-                return this.Column9Field;
+                return this.A9Field;
             }
             set {
-                if ((object.ReferenceEquals(this.Column9Field, value) != true)) {
-                    this.Column9Field = value;
-                    this.RaisePropertyChanged("Column9");
+                if ((object.ReferenceEquals(this.A9Field, value) != true)) {
+                    this.A9Field = value;
+                    this.RaisePropertyChanged("A9");
                 }
             }
         }

@@ -856,6 +856,9 @@ namespace IMServiceModel.VALVOZOService1 {
         
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public string GUID { get; set; }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public string Data { get; set; }
     }
     
     /// <summary>

@@ -8,13 +8,13 @@ namespace IMServiceModel.ViewModel
     /// <summary>
     /// 医院感染管理（部队）调查表.首页视图数据层
     /// </summary>
-    public class HospitalInfoViewModel : NotifyPropertyChangedBase
+    public class HospitalUnitInfo : NotifyPropertyChangedBase
     {
         /// <summary>
         /// Fields start null and BedCount has no value, so a fresh instance fails every CheckData
         /// test until filled in.
         /// </summary>
-        public HospitalInfoViewModel()
+        public HospitalUnitInfo()
         {
         }
 
@@ -27,7 +27,7 @@ namespace IMServiceModel.ViewModel
         {
             ID = model.ID;
             Code = model.Code;
-            CityPrefecture = model.Dwsz;
+            Dwsz = model.Dwsz;
             District = model.Dwxq;
             HospitalName = model.Yymc;
             HospitalType = model.Yylx;
@@ -52,7 +52,7 @@ namespace IMServiceModel.ViewModel
             {
                 ID = ID,
                 Code = Code,
-                Dwsz = CityPrefecture,
+                Dwsz = Dwsz,
                 Dwxq = District,
                 Yymc = HospitalName,
                 Yylx = HospitalType,
@@ -77,7 +77,7 @@ namespace IMServiceModel.ViewModel
         {
             StringBuilder sbErr = new StringBuilder();
 
-                if (string.IsNullOrEmpty(CityPrefecture)) { sbErr.AppendLine("请填写市州。"); }
+                if (string.IsNullOrEmpty(Dwsz)) { sbErr.AppendLine("请填写市州。"); }
                 if (string.IsNullOrEmpty(District)) { sbErr.AppendLine("请填写区县。"); }
                 if (string.IsNullOrEmpty(HospitalName)) { sbErr.AppendLine("请填写医院名称。"); }
                 if (string.IsNullOrEmpty(HospitalType)) { sbErr.AppendLine("请填写医院类型。"); }
@@ -134,13 +134,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 市州
         /// </summary>
-        public string CityPrefecture
+        public string Dwsz
         {
             get { return cityPrefecture; }
             set
             {
                 cityPrefecture = value;
-                OnPropertyChanged("CityPrefecture");
+                OnPropertyChanged("Dwsz");
             }
         }
 

@@ -12,13 +12,13 @@ namespace IMServiceModel.ViewModel
     /// <summary>
     /// 医院感染负担匹配调查表
     /// </summary>
-    public class InfectionBurdenSurveyViewModel
+    public class SurveyViewModel
     {
         public DateTime? SDate { get; set; }
         public DateTime? EDate { get; set; }
-        public List<InfectionBurdenSurveyItemViewModel> VYygrfdppdcbDataList { get; set; }
+        public List<SurveyData> VYygrfdppdcbDataList { get; set; }
 
-        public InfectionBurdenSurveyItemViewModel CurrentSurvey { get; set; }
+        public SurveyData Yygrfdppdcb { get; set; }
         public PatientInf PatientInfo { get; set; }
 
         /// <summary>
@@ -36,14 +36,14 @@ namespace IMServiceModel.ViewModel
                 VYygrfdppdcbDataList.Clear();
                 list.ForEach(n =>
                 {
-                    InfectionBurdenSurveyItemViewModel vYygrfdppdcb = new InfectionBurdenSurveyItemViewModel();
+                    SurveyData vYygrfdppdcb = new SurveyData();
                     vYygrfdppdcb.DTOToViewModel(n);
                     vYygrfdppdcb.GetDataByCode += GetDataByCode;
                     VYygrfdppdcbDataList.Add(vYygrfdppdcb);
                 });
             }
-            // CurrentSurvey is reset whether or not the load succeeded.
-            CurrentSurvey = new InfectionBurdenSurveyItemViewModel();
+            // Yygrfdppdcb is reset whether or not the load succeeded.
+            Yygrfdppdcb = new SurveyData();
             return str;
         }
 
@@ -53,35 +53,35 @@ namespace IMServiceModel.ViewModel
         public string Save()
         {
             string str = "请选择一项调查表。";
-            if (CurrentSurvey != null)
+            if (Yygrfdppdcb != null)
             {
-                if (CurrentSurvey.ReportTime != null && !string.IsNullOrEmpty(CurrentSurvey.ReportingHospital))
+                if (Yygrfdppdcb.Tbsj != null && !string.IsNullOrEmpty(Yygrfdppdcb.Tbyy))
                 {
-                    // Counts every survey in the list, including an unsaved new one, by ReportTime
+                    // Counts every survey in the list, including an unsaved new one, by Tbsj
                     // year. Example: two entries in the same year block the save.
-                    if (VYygrfdppdcbDataList.GroupBy(l => l.ReportTime.Value.Year).Where(g => g.Count() > 1).Count() <= 0) //判断一年是否添加了多份调查
+                    if (VYygrfdppdcbDataList.GroupBy(l => l.Tbsj.Value.Year).Where(g => g.Count() > 1).Count() <= 0) //判断一年是否添加了多份调查
                     {
-                        // CurrentSurvey is a separate instance built by GetDataByCode, so
-                        // ReportTime is taken from the list entry with the same ID.
-                        CurrentSurvey.ReportTime = VYygrfdppdcbDataList.Find(n => n.ID == CurrentSurvey.ID).ReportTime;
-                        str = CurrentSurvey.ControlCaseSummary.CheckData();
-                        str += CurrentSurvey.ControlCase.CheckData();
+                        // Yygrfdppdcb is a separate instance built by GetDataByCode, so
+                        // Tbsj is taken from the list entry with the same ID.
+                        Yygrfdppdcb.Tbsj = VYygrfdppdcbDataList.Find(n => n.ID == Yygrfdppdcb.ID).Tbsj;
+                        str = Yygrfdppdcb.YygrglbddcbSy.CheckData();
+                        str += Yygrfdppdcb.Yygrglbddcb.CheckData();
                         if (string.IsNullOrEmpty(str))
                         {
                             int x = 0;
-                            for (int i = 0; i < CurrentSurvey.DetailList.Count; i++)
+                            for (int i = 0; i < Yygrfdppdcb.YygrfdppdcbMxList.Count; i++)
                             {
-                                DateTime? cysj = CurrentSurvey.DetailList[i].ControlDischargeTime;
-                                DateTime? rysj = CurrentSurvey.DetailList[i].ControlAdmissionTime;
-                                DateTime? rysj2 = CurrentSurvey.DetailList[i].CaseAdmissionTime;
-                                DateTime? grrq = CurrentSurvey.DetailList[i].CaseInfectionDate;
+                                DateTime? cysj = Yygrfdppdcb.YygrfdppdcbMxList[i].ControlDischargeTime;
+                                DateTime? rysj = Yygrfdppdcb.YygrfdppdcbMxList[i].ControlAdmissionTime;
+                                DateTime? rysj2 = Yygrfdppdcb.YygrfdppdcbMxList[i].Rysj11;
+                                DateTime? grrq = Yygrfdppdcb.YygrfdppdcbMxList[i].CaseInfectionDate;
                                 // Rows missing any of the four dates are skipped. Example: a
                                 // control stay from day 1 to day 6 (5 days) against a case
                                 // admitted day 1 and infected day 11 (10 days) triggers the
                                 // warning. Only the first such group is reported.
                                 if (cysj != null && rysj != null && rysj2 != null && grrq != null && (cysj.Value - rysj.Value) < (grrq.Value - rysj2.Value))
                                 {
-                                    x = CurrentSurvey.DetailList[i].MatchGroup.Value;
+                                    x = Yygrfdppdcb.YygrfdppdcbMxList[i].Djz.Value;
                                     break;
                                 }
                             }
@@ -95,11 +95,11 @@ namespace IMServiceModel.ViewModel
                             if (str != "取消保存")
                             {
                                 List<DYygrfdppdcb> list = new List<DYygrfdppdcb>();
-                                list.Add(CurrentSurvey.ViewModelToDTO());
+                                list.Add(Yygrfdppdcb.ViewModelToDTO());
                                 str = Pub.ImService.SaveYygrfdppdcbList(Pub.lic, list);
                                 if (str == "0")
                                 {
-                                    // Reloading rebuilds the list and resets CurrentSurvey to an
+                                    // Reloading rebuilds the list and resets Yygrfdppdcb to an
                                     // empty survey.
                                     GetData();
                                 }
@@ -124,12 +124,12 @@ namespace IMServiceModel.ViewModel
             // takes its report time from the service clock.
             if (!VYygrfdppdcbDataList.Exists(n => n.MDSTATE == ModelState.ADD))
             {
-                InfectionBurdenSurveyItemViewModel vYygrfdppdcb = new InfectionBurdenSurveyItemViewModel();
-                vYygrfdppdcb.ReportTime = Pub.ImService.GetDateTime(Pub.lic);
-                vYygrfdppdcb.ReportingHospital = Pub.curUserInfo.HospitalID;
+                SurveyData vYygrfdppdcb = new SurveyData();
+                vYygrfdppdcb.Tbsj = Pub.ImService.GetDateTime(Pub.lic);
+                vYygrfdppdcb.Tbyy = Pub.curUserInfo.HospitalID;
                 vYygrfdppdcb.MDSTATE = ModelState.ADD;
                 VYygrfdppdcbDataList.Insert(0, vYygrfdppdcb);
-                CurrentSurvey = vYygrfdppdcb;
+                Yygrfdppdcb = vYygrfdppdcb;
             }
         }
 
@@ -139,22 +139,22 @@ namespace IMServiceModel.ViewModel
         public string Del()
         {
             string str = "请选择一项调查表。";
-            if (CurrentSurvey != null)
+            if (Yygrfdppdcb != null)
             {
-                if (CurrentSurvey.ReportTime != null && !string.IsNullOrEmpty(CurrentSurvey.ReportingHospital))
+                if (Yygrfdppdcb.Tbsj != null && !string.IsNullOrEmpty(Yygrfdppdcb.Tbyy))
                 {
                     // A persisted survey is deleted by flagging it and all its children DEL
                     // and sending it through the same save call. A new survey is only removed from
                     // the local list.
-                    if (CurrentSurvey.MDSTATE != ModelState.ADD)
+                    if (Yygrfdppdcb.MDSTATE != ModelState.ADD)
                     {
-                        CurrentSurvey.MDSTATE = ModelState.DEL;
-                        CurrentSurvey.DetailList.ForEach(n => n.MDSTATE = ModelState.DEL);
-                        CurrentSurvey.ControlCase.MDSTATE = ModelState.DEL;
-                        CurrentSurvey.ControlCase.RyjgList.ForEach(n => n.MDSTATE = ModelState.DEL);
-                        CurrentSurvey.ControlCaseSummary.MDSTATE = ModelState.DEL;
+                        Yygrfdppdcb.MDSTATE = ModelState.DEL;
+                        Yygrfdppdcb.YygrfdppdcbMxList.ForEach(n => n.MDSTATE = ModelState.DEL);
+                        Yygrfdppdcb.Yygrglbddcb.MDSTATE = ModelState.DEL;
+                        Yygrfdppdcb.Yygrglbddcb.RyjgList.ForEach(n => n.MDSTATE = ModelState.DEL);
+                        Yygrfdppdcb.YygrglbddcbSy.MDSTATE = ModelState.DEL;
                         List<DYygrfdppdcb> list = new List<DYygrfdppdcb>();
-                        list.Add(CurrentSurvey.ViewModelToDTO());
+                        list.Add(Yygrfdppdcb.ViewModelToDTO());
                         str = Pub.ImService.SaveYygrfdppdcbList(Pub.lic, list);
                         if (str == "0")
                         {
@@ -163,8 +163,8 @@ namespace IMServiceModel.ViewModel
                     }
                     else
                     {
-                        VYygrfdppdcbDataList.RemoveAt(VYygrfdppdcbDataList.FindIndex(n => n.ID == CurrentSurvey.ID));
-                        CurrentSurvey = new InfectionBurdenSurveyItemViewModel();
+                        VYygrfdppdcbDataList.RemoveAt(VYygrfdppdcbDataList.FindIndex(n => n.ID == Yygrfdppdcb.ID));
+                        Yygrfdppdcb = new SurveyData();
                     }
                     str = "0";
                 }
@@ -175,19 +175,19 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 删除入院结果
         /// </summary>
-        public void DelRy(StaffStructureViewModel model)
+        public void DelRy(RyItem model)
         {
-            if (CurrentSurvey.ReportTime != null && !string.IsNullOrEmpty(CurrentSurvey.ReportingHospital) && CurrentSurvey.ControlCase.RyjgList.Count > 0)
+            if (Yygrfdppdcb.Tbsj != null && !string.IsNullOrEmpty(Yygrfdppdcb.Tbyy) && Yygrfdppdcb.Yygrglbddcb.RyjgList.Count > 0)
             {
                 // Unsaved rows are simply removed. Persisted rows are found by ID and flagged
                 // DEL, so the next save carries the delete.
                 if (model.MDSTATE == ModelState.ADD)
                 {
-                    CurrentSurvey.ControlCase.RyjgList.Remove(model);
+                    Yygrfdppdcb.Yygrglbddcb.RyjgList.Remove(model);
                 }
                 else
                 {
-                    CurrentSurvey.ControlCase.RyjgList.Find(n => n.ID == model.ID).MDSTATE = ModelState.DEL;
+                    Yygrfdppdcb.Yygrglbddcb.RyjgList.Find(n => n.ID == model.ID).MDSTATE = ModelState.DEL;
                 }
             }
         }
@@ -195,49 +195,49 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 删除匹配结果
         /// </summary>
-        public void DelMx(InfectionMatchCaseViewModel model)
+        public void DelMx(InfectionCaseDetail model)
         {
-            if (CurrentSurvey.ReportTime != null && !string.IsNullOrEmpty(CurrentSurvey.ReportingHospital) && CurrentSurvey.DetailList.Count > 0)
+            if (Yygrfdppdcb.Tbsj != null && !string.IsNullOrEmpty(Yygrfdppdcb.Tbyy) && Yygrfdppdcb.YygrfdppdcbMxList.Count > 0)
             {
                 if (model.MDSTATE == ModelState.ADD)
                 {
-                    CurrentSurvey.DetailList.Remove(model);
+                    Yygrfdppdcb.YygrfdppdcbMxList.Remove(model);
                 }
                 else
                 {
-                    CurrentSurvey.DetailList.Find(n => n.ID == model.ID).MDSTATE = ModelState.DEL;
+                    Yygrfdppdcb.YygrfdppdcbMxList.Find(n => n.ID == model.ID).MDSTATE = ModelState.DEL;
                 }
             }
         }
 
         /// <summary>
         /// An empty Code marks an unsaved survey, so a fresh ADD survey is built. Otherwise the
-        /// details are fetched, and CurrentSurvey is left unchanged if the fetch fails.
+        /// details are fetched, and Yygrfdppdcb is left unchanged if the fetch fails.
         /// </summary>
-        public void GetDataByCode(InfectionBurdenSurveyItemViewModel model)
+        public void GetDataByCode(SurveyData model)
         {
             if (string.IsNullOrEmpty(model.Code))
             {
-                CurrentSurvey = new InfectionBurdenSurveyItemViewModel();
-                CurrentSurvey.ReportTime = Pub.ImService.GetDateTime(Pub.lic);
-                CurrentSurvey.ReportingHospital = Pub.curUserInfo.HospitalID;
-                CurrentSurvey.MDSTATE = ModelState.ADD;
+                Yygrfdppdcb = new SurveyData();
+                Yygrfdppdcb.Tbsj = Pub.ImService.GetDateTime(Pub.lic);
+                Yygrfdppdcb.Tbyy = Pub.curUserInfo.HospitalID;
+                Yygrfdppdcb.MDSTATE = ModelState.ADD;
             }
             else
             {
                 DYygrfdppdcb dYygrfdppdcb = new DYygrfdppdcb();
                 if (Pub.ImService.GetYygrfdppdcbDetailsList(out dYygrfdppdcb, Pub.lic, model.ViewModelToDTO()) == "0")
                 {
-                    CurrentSurvey = new InfectionBurdenSurveyItemViewModel();
-                    CurrentSurvey.DTOToViewModel(dYygrfdppdcb);
+                    Yygrfdppdcb = new SurveyData();
+                    Yygrfdppdcb.DTOToViewModel(dYygrfdppdcb);
                 }
             }
         }
 
-        public InfectionBurdenSurveyViewModel()
+        public SurveyViewModel()
         {
-            this.VYygrfdppdcbDataList = new List<InfectionBurdenSurveyItemViewModel>();
-            this.CurrentSurvey = new InfectionBurdenSurveyItemViewModel();
+            this.VYygrfdppdcbDataList = new List<SurveyData>();
+            this.Yygrfdppdcb = new SurveyData();
             // The default search range runs from five years before the service's current time up
             // to that time.
             DateTime time = Pub.ImService.GetDateTime(Pub.lic);
@@ -246,7 +246,7 @@ namespace IMServiceModel.ViewModel
         }
     }
 
-    public class InfectionBurdenSurveyItemViewModel : NotifyPropertyChangedBase
+    public class SurveyData : NotifyPropertyChangedBase
     {
         private int iD;
         public int ID
@@ -270,10 +270,10 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 调查医院
         /// </summary>
-        public string ReportingHospital
+        public string Tbyy
         {
             get { return tbyy; }
-            set { tbyy = value; OnPropertyChanged("ReportingHospital"); }
+            set { tbyy = value; OnPropertyChanged("Tbyy"); }
         }
 
         private string tbyyName;
@@ -290,45 +290,45 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 调查时间
         /// </summary>
-        public DateTime? ReportTime
+        public DateTime? Tbsj
         {
             get { return tbsj; }
             set
             {
                 tbsj = value;
-                OnPropertyChanged("ReportTime");
+                OnPropertyChanged("Tbsj");
             }
         }
 
-        private List<InfectionMatchCaseViewModel> yygrfdppdcbMxList;
-        public List<InfectionMatchCaseViewModel> DetailList
+        private List<InfectionCaseDetail> yygrfdppdcbMxList;
+        public List<InfectionCaseDetail> YygrfdppdcbMxList
         {
             get { return yygrfdppdcbMxList; }
             set
             {
                 yygrfdppdcbMxList = value;
-                OnPropertyChanged("DetailList");
+                OnPropertyChanged("YygrfdppdcbMxList");
             }
         }
 
-        private InfectionSurveyViewModel yygrglbddcb;
+        private HospitalInfo yygrglbddcb;
         /// <summary>
         /// 医院感染归因死亡病例调查表
         /// </summary>
-        public InfectionSurveyViewModel ControlCase
+        public HospitalInfo Yygrglbddcb
         {
             get { return yygrglbddcb; }
-            set { yygrglbddcb = value; OnPropertyChanged("ControlCase"); }
+            set { yygrglbddcb = value; OnPropertyChanged("Yygrglbddcb"); }
         }
 
-        private HospitalInfoViewModel yygrglbddcbSy;
+        private HospitalUnitInfo yygrglbddcbSy;
         /// <summary>
         /// 医院感染归因死亡病例调查表事由
         /// </summary>
-        public HospitalInfoViewModel ControlCaseSummary
+        public HospitalUnitInfo YygrglbddcbSy
         {
             get { return yygrglbddcbSy; }
-            set { yygrglbddcbSy = value; OnPropertyChanged("ControlCaseSummary"); }
+            set { yygrglbddcbSy = value; OnPropertyChanged("YygrglbddcbSy"); }
         }
 
         private bool isSelected;
@@ -348,47 +348,47 @@ namespace IMServiceModel.ViewModel
             }
         }
 
-        public delegate void Query(InfectionBurdenSurveyItemViewModel model);
+        public delegate void Query(SurveyData model);
         /// <summary>
         /// 查询方法
         /// </summary>
         public Query GetDataByCode { get; set; }
 
-        public InfectionBurdenSurveyItemViewModel()
+        public SurveyData()
         {
             // The children start non-null so Save and Del can reach them without checks.
-            DetailList = new List<InfectionMatchCaseViewModel>();
-            ControlCase = new InfectionSurveyViewModel();
-            ControlCaseSummary = new HospitalInfoViewModel();
+            YygrfdppdcbMxList = new List<InfectionCaseDetail>();
+            Yygrglbddcb = new HospitalInfo();
+            YygrglbddcbSy = new HospitalUnitInfo();
         }
 
         public void DTOToViewModel(DYygrfdppdcb model)
         {
             ID = model.ID;
             Code = model.Code;
-            ReportingHospital = model.Tbyy;
-            ReportTime = model.Tbsj;
+            Tbyy = model.Tbyy;
+            Tbsj = model.Tbsj;
             TbyyName = model.TbyyName;
             // Children are always replaced with fresh instances, even when the DTO part is null,
             // so they are never null after loading.
-            ControlCaseSummary = new HospitalInfoViewModel();
+            YygrglbddcbSy = new HospitalUnitInfo();
             if (model.YygrglbddcbSy != null)
             {
-                this.ControlCaseSummary.DTOToViewModel(model.YygrglbddcbSy);
+                this.YygrglbddcbSy.DTOToViewModel(model.YygrglbddcbSy);
             }
-            ControlCase = new InfectionSurveyViewModel();
+            Yygrglbddcb = new HospitalInfo();
             if (model.Yygrglbddcb != null)
             {
-                ControlCase.DTOToViewModel(model.Yygrglbddcb);
+                Yygrglbddcb.DTOToViewModel(model.Yygrglbddcb);
             }
-            DetailList = new List<InfectionMatchCaseViewModel>();
+            YygrfdppdcbMxList = new List<InfectionCaseDetail>();
             if (model.YygrfdppdcbMxList != null)
             {
                 for (int i = 0; i < model.YygrfdppdcbMxList.Count; i++)
                 {
-                    InfectionMatchCaseViewModel vYygrfdppdcbMx = new InfectionMatchCaseViewModel();
+                    InfectionCaseDetail vYygrfdppdcbMx = new InfectionCaseDetail();
                     vYygrfdppdcbMx.DTOToViewModel(model.YygrfdppdcbMxList[i]);
-                    this.DetailList.Add(vYygrfdppdcbMx);
+                    this.YygrfdppdcbMxList.Add(vYygrfdppdcbMx);
                 }
             }
             // MDSTATE comes from the DTO instead of being forced to NONE.
@@ -399,18 +399,18 @@ namespace IMServiceModel.ViewModel
             DYygrfdppdcb dYygrfdppdcb = new DYygrfdppdcb();
             dYygrfdppdcb.ID = ID;
             dYygrfdppdcb.Code = Code;
-            dYygrfdppdcb.Tbyy = ReportingHospital;
+            dYygrfdppdcb.Tbyy = Tbyy;
             dYygrfdppdcb.TbyyName = TbyyName;
-            dYygrfdppdcb.Tbsj = ReportTime;
-            if (ControlCaseSummary != null)
-                dYygrfdppdcb.YygrglbddcbSy = ControlCaseSummary.ViewModelToDTO();
-            if (ControlCase != null)
-                dYygrfdppdcb.Yygrglbddcb = ControlCase.ViewModelToDTO();
-            if (DetailList != null)
+            dYygrfdppdcb.Tbsj = Tbsj;
+            if (YygrglbddcbSy != null)
+                dYygrfdppdcb.YygrglbddcbSy = YygrglbddcbSy.ViewModelToDTO();
+            if (Yygrglbddcb != null)
+                dYygrfdppdcb.Yygrglbddcb = Yygrglbddcb.ViewModelToDTO();
+            if (YygrfdppdcbMxList != null)
             {
-                for (int i = 0; i < DetailList.Count; i++)
+                for (int i = 0; i < YygrfdppdcbMxList.Count; i++)
                 {
-                    dYygrfdppdcb.YygrfdppdcbMxList.Add(DetailList[i].ViewModelToDTO());
+                    dYygrfdppdcb.YygrfdppdcbMxList.Add(YygrfdppdcbMxList[i].ViewModelToDTO());
                 }
             }
             dYygrfdppdcb.MDSTATE = this.MDSTATE;

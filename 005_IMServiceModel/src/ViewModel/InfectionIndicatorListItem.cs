@@ -7,7 +7,7 @@ namespace IMServiceModel.ViewModel
     /// List row for a reporting-year indicator record. Every setter raises PropertyChanged, even
     /// when the new value equals the old one.
     /// </summary>
-    public class InfectionIndicatorListItem : NotifyPropertyChangedBase
+    public class VSsxzbYyLbData : NotifyPropertyChangedBase
     {
         private int iD;
         private string yyCode;
@@ -16,13 +16,13 @@ namespace IMServiceModel.ViewModel
         private string years;
 
 
-        public InfectionIndicatorListItem() { }
+        public VSsxzbYyLbData() { }
 
         /// <summary>
         /// Copies ID, YyCode, Year, IsSbn and MDSTATE from the DTO. Years is not copied from the
         /// DTO and stays null until it is set separately.
         /// </summary>
-        public InfectionIndicatorListItem(InfectionIndicatorListDTO model)
+        public VSsxzbYyLbData(InfectionIndicatorListDTO model)
         {
             this.ID = model.ID;
             this.YyCode = model.YyCode;

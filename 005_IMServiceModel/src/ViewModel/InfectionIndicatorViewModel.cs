@@ -12,7 +12,7 @@ namespace IMServiceModel.ViewModel
     /// list, the raw counts with their upper-bound checks, and the derived rates. Counts are
     /// nullable so that an empty field stays distinct from zero.
     /// </summary>
-    public class InfectionIndicatorViewModel : NotifyPropertyChangedBase
+    public class VSsxYygrzlzb : NotifyPropertyChangedBase
     {
         /// <summary>
         /// Loads the report list for one hospital code into YyList. The service signals success
@@ -33,7 +33,7 @@ namespace IMServiceModel.ViewModel
                 models.ToList().ForEach(m =>
                 {
                     // Each DTO is wrapped in a list item, keeping the service's order.
-                    YyList.Add(new InfectionIndicatorListItem(m));
+                    YyList.Add(new VSsxzbYyLbData(m));
                 });
             }
             return error;
@@ -56,11 +56,11 @@ namespace IMServiceModel.ViewModel
             // returns the messages unchanged.
             if (error == "0")
             {
-                // Reloads the saved report by hospital code, year and IsReported. Every mapped
+                // Reloads the saved report by hospital code, year and IsSbn. Every mapped
                 // field is then replaced with what the service now holds, which keeps the view
                 // model in step with the stored record. The keys are read before the reload
                 // overwrites them.
-                error = GetZbMxData(this.YyCode, this.Year.CInt(), this.IsReported.CInt());
+                error = GetZbMxData(this.YyCode, this.Year.CInt(), this.IsSbn.CInt());
             }
 
             return error;
@@ -94,61 +94,61 @@ namespace IMServiceModel.ViewModel
             this.Id = model.ID;
             this.YyCode = model.YyCode;
             this.Year = model.Year;
-            this.IsReported = model.IsSbn;
-            this.NewInfectionPatientCount = model.XfsGrZrs;
-            this.NewInfectionEpisodeCount = model.XfsGrZlcs;
-            this.PeriodInpatientTotal = model.TqZyhzZs;
-            this.PointInfectedPatientCount = model.QdsdGrhzrs;
-            this.PointInfectedEpisodeCount = model.QdsdGrhzLcs;
-            this.PointInpatientCount = model.QdsdZyHzrs;
-            this.UnreportedInfectionCount = model.LbGrbls;
-            this.MrsaInfectedPatientCount = model.NjGrrs;
-            this.MrsaInfectionEpisodeCount = model.NjGrLcs;
-            this.VreEfaecaliumPatientCount = model.NwFcGrrs;
-            this.VreEfaecaliumEpisodeCount = model.NwFcGrLcs;
-            this.VreFaeciumPatientCount = model.NwScGrrs;
-            this.VreFaeciumEpisodeCount = model.NwScGrLcs;
-            this.CrEcoliPatientCount = model.NtDcGrrs;
-            this.CrEcoliEpisodeCount = model.NtDcGrLcs;
-            this.CrKlebsiellaPatientCount = model.NtFyGrrs;
-            this.CrKlebsiellaEpisodeCount = model.NtFyGrLcs;
-            this.CrAbaumanniiPatientCount = model.NtBmGrrs;
-            this.CrAbaumanniiEpisodeCount = model.NtBmGrLcs;
-            this.CrPaeruginosaPatientCount = model.NtTlGrrs;
-            this.CrPaeruginosaEpisodeCount = model.NtTlGrLcs;
-            this.MrsaIsolateCount = model.JcNjLcs;
-            this.StaphAureusIsolateCount = model.JcJhptqLcs;
-            this.VreEfaecaliumIsolateCount = model.JcNwgFcLcs;
-            this.EnterococcusIsolateCount = model.JcFcLcs;
-            this.VreFaeciumIsolateCount = model.JcNwgScLcs;
-            this.FaeciumIsolateCount = model.JcScLcs;
-            this.CrEcoliIsolateCount = model.JcNtDcLcs;
-            this.EcoliIsolateCount = model.JcDcLcs;
-            this.CrKlebsiellaIsolateCount = model.JcNtFyLcs;
-            this.KlebsiellaIsolateCount = model.JcFyLcs;
-            this.CrAbaumanniiIsolateCount = model.JcNtBmLcs;
-            this.AbaumanniiIsolateCount = model.JcBmLcs;
-            this.CrPaeruginosaIsolateCount = model.JcNtTlLcs;
-            this.PaeruginosaIsolateCount = model.JcTlLcs;
-            this.HandHygieneActualCount = model.SdcSjSwscs;
-            this.HandHygieneRequiredCount = model.TqDczYswscs;
-            this.AntibioticUserCount = model.ZyhzSyKjywrs;
-            this.TherapeuticSpecimenSentCount = model.ZyhzKjywBbSjs;
-            this.TherapeuticAntibioticUserCount = model.TqZyhzKjywrs;
-            this.CleanSurgeryProphylaxisCount = model.IlqkYfkjywLcs;
-            this.CleanSurgeryPatientCount = model.TqIlqkHzLcs;
-            this.CleanSurgerySiteInfectionCount = model.IlqkGrLcs;
-            this.CrbsiEpisodeCount = model.ZyxgdgGrLcs;
-            this.CentralCatheterDays = model.TqhzXgndgZts;
+            this.IsSbn = model.IsSbn;
+            this.XfsGrZrs = model.XfsGrZrs;
+            this.XfsGrZlcs = model.XfsGrZlcs;
+            this.TqZyhzZs = model.TqZyhzZs;
+            this.QdsdGrhzrs = model.QdsdGrhzrs;
+            this.QdsdGrhzLcs = model.QdsdGrhzLcs;
+            this.QdsdZyHzrs = model.QdsdZyHzrs;
+            this.LbGrbls = model.LbGrbls;
+            this.NjGrrs = model.NjGrrs;
+            this.NjGrLcs = model.NjGrLcs;
+            this.NwFcGrrs = model.NwFcGrrs;
+            this.NwFcGrLcs = model.NwFcGrLcs;
+            this.NwScGrrs = model.NwScGrrs;
+            this.NwScGrLcs = model.NwScGrLcs;
+            this.NtDcGrrs = model.NtDcGrrs;
+            this.NtDcGrLcs = model.NtDcGrLcs;
+            this.NtFyGrrs = model.NtFyGrrs;
+            this.NtFyGrLcs = model.NtFyGrLcs;
+            this.NtBmGrrs = model.NtBmGrrs;
+            this.NtBmGrLcs = model.NtBmGrLcs;
+            this.NtTlGrrs = model.NtTlGrrs;
+            this.NtTlGrLcs = model.NtTlGrLcs;
+            this.JcNjLcs = model.JcNjLcs;
+            this.JcJhptqLcs = model.JcJhptqLcs;
+            this.JcNwgFcLcs = model.JcNwgFcLcs;
+            this.JcFcLcs = model.JcFcLcs;
+            this.JcNwgScLcs = model.JcNwgScLcs;
+            this.JcScLcs = model.JcScLcs;
+            this.JcNtDcLcs = model.JcNtDcLcs;
+            this.JcDcLcs = model.JcDcLcs;
+            this.JcNtFyLcs = model.JcNtFyLcs;
+            this.JcFyLcs = model.JcFyLcs;
+            this.JcNtBmLcs = model.JcNtBmLcs;
+            this.JcBmLcs = model.JcBmLcs;
+            this.JcNtTlLcs = model.JcNtTlLcs;
+            this.JcTlLcs = model.JcTlLcs;
+            this.SdcSjSwscs = model.SdcSjSwscs;
+            this.TqDczYswscs = model.TqDczYswscs;
+            this.ZyhzSyKjywrs = model.ZyhzSyKjywrs;
+            this.ZyhzKjywBbSjs = model.ZyhzKjywBbSjs;
+            this.TqZyhzKjywrs = model.TqZyhzKjywrs;
+            this.IlqkYfkjywLcs = model.IlqkYfkjywLcs;
+            this.TqIlqkHzLcs = model.TqIlqkHzLcs;
+            this.IlqkGrLcs = model.IlqkGrLcs;
+            this.ZyxgdgGrLcs = model.ZyxgdgGrLcs;
+            this.TqhzXgndgZts = model.TqhzXgndgZts;
             this.CatheterSurveillanceRemarks = model.XdgJcks;
-            this.VapEpisodeCount = model.ZyhzVapLcs;
-            this.VentilatorDays = model.TqzygzHxjZts;
+            this.ZyhzVapLcs = model.ZyhzVapLcs;
+            this.TqzygzHxjZts = model.TqzygzHxjZts;
             this.VentilatorRemarks = model.HxjJcks;
-            this.CautiEpisodeCount = model.XfsDngGrLcs;
-            this.CatheterDays = model.TqzyhzDngZts;
+            this.XfsDngGrLcs = model.XfsDngGrLcs;
+            this.TqzyhzDngZts = model.TqzyhzDngZts;
             this.CatheterRemarks = model.DngJcks;
-            this.NewInfectionSurveyData = model.XfsJcsj;
-            this.PointSurveyData = model.QdsdJcsj;
+            this.XfsJcsj = model.XfsJcsj;
+            this.QdsdJcsj = model.QdsdJcsj;
             // IsReadOnly, Name and MDSTATE come from the service on load. Of these, only MDSTATE
             // is sent back by ViewModelToDTO.
             this.IsReadOnly = model.IsReadOnly;
@@ -167,60 +167,60 @@ namespace IMServiceModel.ViewModel
                 ID = this.Id,
                 YyCode = this.YyCode,
                 Year = this.Year,
-                IsSbn = this.IsReported,
-                XfsGrZrs = this.NewInfectionPatientCount,
-                XfsGrZlcs = this.NewInfectionEpisodeCount,
-                TqZyhzZs = this.PeriodInpatientTotal,
-                QdsdGrhzrs = this.PointInfectedPatientCount,
-                QdsdGrhzLcs = this.PointInfectedEpisodeCount,
-                QdsdZyHzrs = this.PointInpatientCount,
-                LbGrbls = this.UnreportedInfectionCount,
-                NjGrrs = this.MrsaInfectedPatientCount,
-                NjGrLcs = this.MrsaInfectionEpisodeCount,
-                NwFcGrrs = this.VreEfaecaliumPatientCount,
-                NwFcGrLcs = this.VreEfaecaliumEpisodeCount,
-                NwScGrrs = this.VreFaeciumPatientCount,
-                NwScGrLcs = this.VreFaeciumEpisodeCount,
-                NtDcGrrs = this.CrEcoliPatientCount,
-                NtDcGrLcs = this.CrEcoliEpisodeCount,
-                NtFyGrrs = this.CrKlebsiellaPatientCount,
-                NtFyGrLcs = this.CrKlebsiellaEpisodeCount,
-                NtBmGrrs = this.CrAbaumanniiPatientCount,
-                NtBmGrLcs = this.CrAbaumanniiEpisodeCount,
-                NtTlGrrs = this.CrPaeruginosaPatientCount,
-                NtTlGrLcs = this.CrPaeruginosaEpisodeCount,
-                JcNjLcs = this.MrsaIsolateCount,
-                JcJhptqLcs = this.StaphAureusIsolateCount,
-                JcNwgFcLcs = this.VreEfaecaliumIsolateCount,
-                JcFcLcs = this.EnterococcusIsolateCount,
-                JcNwgScLcs = this.VreFaeciumIsolateCount,
-                JcScLcs = this.FaeciumIsolateCount,
-                JcNtDcLcs = this.CrEcoliIsolateCount,
-                JcDcLcs = this.EcoliIsolateCount,
-                JcNtFyLcs = this.CrKlebsiellaIsolateCount,
-                JcFyLcs = this.KlebsiellaIsolateCount,
-                JcNtBmLcs = this.CrAbaumanniiIsolateCount,
-                JcBmLcs = this.AbaumanniiIsolateCount,
-                JcNtTlLcs = this.CrPaeruginosaIsolateCount,
-                JcTlLcs = this.PaeruginosaIsolateCount,
-                SdcSjSwscs = this.HandHygieneActualCount,
-                TqDczYswscs = this.HandHygieneRequiredCount,
-                ZyhzSyKjywrs = this.AntibioticUserCount,
-                ZyhzKjywBbSjs = this.TherapeuticSpecimenSentCount,
-                TqZyhzKjywrs = this.TherapeuticAntibioticUserCount,
-                IlqkYfkjywLcs = this.CleanSurgeryProphylaxisCount,
-                TqIlqkHzLcs = this.CleanSurgeryPatientCount,
-                IlqkGrLcs = this.CleanSurgerySiteInfectionCount,
-                ZyxgdgGrLcs = this.CrbsiEpisodeCount,
-                TqhzXgndgZts = this.CentralCatheterDays,
+                IsSbn = this.IsSbn,
+                XfsGrZrs = this.XfsGrZrs,
+                XfsGrZlcs = this.XfsGrZlcs,
+                TqZyhzZs = this.TqZyhzZs,
+                QdsdGrhzrs = this.QdsdGrhzrs,
+                QdsdGrhzLcs = this.QdsdGrhzLcs,
+                QdsdZyHzrs = this.QdsdZyHzrs,
+                LbGrbls = this.LbGrbls,
+                NjGrrs = this.NjGrrs,
+                NjGrLcs = this.NjGrLcs,
+                NwFcGrrs = this.NwFcGrrs,
+                NwFcGrLcs = this.NwFcGrLcs,
+                NwScGrrs = this.NwScGrrs,
+                NwScGrLcs = this.NwScGrLcs,
+                NtDcGrrs = this.NtDcGrrs,
+                NtDcGrLcs = this.NtDcGrLcs,
+                NtFyGrrs = this.NtFyGrrs,
+                NtFyGrLcs = this.NtFyGrLcs,
+                NtBmGrrs = this.NtBmGrrs,
+                NtBmGrLcs = this.NtBmGrLcs,
+                NtTlGrrs = this.NtTlGrrs,
+                NtTlGrLcs = this.NtTlGrLcs,
+                JcNjLcs = this.JcNjLcs,
+                JcJhptqLcs = this.JcJhptqLcs,
+                JcNwgFcLcs = this.JcNwgFcLcs,
+                JcFcLcs = this.JcFcLcs,
+                JcNwgScLcs = this.JcNwgScLcs,
+                JcScLcs = this.JcScLcs,
+                JcNtDcLcs = this.JcNtDcLcs,
+                JcDcLcs = this.JcDcLcs,
+                JcNtFyLcs = this.JcNtFyLcs,
+                JcFyLcs = this.JcFyLcs,
+                JcNtBmLcs = this.JcNtBmLcs,
+                JcBmLcs = this.JcBmLcs,
+                JcNtTlLcs = this.JcNtTlLcs,
+                JcTlLcs = this.JcTlLcs,
+                SdcSjSwscs = this.SdcSjSwscs,
+                TqDczYswscs = this.TqDczYswscs,
+                ZyhzSyKjywrs = this.ZyhzSyKjywrs,
+                ZyhzKjywBbSjs = this.ZyhzKjywBbSjs,
+                TqZyhzKjywrs = this.TqZyhzKjywrs,
+                IlqkYfkjywLcs = this.IlqkYfkjywLcs,
+                TqIlqkHzLcs = this.TqIlqkHzLcs,
+                IlqkGrLcs = this.IlqkGrLcs,
+                ZyxgdgGrLcs = this.ZyxgdgGrLcs,
+                TqhzXgndgZts = this.TqhzXgndgZts,
                 XdgJcks = this.CatheterSurveillanceRemarks,
-                ZyhzVapLcs = this.VapEpisodeCount,
-                TqzygzHxjZts = this.VentilatorDays,
+                ZyhzVapLcs = this.ZyhzVapLcs,
+                TqzygzHxjZts = this.TqzygzHxjZts,
                 HxjJcks = this.VentilatorRemarks,
-                XfsDngGrLcs = this.CautiEpisodeCount,
-                TqzyhzDngZts = this.CatheterDays,
-                XfsJcsj = this.NewInfectionSurveyData,
-                QdsdJcsj = this.PointSurveyData,
+                XfsDngGrLcs = this.XfsDngGrLcs,
+                TqzyhzDngZts = this.TqzyhzDngZts,
+                XfsJcsj = this.XfsJcsj,
+                QdsdJcsj = this.QdsdJcsj,
                 DngJcks = this.CatheterRemarks,
                 MDSTATE = this.MDSTATE,
 
@@ -240,178 +240,178 @@ namespace IMServiceModel.ViewModel
             // Both the patient count and the episode count of new infections are bounded by the
             // inpatient total for the period. An episode count may exceed the patient count of
             // infected patients, as long as it stays within the inpatient total.
-            if (this.NewInfectionPatientCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.XfsGrZrs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("新发生医院感染的总人数不能大于同期住院患者总数");
             }
-            if (this.NewInfectionEpisodeCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.XfsGrZlcs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("新发生医院感染的总例次数不能大于同期住院患者总数");
             }
-            if (this.PointInfectedPatientCount.CInt() > this.PointInpatientCount.CInt())
+            if (this.QdsdGrhzrs.CInt() > this.QdsdZyHzrs.CInt())
             {
                 sb.AppendLine("确定时点住院患者中，医院感染患者人数不能大于确定时点住院患者人数");
             }
-            if (this.PointInfectedEpisodeCount.CInt() > this.PointInpatientCount.CInt())
+            if (this.QdsdGrhzLcs.CInt() > this.QdsdZyHzrs.CInt())
             {
                 sb.AppendLine("确定时点住院患者中，医院感染患者例次数不能大于确定时点住院患者人数");
             }
             // Unreported cases are bounded by the new-infection patient count, not by the episode
             // count that Calculation uses as the rate base.
-            if (this.UnreportedInfectionCount.CInt() > this.NewInfectionPatientCount.CInt())
+            if (this.LbGrbls.CInt() > this.XfsGrZrs.CInt())
             {
                 sb.AppendLine("应当报告而未报告的医院感染病例数不能大于新发生医院感染的总人数");
             }
             // Every resistant-organism infection count, by patients and by episodes, is bounded
             // only by the period inpatient total. The bound does not use the isolate counts below.
-            if (this.MrsaInfectedPatientCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NjGrrs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐甲氧西林的金黄色葡萄球菌导致医院感染的人数不能大于同期住院患者总数");
             }
-            if (this.MrsaInfectionEpisodeCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NjGrLcs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐甲氧西林的金黄色葡萄球菌导致医院感染的例次数不能大于同期住院患者总数");
 
             }
-            if (this.VreEfaecaliumPatientCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NwFcGrrs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐万古霉素的粪肠球菌导致医院感染的人数不能大于同期住院患者总数");
 
             }
-            if (this.VreEfaecaliumEpisodeCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NwFcGrLcs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐万古霉素的粪肠球菌导致医院感染的例次数不能大于同期住院患者总数");
 
             }
-            if (this.VreFaeciumPatientCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NwScGrrs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐万古霉素的屎肠球菌导致医院感染的人数不能大于同期住院患者总数");
 
             }
-            if (this.VreFaeciumEpisodeCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NwScGrLcs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐万古霉素的屎肠球菌导致医院感染的例次数不能大于同期住院患者总数");
 
             }
-            if (this.CrEcoliPatientCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NtDcGrrs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐碳青霉烯类的大肠埃希菌导致医院感染的人数不能大于同期住院患者总数");
 
             }
-            if (this.CrEcoliEpisodeCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NtDcGrLcs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐碳青霉烯类的大肠埃希菌导致医院感染的例次数不能大于同期住院患者总数");
 
             }
-            if (this.CrKlebsiellaPatientCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NtFyGrrs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐碳青霉烯类的肺炎克雷伯菌导致医院感染的人数不能大于同期住院患者总数");
 
             }
-            if (this.CrKlebsiellaEpisodeCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NtFyGrLcs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐碳青霉烯类的肺炎克雷伯菌导致医院感染的例次数不能大于同期住院患者总数");
 
             }
-            if (this.CrAbaumanniiPatientCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NtBmGrrs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐碳青霉烯类的鲍曼不动杆菌导致医院感染的人数不能大于同期住院患者总数");
 
             }
-            if (this.CrAbaumanniiEpisodeCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NtBmGrLcs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐碳青霉烯类的鲍曼不动杆菌导致医院感染的例次数不能大于同期住院患者总数");
 
             }
-            if (this.CrPaeruginosaPatientCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NtTlGrrs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐碳青霉烯类的铜绿假单胞菌导致医院感染的人数不能大于同期住院患者总数");
 
             }
-            if (this.CrPaeruginosaEpisodeCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.NtTlGrLcs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("耐碳青霉烯类的铜绿假单胞菌导致医院感染的例次数不能大于同期住院患者总数");
 
             }
             // Resistant isolates of each species must not outnumber all isolates of that species.
             // This keeps each resistance share at or below 100.
-            if (this.MrsaIsolateCount.CInt() > this.StaphAureusIsolateCount.CInt())
+            if (this.JcNjLcs.CInt() > this.JcJhptqLcs.CInt())
             {
                 sb.AppendLine("检出耐甲氧西林的金黄色葡萄球菌的例次数不能大于检出金黄色葡萄球菌的例次数");
 
             }
-            if (this.VreEfaecaliumIsolateCount.CInt() > this.EnterococcusIsolateCount.CInt())
+            if (this.JcNwgFcLcs.CInt() > this.JcFcLcs.CInt())
             {
                 sb.AppendLine("检出耐万古霉素的粪肠球菌的例次数不能大于检出粪肠球菌的例次数");
 
             }
-            if (this.VreFaeciumIsolateCount.CInt() > this.FaeciumIsolateCount.CInt())
+            if (this.JcNwgScLcs.CInt() > this.JcScLcs.CInt())
             {
                 sb.AppendLine("检出耐万古霉素的屎肠球菌的例次数不能大于检出屎肠球菌的例次数");
 
             }
-            if (this.CrEcoliIsolateCount.CInt() > this.EcoliIsolateCount.CInt())
+            if (this.JcNtDcLcs.CInt() > this.JcDcLcs.CInt())
             {
                 sb.AppendLine("检出耐碳青霉烯类的大肠埃希菌的例次数不能大于检出大肠埃希菌的例次数");
 
             }
-            if (this.CrKlebsiellaIsolateCount.CInt() > this.KlebsiellaIsolateCount.CInt())
+            if (this.JcNtFyLcs.CInt() > this.JcFyLcs.CInt())
             {
                 sb.AppendLine("检出耐碳青霉烯类的肺炎克雷伯菌的例次数不能大于检出肺炎克雷伯菌的例次数");
 
             }
-            if (this.CrAbaumanniiIsolateCount.CInt() > this.AbaumanniiIsolateCount.CInt())
+            if (this.JcNtBmLcs.CInt() > this.JcBmLcs.CInt())
             {
                 sb.AppendLine("检出耐碳青霉烯类的鲍曼不动杆菌的例次数不能大于检出鲍曼不动杆菌的例次数");
 
             }
-            if (this.CrPaeruginosaIsolateCount.CInt() > this.PaeruginosaIsolateCount.CInt())
+            if (this.JcNtTlLcs.CInt() > this.JcTlLcs.CInt())
             {
                 sb.AppendLine("检出耐碳青霉烯类的铜绿假单胞菌的例次数不能大于检出铜绿假单胞菌的例次数");
 
             }
-            if (this.HandHygieneActualCount.CInt() > this.HandHygieneRequiredCount.CInt())
+            if (this.SdcSjSwscs.CInt() > this.TqDczYswscs.CInt())
             {
                 sb.AppendLine("受调查的医务人员实际实施手卫生次数不能大于同期调查中应实施手卫生次数");
 
             }
-            if (this.AntibioticUserCount.CInt() > this.PeriodInpatientTotal.CInt())
+            if (this.ZyhzSyKjywrs.CInt() > this.TqZyhzZs.CInt())
             {
                 sb.AppendLine("住院患者中使用抗菌药物（全身给药）人数不能大于同期住院患者总数");
 
             }
             // Specimens sent before therapeutic use are bounded by therapeutic antibiotic users,
             // not by all antibiotic users.
-            if (this.TherapeuticSpecimenSentCount.CInt() > this.TherapeuticAntibioticUserCount.CInt())
+            if (this.ZyhzKjywBbSjs.CInt() > this.TqZyhzKjywrs.CInt())
             {
                 sb.AppendLine("住院患者中治疗性应用抗菌药物前指向特定病原体的病原学检验标本送检数不能大于同期住院患者中治疗性应用使用抗菌药物人数");
 
             }
             // Both prophylaxis and surgical-site infection counts share the clean-surgery patient
             // count as their base.
-            if (this.CleanSurgeryProphylaxisCount.CInt() > this.CleanSurgeryPatientCount.CInt())
+            if (this.IlqkYfkjywLcs.CInt() > this.TqIlqkHzLcs.CInt())
             {
                 sb.AppendLine("I类切口手术中预防应用抗菌药物的例次数不能大于同期I类切口手术患者例次数");
 
             }
-            if (this.CleanSurgerySiteInfectionCount.CInt() > this.CleanSurgeryPatientCount.CInt())
+            if (this.IlqkGrLcs.CInt() > this.TqIlqkHzLcs.CInt())
             {
                 sb.AppendLine("I类切口手术发生手术部位感染的例次数不能大于同期I类切口手术患者例次数");
 
             }
             // Device-associated episodes are bounded by device-days, so a day count of zero with
             // any episode fails the check.
-            if (this.CrbsiEpisodeCount.CInt() > this.CentralCatheterDays.CInt())
+            if (this.ZyxgdgGrLcs.CInt() > this.TqhzXgndgZts.CInt())
             {
                 sb.AppendLine("中央血管导管相关血流感染（CRBSI）发生例次数不能大于同期患者使用血管内导管留置总天数");
 
             }
-            if (this.VapEpisodeCount.CInt() > this.VentilatorDays.CInt())
+            if (this.ZyhzVapLcs.CInt() > this.TqzygzHxjZts.CInt())
             {
                 sb.AppendLine("住院患者发生VAP发生例次数不能大于同期住院患者使用呼吸机总天数");
 
             }
-            if (this.CautiEpisodeCount.CInt() > this.CatheterDays.CInt())
+            if (this.XfsDngGrLcs.CInt() > this.TqzyhzDngZts.CInt())
             {
                 sb.AppendLine("新发生导尿管相关泌尿系统感染（CAUTI）例次数不能大于同期住院患者使用导尿管总天数");
 
@@ -433,58 +433,58 @@ namespace IMServiceModel.ViewModel
             // among 800 inpatients give 1200 / 800 = 1.5. A null count stays null through the
             // lifted multiplication. Counts above 21,474,836 exceed int range once multiplied by
             // 100.
-            this.XfsGrRate = WelvaraCalc.Division(this.NewInfectionPatientCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.XfsGrlcRate = WelvaraCalc.Division(this.NewInfectionEpisodeCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.QdsdGrhzrsRate = WelvaraCalc.Division(this.PointInfectedPatientCount * 100, this.PointInpatientCount, 2).CDecimal(0);
-            this.QdsdGrhzLcsRate = WelvaraCalc.Division(this.PointInfectedEpisodeCount * 100, this.PointInpatientCount, 2).CDecimal(0);
+            this.XfsGrRate = WelvaraCalc.Division(this.XfsGrZrs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.XfsGrlcRate = WelvaraCalc.Division(this.XfsGrZlcs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.QdsdGrhzrsRate = WelvaraCalc.Division(this.QdsdGrhzrs * 100, this.QdsdZyHzrs, 2).CDecimal(0);
+            this.QdsdGrhzLcsRate = WelvaraCalc.Division(this.QdsdGrhzLcs * 100, this.QdsdZyHzrs, 2).CDecimal(0);
             // The unreported rate uses the new-infection episode count as its base, not the
             // patient count. For example, 2 unreported of 40 episodes gives 200 / 40 = 5.
-            this.LbGrblsRate = WelvaraCalc.Division(this.UnreportedInfectionCount * 100, this.NewInfectionEpisodeCount, 2).CDecimal(0);
+            this.LbGrblsRate = WelvaraCalc.Division(this.LbGrbls * 100, this.XfsGrZlcs, 2).CDecimal(0);
 
-            this.NjGrrsRate = WelvaraCalc.Division(this.MrsaInfectedPatientCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NjGrLcsRate = WelvaraCalc.Division(this.MrsaInfectionEpisodeCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NwFcGrrsRate = WelvaraCalc.Division(this.VreEfaecaliumPatientCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NwFcGrLcsRate = WelvaraCalc.Division(this.VreEfaecaliumEpisodeCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NwScGrrsRate = WelvaraCalc.Division(this.VreFaeciumPatientCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NwScGrLcsRate = WelvaraCalc.Division(this.VreFaeciumEpisodeCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NtDcGrrsRate = WelvaraCalc.Division(this.CrEcoliPatientCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NtDcGrLcsRate = WelvaraCalc.Division(this.CrEcoliEpisodeCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NtFyGrrsRate = WelvaraCalc.Division(this.CrKlebsiellaPatientCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NtFyGrLcsRate = WelvaraCalc.Division(this.CrKlebsiellaEpisodeCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NtBmGrrsRate = WelvaraCalc.Division(this.CrAbaumanniiPatientCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NtBmGrLcsRate = WelvaraCalc.Division(this.CrAbaumanniiEpisodeCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NtTlGrrsRate = WelvaraCalc.Division(this.CrPaeruginosaPatientCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
-            this.NtTlGrLcsRate = WelvaraCalc.Division(this.CrPaeruginosaEpisodeCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
+            this.NjGrrsRate = WelvaraCalc.Division(this.NjGrrs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NjGrLcsRate = WelvaraCalc.Division(this.NjGrLcs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NwFcGrrsRate = WelvaraCalc.Division(this.NwFcGrrs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NwFcGrLcsRate = WelvaraCalc.Division(this.NwFcGrLcs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NwScGrrsRate = WelvaraCalc.Division(this.NwScGrrs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NwScGrLcsRate = WelvaraCalc.Division(this.NwScGrLcs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NtDcGrrsRate = WelvaraCalc.Division(this.NtDcGrrs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NtDcGrLcsRate = WelvaraCalc.Division(this.NtDcGrLcs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NtFyGrrsRate = WelvaraCalc.Division(this.NtFyGrrs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NtFyGrLcsRate = WelvaraCalc.Division(this.NtFyGrLcs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NtBmGrrsRate = WelvaraCalc.Division(this.NtBmGrrs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NtBmGrLcsRate = WelvaraCalc.Division(this.NtBmGrLcs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NtTlGrrsRate = WelvaraCalc.Division(this.NtTlGrrs * 100, this.TqZyhzZs, 2).CDecimal(0);
+            this.NtTlGrLcsRate = WelvaraCalc.Division(this.NtTlGrLcs * 100, this.TqZyhzZs, 2).CDecimal(0);
             // Resistance share among isolates uses the resistant isolates as numerator and all
             // isolates of that species as base. For example, 15 MRSA of 60 S. aureus isolates give
             // 1500 / 60 = 25. CheckData keeps the numerator no larger than the base, so a saved
             // report yields at most 100 here.
-            this.JcJhptqLcsRate = WelvaraCalc.Division(this.MrsaIsolateCount * 100, this.StaphAureusIsolateCount, 2).CDecimal(0);
-            this.JcFcLcsRate = WelvaraCalc.Division(this.VreEfaecaliumIsolateCount * 100, this.EnterococcusIsolateCount, 2).CDecimal(0);
-            this.JcScLcsRate = WelvaraCalc.Division(this.VreFaeciumIsolateCount * 100, this.FaeciumIsolateCount, 2).CDecimal(0);
-            this.JcDcLcsRate = WelvaraCalc.Division(this.CrEcoliIsolateCount * 100, this.EcoliIsolateCount, 2).CDecimal(0);
-            this.JcFyLcsRate = WelvaraCalc.Division(this.CrKlebsiellaIsolateCount * 100, this.KlebsiellaIsolateCount, 2).CDecimal(0);
-            this.JcBmLcsRate = WelvaraCalc.Division(this.CrAbaumanniiIsolateCount * 100, this.AbaumanniiIsolateCount, 2).CDecimal(0);
-            this.JcTlLcsRate = WelvaraCalc.Division(this.CrPaeruginosaIsolateCount * 100, this.PaeruginosaIsolateCount, 2).CDecimal(0);
+            this.JcJhptqLcsRate = WelvaraCalc.Division(this.JcNjLcs * 100, this.JcJhptqLcs, 2).CDecimal(0);
+            this.JcFcLcsRate = WelvaraCalc.Division(this.JcNwgFcLcs * 100, this.JcFcLcs, 2).CDecimal(0);
+            this.JcScLcsRate = WelvaraCalc.Division(this.JcNwgScLcs * 100, this.JcScLcs, 2).CDecimal(0);
+            this.JcDcLcsRate = WelvaraCalc.Division(this.JcNtDcLcs * 100, this.JcDcLcs, 2).CDecimal(0);
+            this.JcFyLcsRate = WelvaraCalc.Division(this.JcNtFyLcs * 100, this.JcFyLcs, 2).CDecimal(0);
+            this.JcBmLcsRate = WelvaraCalc.Division(this.JcNtBmLcs * 100, this.JcBmLcs, 2).CDecimal(0);
+            this.JcTlLcsRate = WelvaraCalc.Division(this.JcNtTlLcs * 100, this.JcTlLcs, 2).CDecimal(0);
             // Hand-hygiene compliance is actual over required. For example, 450 performed of 600
             // required gives 45000 / 600 = 75.
-            this.TqDczYswscsRate = WelvaraCalc.Division(this.HandHygieneActualCount * 100, this.HandHygieneRequiredCount, 2).CDecimal(0);
-            this.ZyhzSyKjywrsRate = WelvaraCalc.Division(this.AntibioticUserCount * 100, this.PeriodInpatientTotal, 2).CDecimal(0);
+            this.TqDczYswscsRate = WelvaraCalc.Division(this.SdcSjSwscs * 100, this.TqDczYswscs, 2).CDecimal(0);
+            this.ZyhzSyKjywrsRate = WelvaraCalc.Division(this.ZyhzSyKjywrs * 100, this.TqZyhzZs, 2).CDecimal(0);
             // This is the share of therapeutic antibiotic users who had a specimen sent first. For
             // example, 30 specimens for 50 users gives 60.
-            this.TqZyhzKjywrsRate = WelvaraCalc.Division(this.TherapeuticSpecimenSentCount * 100, this.TherapeuticAntibioticUserCount, 2).CDecimal(0);
-            this.TqIlqkHzLcsRate = WelvaraCalc.Division(this.CleanSurgeryProphylaxisCount * 100, this.CleanSurgeryPatientCount, 2).CDecimal(0);
-            this.IlqkGrLcsRate = WelvaraCalc.Division(this.CleanSurgerySiteInfectionCount * 100, this.CleanSurgeryPatientCount, 2).CDecimal(0);
+            this.TqZyhzKjywrsRate = WelvaraCalc.Division(this.ZyhzKjywBbSjs * 100, this.TqZyhzKjywrs, 2).CDecimal(0);
+            this.TqIlqkHzLcsRate = WelvaraCalc.Division(this.IlqkYfkjywLcs * 100, this.TqIlqkHzLcs, 2).CDecimal(0);
+            this.IlqkGrLcsRate = WelvaraCalc.Division(this.IlqkGrLcs * 100, this.TqIlqkHzLcs, 2).CDecimal(0);
             // Device densities use the same scale of 100 over device-days. For example, 3
             // catheter-related bloodstream episodes over 1500 central-catheter days give 300 /
             // 1500 = 0.2 per 100 catheter days.
-            this.TqhzXgndgZtsRate = WelvaraCalc.Division(this.CrbsiEpisodeCount * 100, this.CentralCatheterDays, 2).CDecimal(0);
+            this.TqhzXgndgZtsRate = WelvaraCalc.Division(this.ZyxgdgGrLcs * 100, this.TqhzXgndgZts, 2).CDecimal(0);
             // Ventilator days are the base here. For example, 4 VAP episodes over 800 ventilator
             // days give 400 / 800 = 0.5.
-            this.TqzygzHxjZtsRate = WelvaraCalc.Division(this.VapEpisodeCount * 100, this.VentilatorDays, 2).CDecimal(0);
+            this.TqzygzHxjZtsRate = WelvaraCalc.Division(this.ZyhzVapLcs * 100, this.TqzygzHxjZts, 2).CDecimal(0);
             // Urinary catheter days are the base here. For example, 2 CAUTI episodes over 1000
             // catheter days give 200 / 1000 = 0.2.
-            this.TqzyhzDngZtsRate = WelvaraCalc.Division(this.CautiEpisodeCount * 100, this.CatheterDays, 2).CDecimal(0);
+            this.TqzyhzDngZtsRate = WelvaraCalc.Division(this.XfsDngGrLcs * 100, this.TqzyhzDngZts, 2).CDecimal(0);
         }
 
         #region 新版指标填报页面要用到的字段
@@ -732,13 +732,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 是否上半年数据
         /// </summary>
-        public int? IsReported
+        public int? IsSbn
         {
             get { return isReported; }
             set
             {
                 isReported = value;
-                OnPropertyChanged("IsReported");
+                OnPropertyChanged("IsSbn");
             }
         }
 
@@ -746,13 +746,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 新发生感染总人数
         /// </summary>
-        public int? NewInfectionPatientCount
+        public int? XfsGrZrs
         {
             get { return newInfectionPatientCount; }
             set
             {
                 newInfectionPatientCount = value;
-                OnPropertyChanged("NewInfectionPatientCount");
+                OnPropertyChanged("XfsGrZrs");
             }
         }
 
@@ -760,13 +760,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 新发生感染总例次数
         /// </summary>
-        public int? NewInfectionEpisodeCount
+        public int? XfsGrZlcs
         {
             get { return newInfectionEpisodeCount; }
             set
             {
                 newInfectionEpisodeCount = value;
-                OnPropertyChanged("NewInfectionEpisodeCount");
+                OnPropertyChanged("XfsGrZlcs");
             }
         }
 
@@ -774,13 +774,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 同期住院患者总数
         /// </summary>
-        public int? PeriodInpatientTotal
+        public int? TqZyhzZs
         {
             get { return periodInpatientTotal; }
             set
             {
                 periodInpatientTotal = value;
-                OnPropertyChanged("PeriodInpatientTotal");
+                OnPropertyChanged("TqZyhzZs");
             }
         }
 
@@ -788,13 +788,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 确定时点感染患者人数
         /// </summary>
-        public int? PointInfectedPatientCount
+        public int? QdsdGrhzrs
         {
             get { return pointInfectedPatientCount; }
             set
             {
                 pointInfectedPatientCount = value;
-                OnPropertyChanged("PointInfectedPatientCount");
+                OnPropertyChanged("QdsdGrhzrs");
             }
         }
 
@@ -802,13 +802,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 确定时点感染患者例次数
         /// </summary>
-        public int? PointInfectedEpisodeCount
+        public int? QdsdGrhzLcs
         {
             get { return pointInfectedEpisodeCount; }
             set
             {
                 pointInfectedEpisodeCount = value;
-                OnPropertyChanged("PointInfectedEpisodeCount");
+                OnPropertyChanged("QdsdGrhzLcs");
             }
         }
 
@@ -816,13 +816,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 确定时点住院患者人数	
         /// </summary>
-        public int? PointInpatientCount
+        public int? QdsdZyHzrs
         {
             get { return pointInpatientCount; }
             set
             {
                 pointInpatientCount = value;
-                OnPropertyChanged("PointInpatientCount");
+                OnPropertyChanged("QdsdZyHzrs");
             }
         }
 
@@ -830,13 +830,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 漏报感染例数
         /// </summary>
-        public int? UnreportedInfectionCount
+        public int? LbGrbls
         {
             get { return unreportedInfectionCount; }
             set
             {
                 unreportedInfectionCount = value;
-                OnPropertyChanged("UnreportedInfectionCount");
+                OnPropertyChanged("LbGrbls");
             }
         }
 
@@ -844,13 +844,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 耐甲氧西林金葡菌感染人数
         /// </summary>
-        public int? MrsaInfectedPatientCount
+        public int? NjGrrs
         {
             get { return mrsaInfectedPatientCount; }
             set
             {
                 mrsaInfectedPatientCount = value;
-                OnPropertyChanged("MrsaInfectedPatientCount");
+                OnPropertyChanged("NjGrrs");
             }
         }
 
@@ -858,13 +858,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 耐甲氧西林金葡菌感染例次数
         /// </summary>
-        public int? MrsaInfectionEpisodeCount
+        public int? NjGrLcs
         {
             get { return mrsaInfectionEpisodeCount; }
             set
             {
                 mrsaInfectionEpisodeCount = value;
-                OnPropertyChanged("MrsaInfectionEpisodeCount");
+                OnPropertyChanged("NjGrLcs");
             }
         }
 
@@ -872,13 +872,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 院内耐药粪肠球菌感染人数
         /// </summary>
-        public int? VreEfaecaliumPatientCount
+        public int? NwFcGrrs
         {
             get { return vreEfaecaliumPatientCount; }
             set
             {
                 vreEfaecaliumPatientCount = value;
-                OnPropertyChanged("VreEfaecaliumPatientCount");
+                OnPropertyChanged("NwFcGrrs");
             }
         }
 
@@ -886,13 +886,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 院内耐药粪肠球菌感染例次数
         /// </summary>
-        public int? VreEfaecaliumEpisodeCount
+        public int? NwFcGrLcs
         {
             get { return vreEfaecaliumEpisodeCount; }
             set
             {
                 vreEfaecaliumEpisodeCount = value;
-                OnPropertyChanged("VreEfaecaliumEpisodeCount");
+                OnPropertyChanged("NwFcGrLcs");
             }
         }
 
@@ -900,13 +900,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 院内耐药屎肠球菌感染人数
         /// </summary>
-        public int? VreFaeciumPatientCount
+        public int? NwScGrrs
         {
             get { return vreFaeciumPatientCount; }
             set
             {
                 vreFaeciumPatientCount = value;
-                OnPropertyChanged("VreFaeciumPatientCount");
+                OnPropertyChanged("NwScGrrs");
             }
         }
 
@@ -914,13 +914,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 院内耐药屎肠球菌感染例次数
         /// </summary>
-        public int? VreFaeciumEpisodeCount
+        public int? NwScGrLcs
         {
             get { return vreFaeciumEpisodeCount; }
             set
             {
                 vreFaeciumEpisodeCount = value;
-                OnPropertyChanged("VreFaeciumEpisodeCount");
+                OnPropertyChanged("NwScGrLcs");
             }
         }
 
@@ -928,13 +928,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 院内耐药大肠埃希菌感染人数
         /// </summary>
-        public int? CrEcoliPatientCount
+        public int? NtDcGrrs
         {
             get { return crEcoliPatientCount; }
             set
             {
                 crEcoliPatientCount = value;
-                OnPropertyChanged("CrEcoliPatientCount");
+                OnPropertyChanged("NtDcGrrs");
             }
         }
 
@@ -942,13 +942,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 院内耐药大肠埃希菌感染例次数
         /// </summary>
-        public int? CrEcoliEpisodeCount
+        public int? NtDcGrLcs
         {
             get { return crEcoliEpisodeCount; }
             set
             {
                 crEcoliEpisodeCount = value;
-                OnPropertyChanged("CrEcoliEpisodeCount");
+                OnPropertyChanged("NtDcGrLcs");
             }
         }
 
@@ -956,13 +956,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 院内耐药肺炎克雷伯菌感染人数
         /// </summary>
-        public int? CrKlebsiellaPatientCount
+        public int? NtFyGrrs
         {
             get { return crKlebsiellaPatientCount; }
             set
             {
                 crKlebsiellaPatientCount = value;
-                OnPropertyChanged("CrKlebsiellaPatientCount");
+                OnPropertyChanged("NtFyGrrs");
             }
         }
 
@@ -970,13 +970,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 院内耐药肺炎克雷伯菌感染例次数
         /// </summary>
-        public int? CrKlebsiellaEpisodeCount
+        public int? NtFyGrLcs
         {
             get { return crKlebsiellaEpisodeCount; }
             set
             {
                 crKlebsiellaEpisodeCount = value;
-                OnPropertyChanged("CrKlebsiellaEpisodeCount");
+                OnPropertyChanged("NtFyGrLcs");
             }
         }
 
@@ -984,13 +984,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 院内耐药鲍曼不动杆菌感染人数
         /// </summary>
-        public int? CrAbaumanniiPatientCount
+        public int? NtBmGrrs
         {
             get { return crAbaumanniiPatientCount; }
             set
             {
                 crAbaumanniiPatientCount = value;
-                OnPropertyChanged("CrAbaumanniiPatientCount");
+                OnPropertyChanged("NtBmGrrs");
             }
         }
 
@@ -998,13 +998,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 院内耐药鲍曼不动杆菌感染例次数
         /// </summary>
-        public int? CrAbaumanniiEpisodeCount
+        public int? NtBmGrLcs
         {
             get { return crAbaumanniiEpisodeCount; }
             set
             {
                 crAbaumanniiEpisodeCount = value;
-                OnPropertyChanged("CrAbaumanniiEpisodeCount");
+                OnPropertyChanged("NtBmGrLcs");
             }
         }
 
@@ -1012,13 +1012,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 院内耐药铜绿假单胞菌感染人数
         /// </summary>
-        public int? CrPaeruginosaPatientCount
+        public int? NtTlGrrs
         {
             get { return crPaeruginosaPatientCount; }
             set
             {
                 crPaeruginosaPatientCount = value;
-                OnPropertyChanged("CrPaeruginosaPatientCount");
+                OnPropertyChanged("NtTlGrrs");
             }
         }
 
@@ -1026,13 +1026,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 院内耐药铜绿假单胞菌感染例次数	
         /// </summary>
-        public int? CrPaeruginosaEpisodeCount
+        public int? NtTlGrLcs
         {
             get { return crPaeruginosaEpisodeCount; }
             set
             {
                 crPaeruginosaEpisodeCount = value;
-                OnPropertyChanged("CrPaeruginosaEpisodeCount");
+                OnPropertyChanged("NtTlGrLcs");
             }
         }
 
@@ -1040,13 +1040,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出耐药金葡菌例次数
         /// </summary>
-        public int? MrsaIsolateCount
+        public int? JcNjLcs
         {
             get { return mrsaIsolateCount; }
             set
             {
                 mrsaIsolateCount = value;
-                OnPropertyChanged("MrsaIsolateCount");
+                OnPropertyChanged("JcNjLcs");
             }
         }
 
@@ -1054,13 +1054,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出金葡菌例次数	
         /// </summary>
-        public int? StaphAureusIsolateCount
+        public int? JcJhptqLcs
         {
             get { return staphAureusIsolateCount; }
             set
             {
                 staphAureusIsolateCount = value;
-                OnPropertyChanged("StaphAureusIsolateCount");
+                OnPropertyChanged("JcJhptqLcs");
             }
         }
 
@@ -1068,13 +1068,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出耐药粪肠球菌例次数	
         /// </summary>
-        public int? VreEfaecaliumIsolateCount
+        public int? JcNwgFcLcs
         {
             get { return vreEfaecaliumIsolateCount; }
             set
             {
                 vreEfaecaliumIsolateCount = value;
-                OnPropertyChanged("VreEfaecaliumIsolateCount");
+                OnPropertyChanged("JcNwgFcLcs");
             }
         }
 
@@ -1082,13 +1082,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出粪肠球菌例次数
         /// </summary>
-        public int? EnterococcusIsolateCount
+        public int? JcFcLcs
         {
             get { return enterococcusIsolateCount; }
             set
             {
                 enterococcusIsolateCount = value;
-                OnPropertyChanged("EnterococcusIsolateCount");
+                OnPropertyChanged("JcFcLcs");
             }
         }
 
@@ -1096,13 +1096,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出耐药屎肠球菌例次数	
         /// </summary>
-        public int? VreFaeciumIsolateCount
+        public int? JcNwgScLcs
         {
             get { return vreFaeciumIsolateCount; }
             set
             {
                 vreFaeciumIsolateCount = value;
-                OnPropertyChanged("VreFaeciumIsolateCount");
+                OnPropertyChanged("JcNwgScLcs");
             }
         }
 
@@ -1110,13 +1110,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出屎肠球菌例次数	
         /// </summary>
-        public int? FaeciumIsolateCount
+        public int? JcScLcs
         {
             get { return faeciumIsolateCount; }
             set
             {
                 faeciumIsolateCount = value;
-                OnPropertyChanged("FaeciumIsolateCount");
+                OnPropertyChanged("JcScLcs");
             }
         }
 
@@ -1124,13 +1124,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出耐药大肠埃希菌例次数	
         /// </summary>
-        public int? CrEcoliIsolateCount
+        public int? JcNtDcLcs
         {
             get { return crEcoliIsolateCount; }
             set
             {
                 crEcoliIsolateCount = value;
-                OnPropertyChanged("CrEcoliIsolateCount");
+                OnPropertyChanged("JcNtDcLcs");
             }
         }
 
@@ -1138,13 +1138,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出大肠埃希菌例次数	
         /// </summary>
-        public int? EcoliIsolateCount
+        public int? JcDcLcs
         {
             get { return ecoliIsolateCount; }
             set
             {
                 ecoliIsolateCount = value;
-                OnPropertyChanged("EcoliIsolateCount");
+                OnPropertyChanged("JcDcLcs");
             }
         }
 
@@ -1152,13 +1152,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出耐药肺炎克雷伯菌例次数
         /// </summary>
-        public int? CrKlebsiellaIsolateCount
+        public int? JcNtFyLcs
         {
             get { return crKlebsiellaIsolateCount; }
             set
             {
                 crKlebsiellaIsolateCount = value;
-                OnPropertyChanged("CrKlebsiellaIsolateCount");
+                OnPropertyChanged("JcNtFyLcs");
             }
         }
 
@@ -1166,13 +1166,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出肺炎克雷伯菌例次数	
         /// </summary>
-        public int? KlebsiellaIsolateCount
+        public int? JcFyLcs
         {
             get { return klebsiellaIsolateCount; }
             set
             {
                 klebsiellaIsolateCount = value;
-                OnPropertyChanged("KlebsiellaIsolateCount");
+                OnPropertyChanged("JcFyLcs");
             }
         }
 
@@ -1180,13 +1180,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出耐药鲍曼不动杆菌例次数	
         /// </summary>
-        public int? CrAbaumanniiIsolateCount
+        public int? JcNtBmLcs
         {
             get { return crAbaumanniiIsolateCount; }
             set
             {
                 crAbaumanniiIsolateCount = value;
-                OnPropertyChanged("CrAbaumanniiIsolateCount");
+                OnPropertyChanged("JcNtBmLcs");
             }
         }
 
@@ -1194,13 +1194,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出鲍曼不动杆菌例次数
         /// </summary>
-        public int? AbaumanniiIsolateCount
+        public int? JcBmLcs
         {
             get { return abaumanniiIsolateCount; }
             set
             {
                 abaumanniiIsolateCount = value;
-                OnPropertyChanged("AbaumanniiIsolateCount");
+                OnPropertyChanged("JcBmLcs");
             }
         }
 
@@ -1208,13 +1208,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出耐药铜绿假单胞菌例次数
         /// </summary>
-        public int? CrPaeruginosaIsolateCount
+        public int? JcNtTlLcs
         {
             get { return crPaeruginosaIsolateCount; }
             set
             {
                 crPaeruginosaIsolateCount = value;
-                OnPropertyChanged("CrPaeruginosaIsolateCount");
+                OnPropertyChanged("JcNtTlLcs");
             }
         }
 
@@ -1222,13 +1222,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检出铜绿假单胞菌例次数
         /// </summary>
-        public int? PaeruginosaIsolateCount
+        public int? JcTlLcs
         {
             get { return paeruginosaIsolateCount; }
             set
             {
                 paeruginosaIsolateCount = value;
-                OnPropertyChanged("PaeruginosaIsolateCount");
+                OnPropertyChanged("JcTlLcs");
             }
         }
 
@@ -1236,13 +1236,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 受调查实施手卫生次数
         /// </summary>
-        public int? HandHygieneActualCount
+        public int? SdcSjSwscs
         {
             get { return handHygieneActualCount; }
             set
             {
                 handHygieneActualCount = value;
-                OnPropertyChanged("HandHygieneActualCount");
+                OnPropertyChanged("SdcSjSwscs");
             }
         }
 
@@ -1250,13 +1250,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 同期调查中应实施手卫生次数
         /// </summary>
-        public int? HandHygieneRequiredCount
+        public int? TqDczYswscs
         {
             get { return handHygieneRequiredCount; }
             set
             {
                 handHygieneRequiredCount = value;
-                OnPropertyChanged("HandHygieneRequiredCount");
+                OnPropertyChanged("TqDczYswscs");
             }
         }
 
@@ -1264,13 +1264,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 住院患者使用抗菌药物人数
         /// </summary>
-        public int? AntibioticUserCount
+        public int? ZyhzSyKjywrs
         {
             get { return antibioticUserCount; }
             set
             {
                 antibioticUserCount = value;
-                OnPropertyChanged("AntibioticUserCount");
+                OnPropertyChanged("ZyhzSyKjywrs");
             }
         }
 
@@ -1278,13 +1278,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 住院患者治疗性应用抗菌药物标本送检数
         /// </summary>
-        public int? TherapeuticSpecimenSentCount
+        public int? ZyhzKjywBbSjs
         {
             get { return therapeuticSpecimenSentCount; }
             set
             {
                 therapeuticSpecimenSentCount = value;
-                OnPropertyChanged("TherapeuticSpecimenSentCount");
+                OnPropertyChanged("ZyhzKjywBbSjs");
             }
         }
 
@@ -1292,13 +1292,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 同期住院患者中应用使用抗菌药物人数
         /// </summary>
-        public int? TherapeuticAntibioticUserCount
+        public int? TqZyhzKjywrs
         {
             get { return therapeuticAntibioticUserCount; }
             set
             {
                 therapeuticAntibioticUserCount = value;
-                OnPropertyChanged("TherapeuticAntibioticUserCount");
+                OnPropertyChanged("TqZyhzKjywrs");
             }
         }
 
@@ -1306,13 +1306,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// I类切口手术预防应用抗菌药物例次数
         /// </summary>
-        public int? CleanSurgeryProphylaxisCount
+        public int? IlqkYfkjywLcs
         {
             get { return cleanSurgeryProphylaxisCount; }
             set
             {
                 cleanSurgeryProphylaxisCount = value;
-                OnPropertyChanged("CleanSurgeryProphylaxisCount");
+                OnPropertyChanged("IlqkYfkjywLcs");
             }
         }
 
@@ -1320,13 +1320,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 同期I类切口手术患者例次数
         /// </summary>
-        public int? CleanSurgeryPatientCount
+        public int? TqIlqkHzLcs
         {
             get { return cleanSurgeryPatientCount; }
             set
             {
                 cleanSurgeryPatientCount = value;
-                OnPropertyChanged("CleanSurgeryPatientCount");
+                OnPropertyChanged("TqIlqkHzLcs");
             }
         }
 
@@ -1334,13 +1334,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// I类切口手术感染例次数
         /// </summary>
-        public int? CleanSurgerySiteInfectionCount
+        public int? IlqkGrLcs
         {
             get { return cleanSurgerySiteInfectionCount; }
             set
             {
                 cleanSurgerySiteInfectionCount = value;
-                OnPropertyChanged("CleanSurgerySiteInfectionCount");
+                OnPropertyChanged("IlqkGrLcs");
             }
         }
 
@@ -1348,13 +1348,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 中央血管导管感染例次数
         /// </summary>
-        public int? CrbsiEpisodeCount
+        public int? ZyxgdgGrLcs
         {
             get { return crbsiEpisodeCount; }
             set
             {
                 crbsiEpisodeCount = value;
-                OnPropertyChanged("CrbsiEpisodeCount");
+                OnPropertyChanged("ZyxgdgGrLcs");
             }
         }
 
@@ -1362,13 +1362,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 同期患者血管内导管置总天数	
         /// </summary>
-        public int? CentralCatheterDays
+        public int? TqhzXgndgZts
         {
             get { return centralCatheterDays; }
             set
             {
                 centralCatheterDays = value;
-                OnPropertyChanged("CentralCatheterDays");
+                OnPropertyChanged("TqhzXgndgZts");
             }
         }
 
@@ -1390,13 +1390,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 住院患者发生VAP例次数
         /// </summary>
-        public int? VapEpisodeCount
+        public int? ZyhzVapLcs
         {
             get { return vapEpisodeCount; }
             set
             {
                 vapEpisodeCount = value;
-                OnPropertyChanged("VapEpisodeCount");
+                OnPropertyChanged("ZyhzVapLcs");
             }
         }
 
@@ -1404,13 +1404,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 同期住院患者使用呼吸机总天数
         /// </summary>
-        public int? VentilatorDays
+        public int? TqzygzHxjZts
         {
             get { return ventilatorDays; }
             set
             {
                 ventilatorDays = value;
-                OnPropertyChanged("VentilatorDays");
+                OnPropertyChanged("TqzygzHxjZts");
             }
         }
 
@@ -1432,13 +1432,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 新发生导尿管相关泌尿系统感染例次数
         /// </summary>
-        public int? CautiEpisodeCount
+        public int? XfsDngGrLcs
         {
             get { return cautiEpisodeCount; }
             set
             {
                 cautiEpisodeCount = value;
-                OnPropertyChanged("CautiEpisodeCount");
+                OnPropertyChanged("XfsDngGrLcs");
             }
         }
 
@@ -1446,13 +1446,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 同期住院患者导尿管总天数
         /// </summary>
-        public int? CatheterDays
+        public int? TqzyhzDngZts
         {
             get { return catheterDays; }
             set
             {
                 catheterDays = value;
-                OnPropertyChanged("CatheterDays");
+                OnPropertyChanged("TqzyhzDngZts");
             }
         }
 
@@ -1474,13 +1474,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 新发生调查数据
         /// </summary>
-        public string NewInfectionSurveyData
+        public string XfsJcsj
         {
             get { return newInfectionSurveyData; }
             set
             {
                 newInfectionSurveyData = value;
-                OnPropertyChanged("NewInfectionSurveyData");
+                OnPropertyChanged("XfsJcsj");
             }
         }
 
@@ -1488,13 +1488,13 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 确定时点调查数据
         /// </summary>
-        public string PointSurveyData
+        public string QdsdJcsj
         {
             get { return pointSurveyData; }
             set
             {
                 pointSurveyData = value;
-                OnPropertyChanged("PointSurveyData");
+                OnPropertyChanged("QdsdJcsj");
             }
         }
         #endregion
@@ -1511,7 +1511,7 @@ namespace IMServiceModel.ViewModel
             // years ahead, and IsSbn always 1.
             for (int i = 0; i < 5; i++)
             {
-                InfectionIndicatorListItem vo = new InfectionIndicatorListItem();
+                VSsxzbYyLbData vo = new VSsxzbYyLbData();
                 vo.ID = i;
                 vo.IsSbn = 1;
                 vo.Year = DateTime.Now.Year + i;
@@ -1527,15 +1527,15 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 医院类别名录
         /// </summary>
-        public List<InfectionIndicatorListItem> YyList { get; set; }
+        public List<VSsxzbYyLbData> YyList { get; set; }
 
         /// <summary>
         /// YyList starts as an empty list so that GetData and GetDataTest can clear it or add to it
         /// without a null check.
         /// </summary>
-        public InfectionIndicatorViewModel()
+        public VSsxYygrzlzb()
         {
-            YyList = new List<InfectionIndicatorListItem>();
+            YyList = new List<VSsxzbYyLbData>();
         }
 
         #endregion

@@ -14,7 +14,7 @@ namespace IMServiceModel.ViewModel
     /// name, so the names passed to OnPropertyChanged must match the property names for bindings to
     /// refresh.
     /// </summary>
-    public class InfectionMatchCaseViewModel:NotifyPropertyChangedBase
+    public class InfectionCaseDetail:NotifyPropertyChangedBase
     {
         private int iD;
         private string code;
@@ -60,7 +60,7 @@ namespace IMServiceModel.ViewModel
         /// Each construction makes two synchronous service calls, so building this model blocks
         /// until both return.
         /// </summary>
-        public InfectionMatchCaseViewModel()
+        public InfectionCaseDetail()
         {
             // The default date range runs from one year before now up to now, both taken from the
             // local clock.
@@ -92,7 +92,7 @@ namespace IMServiceModel.ViewModel
         {
             ID = model.ID;
             Code = model.Code;
-            MatchGroup = model.Djz;
+            Djz = model.Djz;
             Name11 = model.Name11;
             Name12 = model.Name12;
             Ryks11 = model.Ryks11;
@@ -109,9 +109,9 @@ namespace IMServiceModel.ViewModel
             ControlFrequentReadmission = model.IsFfzy12;
             CaseImmunodeficiency = model.IsZlAz11;
             ControlImmunodeficiency = model.IsZlAz12;
-            CaseStayStart = model.Rzkssj11;
+            Rzkssj11 = model.Rzkssj11;
             ControlStayStart = model.Rzkssj12;
-            CaseDischargeTime = model.Cysj11;
+            Cysj11 = model.Cysj11;
             ControlDischargeTime = model.Cysj12;
             CaseDiedInHospital = model.IsSw11;
             ControlDiedInHospital = model.IsSw12;
@@ -123,7 +123,7 @@ namespace IMServiceModel.ViewModel
             ControlInfectionDate = model.Grrq12;
             CaseConditionScore = model.Bqfz11;
             ControlConditionScore = model.Bqfz12;
-            CaseAdmissionTime = model.Rysj11;
+            Rysj11 = model.Rysj11;
             ControlAdmissionTime = model.Rysj12;
             // Marks the form as loaded from existing data, and ViewModelToDTO carries this state
             // back out.
@@ -140,7 +140,7 @@ namespace IMServiceModel.ViewModel
             {
                 ID = ID,
                 Code = Code,
-                Djz = MatchGroup,
+                Djz = Djz,
                 Name11 = Name11,
                 Name12 = Name12,
                 Ryks11 = Ryks11,
@@ -157,9 +157,9 @@ namespace IMServiceModel.ViewModel
                 IsFfzy12 = ControlFrequentReadmission,
                 IsZlAz11 = CaseImmunodeficiency,
                 IsZlAz12 = ControlImmunodeficiency,
-                Rzkssj11 = CaseStayStart,
+                Rzkssj11 = Rzkssj11,
                 Rzkssj12 = ControlStayStart,
-                Cysj11 = CaseDischargeTime,
+                Cysj11 = Cysj11,
                 Cysj12 = ControlDischargeTime,
                 IsSw11 = CaseDiedInHospital,
                 IsSw12 = ControlDiedInHospital,
@@ -172,7 +172,7 @@ namespace IMServiceModel.ViewModel
                 
                 Bqfz11 = CaseConditionScore,
                 Bqfz12 = ControlConditionScore,
-                Rysj11 = CaseAdmissionTime,
+                Rysj11 = Rysj11,
                 Rysj12 = ControlAdmissionTime,
                 
                 MDSTATE = MDSTATE
@@ -189,9 +189,9 @@ namespace IMServiceModel.ViewModel
         public string CheckData()
         {
             System.Text.StringBuilder strB = new System.Text.StringBuilder();
-            // MatchGroup is an int?, so input that is not a number reaches here as null. That is
+            // Djz is an int?, so input that is not a number reaches here as null. That is
             // why this message asks for a number.
-            if (!MatchGroup.HasValue)
+            if (!Djz.HasValue)
             {
                 strB.AppendLine("请填写当前病例与对照为第几组并且为数字。");
             }
@@ -260,11 +260,11 @@ namespace IMServiceModel.ViewModel
             {
                 strB.AppendLine("请选择病情分值。");
             }
-            if (!CaseAdmissionTime.HasValue || !ControlAdmissionTime.HasValue)
+            if (!Rysj11.HasValue || !ControlAdmissionTime.HasValue)
             {
                 strB.AppendLine("请选择入院时间。");
             }
-            if (!CaseDischargeTime.HasValue||!ControlDischargeTime.HasValue)
+            if (!Cysj11.HasValue||!ControlDischargeTime.HasValue)
             {
                 strB.AppendLine("请选择出院时间。");
             }
@@ -290,14 +290,14 @@ namespace IMServiceModel.ViewModel
             // All four times must be present before ordering is checked. A missing time is already
             // reported above, so it does not also raise an ordering error. Equal admission and
             // discharge times fail.
-            if (CaseAdmissionTime.HasValue && ControlAdmissionTime.HasValue && CaseDischargeTime.HasValue && ControlDischargeTime.HasValue
-                && (ControlAdmissionTime >=ControlDischargeTime || CaseAdmissionTime >= CaseDischargeTime))
+            if (Rysj11.HasValue && ControlAdmissionTime.HasValue && Cysj11.HasValue && ControlDischargeTime.HasValue
+                && (ControlAdmissionTime >=ControlDischargeTime || Rysj11 >= Cysj11))
             {
                 strB.AppendLine("入院时间应小于出院时间。");
             }
             // Comparisons on nullable DateTime values are false when either side is null, so this
             // fires only when both dates are set and infection is on or after discharge.
-            if ( CaseInfectionDate >= CaseDischargeTime)
+            if ( CaseInfectionDate >= Cysj11)
             {
                 strB.AppendLine("感染日期应小于出院时间。");
             }
@@ -381,13 +381,13 @@ namespace IMServiceModel.ViewModel
             }
         }
 
-        public int? MatchGroup
+        public int? Djz
         {
             get { return matchGroup; }
             set
             {
                 matchGroup = value;
-                OnPropertyChanged("MatchGroup");
+                OnPropertyChanged("Djz");
             }
         }
 
@@ -627,13 +627,13 @@ namespace IMServiceModel.ViewModel
             }
         }
 
-        public DateTime? CaseStayStart
+        public DateTime? Rzkssj11
         {
             get { return caseStayStart; }
             set
             {
                 caseStayStart = value;
-                OnPropertyChanged("CaseStayStart");
+                OnPropertyChanged("Rzkssj11");
             }
         }
 
@@ -647,13 +647,13 @@ namespace IMServiceModel.ViewModel
             }
         }
 
-        public DateTime? CaseDischargeTime
+        public DateTime? Cysj11
         {
             get { return caseDischargeTime; }
             set
             {
                 caseDischargeTime = value;
-                OnPropertyChanged("CaseDischargeTime");
+                OnPropertyChanged("Cysj11");
             }
         }
 
@@ -821,13 +821,13 @@ namespace IMServiceModel.ViewModel
             }
         }
 
-        public DateTime? CaseAdmissionTime
+        public DateTime? Rysj11
         {
             get { return caseAdmissionTime; }
             set
             {
                 caseAdmissionTime = value;
-                OnPropertyChanged("CaseAdmissionTime");
+                OnPropertyChanged("Rysj11");
             }
         }
 

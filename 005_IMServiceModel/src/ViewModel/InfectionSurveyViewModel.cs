@@ -5,16 +5,16 @@ namespace IMServiceModel.ViewModel
     ///<summary>
     ///医疗机构医院感染管理本底调查表
     ///</summary>
-    public class InfectionSurveyViewModel : SysPub.NotifyPropertyChangedBase
+    public class HospitalInfo : SysPub.NotifyPropertyChangedBase
     {
         /// <summary>
         /// A new form starts with an empty staff list, so CheckData and ViewModelToDTO can run
         /// before any DTO is loaded.
         /// </summary>
-        public InfectionSurveyViewModel()
+        public HospitalInfo()
         {
            
-            this.RyjgList = new System.Collections.Generic.List<StaffStructureViewModel>();
+            this.RyjgList = new System.Collections.Generic.List<RyItem>();
         }
 
         public void DTOToViewModel(InfectionMonitorDTO.InfectionSurveyDto model)
@@ -137,13 +137,13 @@ namespace IMServiceModel.ViewModel
             this.SterilizationPhysicalMethods = model.CzXdfs;
             // A new list is built, so rows already present are not kept. Each DTO row gets its own
             // staff view model.
-            this.RyjgList = new System.Collections.Generic.List<StaffStructureViewModel>();
+            this.RyjgList = new System.Collections.Generic.List<RyItem>();
             // A null staff list in the DTO leaves an empty list here, never null.
             if (model.RyjgList != null)
             {
                 model.RyjgList.ForEach(n =>
                 {
-                    StaffStructureViewModel _viewModel = new StaffStructureViewModel();
+                    RyItem _viewModel = new RyItem();
                     _viewModel.DTOToViewModel(n);
                     this.RyjgList.Add(_viewModel);
                 });
@@ -2218,11 +2218,11 @@ namespace IMServiceModel.ViewModel
                 this.OnPropertyChanged("SterilizationPhysicalMethods");
             }
         }
-        System.Collections.Generic.List<StaffStructureViewModel> ryjgList;
+        System.Collections.Generic.List<RyItem> ryjgList;
         /// <summary>
         /// 人员结构
         ///</summary>
-        public System.Collections.Generic.List<StaffStructureViewModel> RyjgList
+        public System.Collections.Generic.List<RyItem> RyjgList
         {
             get { return ryjgList; }
             set

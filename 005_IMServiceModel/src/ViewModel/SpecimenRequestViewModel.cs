@@ -9,14 +9,14 @@ namespace IMServiceModel.ViewModel
     /// <summary>
     /// 申请单住院信息
     /// </summary>
-    public class SpecimenRequestViewModel : NotifyPropertyChangedBase
+    public class VJysqdbrxq : NotifyPropertyChangedBase
     {
         /// <summary>
         /// Constructing this model runs InitData, which makes two service calls and two local
         /// dictionary loads. The list fields are initialised before this body runs, so InitData can
         /// fill them.
         /// </summary>
-        public SpecimenRequestViewModel()
+        public VJysqdbrxq()
         {
             InitData();
         }
@@ -211,18 +211,18 @@ namespace IMServiceModel.ViewModel
             this.HasSickDays = SysPub.WelvaraConvert.CBool(model.Wjxjxtq);
             this.CuredSickDays = model.Wcjxtqts;
             this.InfectedSickDays = model.Ycjxtqts;
-            // The switch comes before CorrectionMeasureDetail, which its setter clears when it is
+            // The switch comes before Azzxjmzgqk, which its setter clears when it is
             // true.
             this.HasCorrectionMeasure = SysPub.WelvaraConvert.CBool(model.Wazzxjmzg);
-            this.CorrectionMeasureDetail = model.Azzxjmzgqk;
+            this.Azzxjmzgqk = model.Azzxjmzgqk;
             // Setting HasNegativeResult to true forces IsPositive and Azng to false, so both are
             // read after it. Otherwise the stored values would be overwritten.
             this.HasNegativeResult = SysPub.WelvaraConvert.CBool(model.Wazngwg);
             this.IsPositive = SysPub.WelvaraConvert.CBool(model.Azwg);
             this.Azng = SysPub.WelvaraConvert.CBool(model.Azng);
-            // The switch comes before OtherMeasureDetail, which its setter clears when it is true.
+            // The switch comes before Qtyccz, which its setter clears when it is true.
             this.HasOtherMeasure = SysPub.WelvaraConvert.CBool(model.Wqtyccz);
-            this.OtherMeasureDetail = model.Qtyccz;
+            this.Qtyccz = model.Qtyccz;
             this.ReportResultTime = model.Bxbjsryssjrq;
             this.ReportResultPrice = model.Bxbjsrysjg;
             this.ReportReexamTime = model.Bxbjsjccreqhsjrq;
@@ -252,11 +252,11 @@ namespace IMServiceModel.ViewModel
             this.IsPatientIsolated = SysPub.WelvaraConvert.CBool(model.Hzzzjs);
             this.HasUnknownCause = SysPub.WelvaraConvert.CBool(model.Gscnyy);
             this.HasOtherCause = SysPub.WelvaraConvert.CBool(model.Jmcwyy);
-            // The switch comes before DrugTreatmentDetail, which its setter clears when it is
+            // The switch comes before Myzczl, which its setter clears when it is
             // true.
             this.HasDrugTreatment = SysPub.WelvaraConvert.CBool(model.Wgymyzczl);
-            this.DrugTreatmentDetail = model.Myzczl;
-            this.ProtonPumpInhibitor = model.PPI;
+            this.Myzczl = model.Myzczl;
+            this.PPI = model.PPI;
             // A record whose ID is above zero is marked for update; an ID of 0 or below is marked
             // as new. Because Save reloads the record and this line runs again, the state follows
             // whatever ID the server returns.
@@ -335,12 +335,12 @@ namespace IMServiceModel.ViewModel
                 Wcjxtqts = this.CuredSickDays,
                 Ycjxtqts = this.InfectedSickDays,
                 Wazzxjmzg = this.HasCorrectionMeasure,
-                Azzxjmzgqk = this.CorrectionMeasureDetail,
+                Azzxjmzgqk = this.Azzxjmzgqk,
                 Wazngwg = this.HasNegativeResult,
                 Azwg = this.IsPositive,
                 Azng = this.Azng,
                 Wqtyccz = this.HasOtherMeasure,
-                Qtyccz = this.OtherMeasureDetail,
+                Qtyccz = this.Qtyccz,
                 Bxbjsryssjrq = this.ReportResultTime,
                 Bxbjsrysjg = this.ReportResultPrice,
                 Bxbjsjccreqhsjrq = this.ReportReexamTime,
@@ -371,8 +371,8 @@ namespace IMServiceModel.ViewModel
                 Gscnyy = this.HasUnknownCause,
                 Jmcwyy = this.HasOtherCause,
                 Wgymyzczl = this.HasDrugTreatment,
-                Myzczl = this.DrugTreatmentDetail,
-                PPI = this.ProtonPumpInhibitor,
+                Myzczl = this.Myzczl,
+                PPI = this.PPI,
                 MDSTATE = this.MDSTATE
             };
         }
@@ -1243,7 +1243,7 @@ namespace IMServiceModel.ViewModel
         }
 
         /// <summary>
-        /// True disables and clears CorrectionMeasureDetail. False re-enables it with the text left
+        /// True disables and clears Azzxjmzgqk. False re-enables it with the text left
         /// empty.
         /// </summary>
         public bool HasCorrectionMeasure
@@ -1277,16 +1277,16 @@ namespace IMServiceModel.ViewModel
 
         private void SetJmzgNull()
         {
-            CorrectionMeasureDetail = null;
+            Azzxjmzgqk = null;
         }
 
-        public string CorrectionMeasureDetail
+        public string Azzxjmzgqk
         {
             get { return this.azzxjmzgqk; }
             set
             {
                 this.azzxjmzgqk = value;
-                this.OnPropertyChanged("CorrectionMeasureDetail");
+                this.OnPropertyChanged("Azzxjmzgqk");
             }
         }
 
@@ -1352,7 +1352,7 @@ namespace IMServiceModel.ViewModel
         }
 
         /// <summary>
-        /// True disables and clears OtherMeasureDetail. False re-enables it with the text left
+        /// True disables and clears Qtyccz. False re-enables it with the text left
         /// empty.
         /// </summary>
         public bool HasOtherMeasure
@@ -1386,16 +1386,16 @@ namespace IMServiceModel.ViewModel
 
         private void SetQtycczNull()
         {
-            OtherMeasureDetail = null;
+            Qtyccz = null;
         }
 
-        public string OtherMeasureDetail
+        public string Qtyccz
         {
             get { return this.qtyccz; }
             set
             {
                 this.qtyccz = value;
-                this.OnPropertyChanged("OtherMeasureDetail");
+                this.OnPropertyChanged("Qtyccz");
             }
         }
 
@@ -1690,7 +1690,7 @@ namespace IMServiceModel.ViewModel
         }
 
         /// <summary>
-        /// True disables and clears DrugTreatmentDetail. False re-enables it with the text left
+        /// True disables and clears Myzczl. False re-enables it with the text left
         /// empty.
         /// </summary>
         public bool HasDrugTreatment
@@ -1724,29 +1724,29 @@ namespace IMServiceModel.ViewModel
 
         private void SetMyzczlNull()
         {
-            DrugTreatmentDetail = null;
+            Myzczl = null;
         }
 
-        public string DrugTreatmentDetail
+        public string Myzczl
         {
             get { return this.myzczl; }
             set
             {
                 this.myzczl = value;
-                this.OnPropertyChanged("DrugTreatmentDetail");
+                this.OnPropertyChanged("Myzczl");
             }
         }
 
         /// <summary>
         /// PPI建议
         /// </summary>
-        public string ProtonPumpInhibitor
+        public string PPI
         {
             get { return this.pPI; }
             set
             {
                 this.pPI = value;
-                this.OnPropertyChanged("ProtonPumpInhibitor");
+                this.OnPropertyChanged("PPI");
             }
         }
         #endregion

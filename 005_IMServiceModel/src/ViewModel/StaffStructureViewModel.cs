@@ -9,13 +9,13 @@ namespace IMServiceModel.ViewModel
     /// <summary>
     ///医院感染管理（部队）调查表.人员结构报表数据层
     /// </summary>
-    public class StaffStructureViewModel : NotifyPropertyChangedBase
+    public class RyItem : NotifyPropertyChangedBase
     {
         /// <summary>
         /// Each instance builds its own option lists. Code and Name hold the same text, so
         /// whichever one a control binds to, the stored value is the displayed word.
         /// </summary>
-        public StaffStructureViewModel()
+        public RyItem()
         {
             CylxList = new List<SysPub.DBase>()
             {

@@ -7,7 +7,7 @@ namespace IMServiceModel.ViewModel
     /// <summary>
     /// 手术切口明细查询视图ViewModel
     /// </summary>
-    public class SurgicalInfectionReportViewModel
+    public class VRepSsxzb
     {
         private Nullable<DateTime> _SDate;
         /// <summary>
@@ -30,30 +30,30 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 统计范围
         /// </summary>
-        public string ScopeFilter { get; set; }
+        public string Tjfw { get; set; }
         /// <summary>
         /// 医院等级
         /// </summary>
-        public string HospitalGrade { get; set; }
+        public string Yydj { get; set; }
         /// <summary>
         /// 医院性质
         /// </summary>
-        public string HospitalNature { get; set; }
+        public string Yyxz { get; set; }
         /// <summary>
         /// 医院方位
         /// </summary>
-        public string HospitalRegion { get; set; }
+        public string Yyfw { get; set; }
         /// <summary>
         ///是否显示细则
         /// </summary>
-        public bool IsInDistrict { get; set; }
+        public bool Isxq { get; set; }
         /// <summary>
         /// 数据源
         /// </summary>
-        public List<InfectionIndicatorViewModel> RepStaticList { get; set; }
-        public SurgicalInfectionReportViewModel()
+        public List<VSsxYygrzlzb> RepStaticList { get; set; }
+        public VRepSsxzb()
         {
-            RepStaticList = new List<InfectionIndicatorViewModel>();
+            RepStaticList = new List<VSsxYygrzlzb>();
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace IMServiceModel.ViewModel
                 strError += Pub.CheckDataTimeIsAble("结束时间", EDate);
             }
             //对范围，等级，性质，方位只要其中一个选择，不能全部不选
-            if (ScopeFilter==null&&HospitalGrade==null&&HospitalNature==null&&HospitalRegion==null)
+            if (Tjfw==null&&Yydj==null&&Yyxz==null&&Yyfw==null)
             {
                 // A filter counts as chosen when it is non-null, so an empty string still passes
                 // this check.
@@ -92,7 +92,7 @@ namespace IMServiceModel.ViewModel
             if (string.IsNullOrEmpty(strError))
             {
                 // The service's return code becomes this method's result, and "0" means success.
-                strError = Pub.ImService.GetRepStaticSsxDataList(out tempList, Pub.lic,SDate.Value, EDate.Value,ScopeFilter,HospitalGrade,HospitalNature,HospitalRegion,Hosid, IsInDistrict);
+                strError = Pub.ImService.GetRepStaticSsxDataList(out tempList, Pub.lic,SDate.Value, EDate.Value,Tjfw,Yydj,Yyxz,Yyfw,Hosid, Isxq);
                 if (strError == "0")
                 {
                     // The list is replaced only on "0". Each row runs Calculation after
@@ -100,7 +100,7 @@ namespace IMServiceModel.ViewModel
                     RepStaticList.Clear();
                     tempList.ForEach(info =>
                      {
-                         InfectionIndicatorViewModel tmpview = new InfectionIndicatorViewModel();
+                         VSsxYygrzlzb tmpview = new VSsxYygrzlzb();
                          tmpview.DTOToViewModel(info);
                          tmpview.Calculation();
                          RepStaticList.Add(tmpview);

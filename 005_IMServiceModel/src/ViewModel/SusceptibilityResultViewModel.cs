@@ -8,9 +8,9 @@ namespace IMServiceModel.ViewModel
     /// <summary>
     /// 检验申请单结果一览表
     /// </summary>
-    public class SusceptibilityResultViewModel : SysPub.NotifyPropertyChangedBase
+    public class VJysqdResultZjb : SysPub.NotifyPropertyChangedBase
     {
-        public SusceptibilityResultViewModel()
+        public VJysqdResultZjb()
         {
 
         }

@@ -6,9 +6,9 @@ namespace IMServiceModel.ViewModel
     /// One row of the statistics grid. Every value, including date and age, stays the string the
     /// service sent.
     /// </summary>
-    public class TestStatisticsRowViewModel
+    public class VJysqdTjData
     {
-        public TestStatisticsRowViewModel()
+        public VJysqdTjData()
         {
 
         }
@@ -18,28 +18,28 @@ namespace IMServiceModel.ViewModel
         /// </summary>
         public void DtoToViewModel(TestStatisticsDto model)
         {
-            this.SubmittingHospitalName = model.Sjyymc;
-            this.SpecimenCode = model.Sjbh;
-            this.SpecimenStatus = model.Sjzt;
-            this.Department = model.Sz;
-            this.Area = model.Xq;
-            this.PatientName = model.Hzxm;
-            this.Gender = model.Xb;
-            // Age is kept as text, so no numeric range is enforced.
-            this.Age = model.Nl;
-            this.SpecimenType = model.Sjjm;
-            this.BodySite = model.Bbbw;
-            this.OtherBodySite = model.Qtbbbw;
-            // SpecimenDate stays a string, so sorting or filtering on it compares text, not dates.
-            this.SpecimenDate = model.Sjrq;
-            this.SpecimenScreeningResult = model.Sjxjpd;
-            this.IsolateType = model.Bblx;
-            this.OtherIsolateType = model.Bblxqt;
-            this.LabResult = model.Jyxjg;
-            this.OrganismName = model.Nmae;
-            this.ResultMethod = model.Ff;
-            this.Conclusion = model.Jg;
-            this.Judgement = model.Pd;
+            this.Sjyymc = model.Sjyymc;
+            this.Sjbh = model.Sjbh;
+            this.Sjzt = model.Sjzt;
+            this.Sz = model.Sz;
+            this.Xq = model.Xq;
+            this.Hzxm = model.Hzxm;
+            this.Xb = model.Xb;
+            // Nl is kept as text, so no numeric range is enforced.
+            this.Nl = model.Nl;
+            this.Sjjm = model.Sjjm;
+            this.Bbbw = model.Bbbw;
+            this.Qtbbbw = model.Qtbbbw;
+            // Sjrq stays a string, so sorting or filtering on it compares text, not dates.
+            this.Sjrq = model.Sjrq;
+            this.Sjxjpd = model.Sjxjpd;
+            this.Bblx = model.Bblx;
+            this.Bblxqt = model.Bblxqt;
+            this.Jyxjg = model.Jyxjg;
+            this.Nmae = model.Nmae;
+            this.Ff = model.Ff;
+            this.Jg = model.Jg;
+            this.Pd = model.Pd;
             // KPC, NDM, VIM, IMP and OXA are copied as separate columns, one per DTO field of the
             // same name.
             this.KPC = model.KPC;
@@ -47,15 +47,15 @@ namespace IMServiceModel.ViewModel
             this.VIM = model.VIM;
             this.IMP = model.IMP;
             this.OXA = model.OXA;
-            // Remark comes from the DTO's wjc field.
-            this.Remark = model.wjc;
+            // wjc comes from the DTO's wjc field.
+            this.wjc = model.wjc;
 
         }
 
         /// <summary>
         /// 送验医院名称
         /// </summary>
-        public string SubmittingHospitalName
+        public string Sjyymc
         {
             get;
             set;
@@ -63,7 +63,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 标本编号
         /// </summary>
-        public string SpecimenCode
+        public string Sjbh
         {
             get;
             set;
@@ -72,7 +72,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 样品状态
         /// </summary>
-        public string SpecimenStatus
+        public string Sjzt
         {
             get;
             set;
@@ -81,7 +81,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 省份
         /// </summary>
-        public string Department
+        public string Sz
         {
             get;
             set;
@@ -89,7 +89,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 地区
         /// </summary>
-        public string Area
+        public string Xq
         {
             get;
             set;
@@ -99,7 +99,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 患者姓名
         /// </summary>
-        public string PatientName
+        public string Hzxm
         {
             get;
             set;
@@ -108,7 +108,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 性别
         /// </summary>
-        public string Gender
+        public string Xb
         {
             get;
             set;
@@ -117,7 +117,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 年龄
         /// </summary>
-        public string Age
+        public string Nl
         {
             get;
             set;
@@ -126,7 +126,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 送验科室
         /// </summary>
-        public string SpecimenType
+        public string Sjjm
         {
             get;
             set;
@@ -134,7 +134,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 其它科室
         /// </summary>
-        public string OtherSpecimenType
+        public string Qtsjjm
         {
             get;
             set;
@@ -143,7 +143,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 病人床位
         /// </summary>
-        public string BodySite
+        public string Bbbw
         {
             get;
             set;
@@ -151,7 +151,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 其它病人床位
         /// </summary>
-        public string OtherBodySite
+        public string Qtbbbw
         {
             get;
             set;
@@ -160,7 +160,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 送验日期
         /// </summary>
-        public string SpecimenDate
+        public string Sjrq
         {
             get;
             set;
@@ -168,7 +168,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 是否心检
         /// </summary>
-        public string SpecimenScreeningResult
+        public string Sjxjpd
         {
             get;
             set;
@@ -177,7 +177,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 标本类型
         /// </summary>
-        public string IsolateType
+        public string Bblx
         {
             get;
             set;
@@ -185,7 +185,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 其他标本类型
         /// </summary>
-        public string OtherIsolateType
+        public string Bblxqt
         {
             get;
             set;
@@ -194,7 +194,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 检验项目
         /// </summary>
-        public string LabResult
+        public string Jyxjg
         {
             get;
             set;
@@ -204,25 +204,25 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 药敏结果
         /// </summary>
-        public string OrganismName
+        public string Nmae
         {
             get;
             set;
         }
      
-        public string ResultMethod
+        public string Ff
         {
             get;
             set;
         }
      
-        public string Conclusion
+        public string Jg
         {
             get;
             set;
         }
    
-        public string Judgement
+        public string Pd
         {
             get;
             set;
@@ -255,7 +255,7 @@ namespace IMServiceModel.ViewModel
             get;
             set;
         }
-        public string Remark
+        public string wjc
         {
             get;
             set;

@@ -6,15 +6,15 @@ namespace IMServiceModel.ViewModel
     /// <summary>
     /// 检验申请单统计 
     /// </summary>
-    public class TestStatisticsViewModel
+    public class VJysqdTj
     {
         /// <summary>
         /// 数据源
         /// </summary>
-        public List<TestStatisticsRowViewModel> CacheList { get; set; }
-        public TestStatisticsViewModel()
+        public List<VJysqdTjData> CacheList { get; set; }
+        public VJysqdTj()
         {
-            CacheList = new List<TestStatisticsRowViewModel>();
+            CacheList = new List<VJysqdTjData>();
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace IMServiceModel.ViewModel
                 CacheList.Clear();
                 tempList.ForEach(info =>
                 {
-                    TestStatisticsRowViewModel tmpview = new TestStatisticsRowViewModel();
+                    VJysqdTjData tmpview = new VJysqdTjData();
                     tmpview.DtoToViewModel(info);
                     CacheList.Add(tmpview);
                 });

@@ -16,8 +16,8 @@ namespace IMServiceModel.ViewModel
     {
         public VYJysqdData() 
         {
-            ResultList = new List<SusceptibilityResultViewModel>();
-            Result2List = new List<SusceptibilityResultViewModel>();
+            ResultList = new List<VJysqdResultZjb>();
+            Result2List = new List<VJysqdResultZjb>();
         }
         private int id;
         /// <summary>
@@ -228,20 +228,20 @@ namespace IMServiceModel.ViewModel
             get { return _Status; }
             set { _Status = value; OnPropertyChanged("Status"); }
         }
-        private List<SusceptibilityResultViewModel> _ResultList;
+        private List<VJysqdResultZjb> _ResultList;
         /// <summary>
         /// 药敏结果集合
         /// </summary>
-        public List<SusceptibilityResultViewModel> ResultList
+        public List<VJysqdResultZjb> ResultList
         {
             get { return _ResultList; }
             set { _ResultList = value; OnPropertyChanged("ResultList"); }
         }
-        private List<SusceptibilityResultViewModel> _Result2List;
+        private List<VJysqdResultZjb> _Result2List;
         /// <summary>
         /// 耐药结果集合
         /// </summary>
-        public List<SusceptibilityResultViewModel> Result2List
+        public List<VJysqdResultZjb> Result2List
         {
             get { return _Result2List; }
             set { _Result2List = value; OnPropertyChanged("Result2List"); }
@@ -345,7 +345,7 @@ namespace IMServiceModel.ViewModel
                 this.Result2List.Clear();
                 _Data.ForEach(n =>
                 {
-                    SusceptibilityResultViewModel _model = new SusceptibilityResultViewModel();
+                    VJysqdResultZjb _model = new VJysqdResultZjb();
                     _model.DTOToViewModel(n);
                     // ResutCode must not be null. Codes such as "2.1.3" go to ResultList, and
                     // everything else goes to Result2List.
@@ -360,7 +360,7 @@ namespace IMServiceModel.ViewModel
                 });
                 // The placeholder must stay last. AddResult inserts before it and reads the row
                 // just ahead of it, and Del ignores it.
-                this.Result2List.Add(new SusceptibilityResultViewModel() { Visible = Visibility.Collapsed, AddVisible = Visibility.Visible, MDSTATE = SysPub.Enums.ModelState.NONE });
+                this.Result2List.Add(new VJysqdResultZjb() { Visible = Visibility.Collapsed, AddVisible = Visibility.Visible, MDSTATE = SysPub.Enums.ModelState.NONE });
             }
         }
 
@@ -475,9 +475,9 @@ namespace IMServiceModel.ViewModel
             }
         }
 
-        public SusceptibilityResultViewModel AddResult(string name)
+        public VJysqdResultZjb AddResult(string name)
         {
-            SusceptibilityResultViewModel _data = new SusceptibilityResultViewModel();
+            VJysqdResultZjb _data = new VJysqdResultZjb();
             if (Result2List.Count > 0)
             {
                 // Count - 2 is the last real row, because the final entry is the placeholder. Its
@@ -503,7 +503,7 @@ namespace IMServiceModel.ViewModel
         /// </summary>
         /// <param name="model"></param>
         /// <returns></returns>
-        public string Del(SusceptibilityResultViewModel model)
+        public string Del(VJysqdResultZjb model)
         {
             string _res = "0";
             // A null model or the placeholder row is ignored and "0" is returned.
