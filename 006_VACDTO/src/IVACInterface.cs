@@ -15,7 +15,7 @@ namespace VACDTO
         /// The string return is the call's result; records come back only through the out list.
         /// </summary>
         [OperationContract]
-        string GetVACZBBYHospitalID(string lic, DateTime ksrq, DateTime jsrq, out List<DTO.DVAC> modelList);
+        string GetVACZBBYHospitalID(string lic, DateTime Ksrq, DateTime Jsrq, out List<DTO.DVAC> modelList);
         #endregion
 
         #region "保存"
@@ -25,7 +25,7 @@ namespace VACDTO
 
         #region "根据Code  获取"
         [OperationContract]
-        string GetVACBYCode(string lic, string code, out DTO.DVAC model);
+        string GetVACBYCode(string lic, string Code, out DTO.DVAC model);
         #endregion
 
         #region "获取服务器当前时间"

@@ -7,8 +7,10 @@ namespace DraraTec
 {
     /// <summary>
     /// 实现属性改变自动赋值MODState
+    /// Its data contract is SysPub's (same name and namespace), so MDSTATE reads alike on both
+    /// sides of the VAC service, whose clients send SysPub.NotifyPropertyChangedBase.
     /// </summary>
-    [DataContract]
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/SysPub")]
     public class NotifyPropertyChangedBase : INotifyPropertyChanged
     {
         public NotifyPropertyChangedBase()

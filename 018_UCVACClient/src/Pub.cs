@@ -92,7 +92,7 @@ namespace UCVACClient
                     try
                     {
                         _VACService = ServiceModelFactory.ServiceModelFactory.CreateClientChannel<IVACInterface>(IP, Port, "Imvac",
-                              WcfBindingType.http);
+                              WcfBindingType.HTTP);
                     }
                     catch (Exception ex)
                     {
@@ -112,10 +112,10 @@ namespace UCVACClient
                         try
                         {
                             // If KeepAlive throws, the cached channel is replaced by a new one
-                            // built with the tcp binding; the KeepAlive error itself is discarded.
+                            // to the same HTTP service; the KeepAlive error itself is discarded.
                             _VACService = ServiceModelFactory.ServiceModelFactory.CreateClientChannel<IVACInterface>(IP,
                                  Port, "Imvac",
-                                WcfBindingType.tcp);
+                                WcfBindingType.HTTP);
                         }
                         catch (Exception exa)
                         {

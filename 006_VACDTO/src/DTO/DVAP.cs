@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace VACDTO.DTO
 {
     /// <summary>
-    /// Findings attached to one VaccinationDetail. IsVap is bool?, so null stays distinct from
+    /// Findings attached to one DVACJCMX. IsVAP is bool?, so null stays distinct from
     /// false. Every HasGroup flag is a plain bool that defaults to false.
     /// </summary>
     [DataContract]
@@ -20,7 +20,7 @@ namespace VACDTO.DTO
         public string Code { get; set; }
 
         [DataMember]
-        public bool? IsVap
+        public bool? IsVAP
         {
             get;
             set;

@@ -44,7 +44,7 @@ namespace UCVACClient.ViewModel
             H8IsSy = WelvaraConvert.CBool(model.H8IsSy);
             ZbCode = model.ZbCode;
             // Set after all setters, marking the item as loaded so isSave returns false.
-            MDSTATE = SysPub.Enums.ModelState.Edit;
+            MDSTATE = SysPub.Enums.ModelState.NONE;
         }
         /// <summary>
         /// VM转DTO
@@ -85,7 +85,7 @@ namespace UCVACClient.ViewModel
             get
             {
                 // True for any state but Edit, such as New or Del.
-                if (MDSTATE != SysPub.Enums.ModelState.Edit)
+                if (MDSTATE != SysPub.Enums.ModelState.NONE)
                 {
                     return true;
                 }

@@ -16,7 +16,7 @@ namespace UCVACClient.ViewModel
         {
             get
             {
-                if (VACKjywZb.MDSTATE != Enums.ModelState.Unchanged)
+                if (VACKjywZb.MDSTATE != SysPub.Enums.ModelState.NONE)
                 {
                     return true;
                 }
@@ -212,7 +212,7 @@ namespace UCVACClient.ViewModel
 
             // Set after all assignments so that loading a record leaves the header Unchanged, and
             // isSave does not report it as edited.
-            this.MDSTATE = Enums.ModelState.Unchanged;
+            this.MDSTATE = SysPub.Enums.ModelState.NONE;
         }
         internal DVACKjywZb ViewModelToDTO()
         {

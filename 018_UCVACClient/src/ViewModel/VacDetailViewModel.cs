@@ -43,7 +43,7 @@ namespace UCVACClient.ViewModel
         {
             get
             {
-                bool isSave = this.MDSTATE != ModelState.INI;
+                bool isSave = this.MDSTATE != ModelState.NONE;
 
                 if (this.Antibiotic != null && !isSave)
                 {
@@ -52,7 +52,7 @@ namespace UCVACClient.ViewModel
 
                 if (this.Vap != null && !isSave)
                 {
-                    isSave = this.Vap.MDSTATE != ModelState.INI || this.Vap.MDSTATE != ModelState.INI;
+                    isSave = this.Vap.MDSTATE != ModelState.NONE || this.Vap.MDSTATE != ModelState.NONE;
                 }
 
                 return isSave;
@@ -75,7 +75,7 @@ namespace UCVACClient.ViewModel
             if (this.Antibiotic != null)
             {
                 #region VAC、IVAC
-                if (this.Antibiotic.VACKjywZb.MDSTATE != ModelState.DELETED)
+                if (this.Antibiotic.VACKjywZb.MDSTATE != ModelState.DEL)
                 {
                     if (!this.IsVAPNo && !this.isVAPYes)
                     {
@@ -160,7 +160,7 @@ namespace UCVACClient.ViewModel
                 this.IsVAPYes = model.VAP.IsVAP == true ? true : false;
                 this.IsVAPNo = model.VAP.IsVAP == false ? true : false;
             }
-            this.MDSTATE = ModelState.INI;
+            this.MDSTATE = ModelState.NONE;
         }
         /// <summary>
         /// Builds the DTO sent to the service and carries MDSTATE along with the values.
@@ -502,10 +502,10 @@ namespace UCVACClient.ViewModel
                 }
                 else if(model.VACKjywZb.MDSTATE!= ModelState.ADD)
                 {
-                    model.VACKjywZb.MDSTATE = ModelState.DELETED;
+                    model.VACKjywZb.MDSTATE = ModelState.DEL;
                     model.VACKjywMxList.ToList().ForEach(n => 
                     {
-                        n.MDSTATE = ModelState.DELETED;
+                        n.MDSTATE = ModelState.DEL;
                     });
                 }
             }
@@ -524,7 +524,7 @@ namespace UCVACClient.ViewModel
                 }
                 else if (model.MDSTATE != ModelState.ADD)
                 {
-                    model.MDSTATE = ModelState.DELETED;
+                    model.MDSTATE = ModelState.DEL;
                 }
             }
         }

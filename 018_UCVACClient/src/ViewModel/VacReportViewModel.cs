@@ -99,7 +99,7 @@ namespace UCVACClient.ViewModel
             // empty.
             this.VacList.Clear();
             List<DVAC> list = new List<DVAC>();
-            string flag = Pub.VACService.GetVACZBBYHospitalID(Pub.Lic, this.SDate.Value, this.EDate.Value, ref list);
+            string flag = Pub.VACService.GetVACZBBYHospitalID(Pub.Lic, this.SDate.Value, this.EDate.Value, out list);
             if (flag == "0")
             {
                 for (int i = 0; i < list.Count; i++)
@@ -126,7 +126,7 @@ namespace UCVACClient.ViewModel
             {
                 modelList.ForEach(n =>
                 {
-                    if (n.MDSTATE != ModelState.DELETED)
+                    if (n.MDSTATE != ModelState.DEL)
                     {
                         string checkResult = n.CheckData();
                         if (!string.IsNullOrEmpty(checkResult))
@@ -174,7 +174,7 @@ namespace UCVACClient.ViewModel
                     if (m.VacType == "VAC")//VAC
                     {
                         if (m.Vap != null)
-                            if (m.Vap.MDSTATE != ModelState.DELETED)
+                            if (m.Vap.MDSTATE != ModelState.DEL)
                             {
                                 msgTemp = string.Format("时间{0}:不是IVAC，但却存在VAP数据。", m.InDate.Value.ToString("yyyy-MM-dd"));
                             }
@@ -185,10 +185,10 @@ namespace UCVACClient.ViewModel
                     if (string.IsNullOrEmpty(m.VacType))
                     {
                         if (
-                            (m.Antibiotic != null && m.Antibiotic.VACKjywZb.MDSTATE != ModelState.DELETED)
-                            || (m.Vap != null && m.Vap.MDSTATE != ModelState.DELETED))
+                            (m.Antibiotic != null && m.Antibiotic.VACKjywZb.MDSTATE != ModelState.DEL)
+                            || (m.Vap != null && m.Vap.MDSTATE != ModelState.DEL))
                         {
-                            if (m.Vap != null && m.Vap.MDSTATE != ModelState.DELETED)
+                            if (m.Vap != null && m.Vap.MDSTATE != ModelState.DEL)
                             {
                                 msgTemp = string.Format("时间{0}:不是VAC、IVAC，但却存在抗菌药物和VAP数据。", m.InDate.Value.ToString("yyyy-MM-dd"));
                             }
@@ -288,8 +288,8 @@ namespace UCVACClient.ViewModel
             }
             else
             {
-                model.MDSTATE = ModelState.DELETED;
-                model.VACJcZb.MDSTATE = ModelState.DELETED;
+                model.MDSTATE = ModelState.DEL;
+                model.VACJcZb.MDSTATE = ModelState.DEL;
 
                 // The loop runs backwards because removing unsaved rows shifts later indexes.
                 for (int i = model.VACJcMxList.Count - 1; i >= 0; i--)
@@ -300,7 +300,7 @@ namespace UCVACClient.ViewModel
                     }
                     else
                     {
-                        model.VACJcMxList[i].MDSTATE = ModelState.DELETED;
+                        model.VACJcMxList[i].MDSTATE = ModelState.DEL;
                         VacAntibioticViewModel kjyw = model.VACJcMxList[i].Antibiotic;
                         VVAPData vap = model.VACJcMxList[i].Vap;
                         model.VACJcMxList[i].ClearAntibiotic(ref kjyw);
@@ -355,7 +355,7 @@ namespace UCVACClient.ViewModel
             this.CreateDate = model.CreateDate;
             // Loaded records start with Sjsj editing disabled and MDSTATE INI.
             this.IsEnableSjsj = false;
-            this.MDSTATE = ModelState.INI;
+            this.MDSTATE = ModelState.NONE;
         }
         internal DVACJcZb ViewModelToDTO()
         {

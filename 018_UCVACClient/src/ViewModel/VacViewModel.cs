@@ -23,7 +23,7 @@ namespace UCVACClient.ViewModel
             get
             {
                 //新增不包含保存单击
-                if (VACJcZb.MDSTATE != ModelState.Edit)
+                if (VACJcZb.MDSTATE != ModelState.NONE)
                 {
                     return true;
                 }
@@ -76,7 +76,7 @@ namespace UCVACClient.ViewModel
                 item.GetSjsjEvent+=new VacDetailViewModel.GetSjsjDelegate(GetSjsj);
                 VACJcMxList.Add(item);
             });
-            MDSTATE = ModelState.Edit;
+            MDSTATE = ModelState.NONE;
         }
         /// <summary>
         /// Viewmodel转DTO
@@ -186,7 +186,7 @@ namespace UCVACClient.ViewModel
                         // antibiotic criterion resets here and holds only for a non-deleted
                         // antibiotic record with HJ above 3.
                         before3.IsAntibioticCriteriaMet = false;
-                        if (before3.Antibiotic != null && before3.Antibiotic.VACKjywZb.MDSTATE != ModelState.Del)
+                        if (before3.Antibiotic != null && before3.Antibiotic.VACKjywZb.MDSTATE != ModelState.DEL)
                         {
                             if (before3.Antibiotic.VACKjywZb.HJ > 3)
                             {
@@ -343,27 +343,27 @@ namespace UCVACClient.ViewModel
         {
             // A row never stored is simply removed. Stored rows stay in the list marked Del so the
             // deletion reaches saving, and their antibiotic and Vap records follow the same rule.
-            if (_model.MDSTATE == ModelState.New)
+            if (_model.MDSTATE == ModelState.ADD)
             {
                 VACJcMxList.Remove(_model);
                 return;
             }
-            _model.MDSTATE = ModelState.Del;
-            if (_model.Antibiotic.VACKjywZb.MDSTATE != ModelState.New)
+            _model.MDSTATE = ModelState.DEL;
+            if (_model.Antibiotic.VACKjywZb.MDSTATE != ModelState.ADD)
             {
-                _model.Antibiotic.VACKjywZb.MDSTATE = ModelState.Del;
+                _model.Antibiotic.VACKjywZb.MDSTATE = ModelState.DEL;
                 _model.Antibiotic.VACKjywMxList.ToList().ForEach(n =>
                 {
-                    n.MDSTATE = ModelState.Del;
+                    n.MDSTATE = ModelState.DEL;
                 });
             }
             else
             {
                 _model.Antibiotic = null;
             }
-            if (_model.Vap.MDSTATE != ModelState.New)
+            if (_model.Vap.MDSTATE != ModelState.ADD)
             {
-                _model.Vap.MDSTATE = ModelState.Del;
+                _model.Vap.MDSTATE = ModelState.DEL;
                 return;
             }
             _model.Vap = null;

@@ -6,22 +6,23 @@ using System.ServiceModel;
 namespace VACDTO.DTO
 {
     /// <summary>
-    /// Daily detail row of a DVAC, carrying its own LabTest and Vap graphs.
+    /// Daily detail row of a DVAC, carrying its own VACKjyw and VAP graphs. On the wire it is the
+    /// VAC service's VacMeasurement; the service keeps the antibiotic blocks in one list beside
+    /// the rows (DVAC), and has no VAP or KjywCode of a row.
     /// </summary>
-    [DataContract]
-    public class VaccinationDetail : NotifyPropertyChangedBase
+    [DataContract(Name = "VacMeasurement", Namespace = "http://schemas.datacontract.org/2004/07/VACServiceInterfaceDTO")]
+    public class DVACJCMX : NotifyPropertyChangedBase
     {
-        [DataMember]
-        public LabTestRecord LabTest { get; set; }
+        public DVACKjyw VACKjyw { get; set; }
 
         [DataMember]
-        public DVAP Vap { get; set; }
+        public DVAP VAP { get; set; }
 
         /// <summary>
-        /// Unlike DVAC and LabTestRecord, this leaves LabTest and Vap null, so callers must assign
+        /// Unlike DVAC and DVACKjyw, this leaves VACKjyw and VAP null, so callers must assign
         /// or null-check them.
         /// </summary>
-        public VaccinationDetail()
+        public DVACJCMX()
         {
         }
 
@@ -36,7 +37,7 @@ namespace VACDTO.DTO
         }
 
         [DataMember]
-        public string TestCode
+        public string KjywCode
         {
             get;
             set;
@@ -52,8 +53,8 @@ namespace VACDTO.DTO
         /// <summary>
         /// Nullable ints, so null means no value, not zero.
         /// </summary>
-        [DataMember]
-        public int? ExposureDays
+        [DataMember(Name = "ActualDays")]
+        public int? Sjts
         {
             get;
             set;
@@ -76,43 +77,43 @@ namespace VACDTO.DTO
         /// <summary>
         /// The Min and Max flags are independent; nothing here requires them to agree.
         /// </summary>
-        [DataMember]
+        [DataMember(EmitDefaultValue = false)]
         public bool? MinTw
         {
             get;
             set;
         }
 
-        [DataMember]
+        [DataMember(EmitDefaultValue = false)]
         public bool? MaxTw
         {
             get;
             set;
         }
 
-        [DataMember]
-        public bool? MinBxbFlag
+        [DataMember(Name = "MinBxbValue", EmitDefaultValue = false)]
+        public bool? MinBxb
         {
             get;
             set;
         }
 
-        [DataMember]
-        public bool? MaxBxbFlag
+        [DataMember(Name = "MaxBxbValue", EmitDefaultValue = false)]
+        public bool? MaxBxb
         {
             get;
             set;
         }
 
-        [DataMember]
-        public bool? IsTestCompliant
+        [DataMember(Name = "IsKjywReported", EmitDefaultValue = false)]
+        public bool? IsKjywfhtj
         {
             get;
             set;
         }
 
-        [DataMember]
-        public string VaeType { get; set; }
+        [DataMember(Name = "VaeType")]
+        public string VAELX { get; set; }
 
         [DataMember]
         public string HospitalID { get; set; }

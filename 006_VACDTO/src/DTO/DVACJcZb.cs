@@ -6,10 +6,11 @@ using System.ServiceModel;
 namespace VACDTO.DTO
 {
     /// <summary>
-    /// Header of one DVAC; the DVAC constructor creates it empty.
+    /// Header of one DVAC; the DVAC constructor creates it empty. On the wire it is the VAC
+    /// service's VacIndicatorRecord.
     /// </summary>
-    [DataContract]
-    public class VaccinationHeader : NotifyPropertyChangedBase
+    [DataContract(Name = "VacIndicatorRecord", Namespace = "http://schemas.datacontract.org/2004/07/VACServiceInterfaceDTO")]
+    public class DVACJcZb : NotifyPropertyChangedBase
     {
         [DataMember]
         public int ID { get; set; }
@@ -26,8 +27,8 @@ namespace VACDTO.DTO
         [DataMember]
         public string CardNO { get; set; }
 
-        [DataMember]
-        public string HxjNumber { get; set; }
+        [DataMember(Name = "CaseNumber")]
+        public string HxjBH { get; set; }
 
         [DataMember]
         public string Code { get; set; }
@@ -35,8 +36,8 @@ namespace VACDTO.DTO
         /// <summary>
         /// Nullable, so an unset time travels as null rather than DateTime.MinValue.
         /// </summary>
-        [DataMember]
-        public DateTime? EventTime { get; set; }
+        [DataMember(Name = "ActualTime")]
+        public DateTime? Sjsj { get; set; }
 
         [DataMember]
         public DateTime? CreateDate { get; set; }
