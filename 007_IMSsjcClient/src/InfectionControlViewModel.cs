@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows;
-using Microsoft.Windows.Controls;
 using IMSsjcContract;
 
 namespace IMSsjcClient
@@ -96,8 +95,8 @@ namespace IMSsjcClient
             // "第1行".
             InfectionControlList.ForEach((n) =>
              {
-                 if (n.MDSTATE != SysPub.Enums.ModelState.Delete
-                     && n.MDSTATE != SysPub.Enums.ModelState.unchanged)
+                 if (n.MDSTATE != SysPub.Enums.ModelState.DEL
+                     && n.MDSTATE != SysPub.Enums.ModelState.NONE)
                  {
                      _index++;
                      _res.Append(CheckModel(n, _index));
@@ -174,10 +173,10 @@ namespace IMSsjcClient
             {
                 // A row that was never saved is only removed locally. Any other row is first sent
                 // with MDSTATE set to Delete.
-                if (model.MDSTATE != SysPub.Enums.ModelState.newlyAdd)
+                if (model.MDSTATE != SysPub.Enums.ModelState.ADD)
                 {
                     InfectionControlDto _data = model.ViewModelToDTO();
-                    _data.MDSTATE = SysPub.Enums.ModelState.Delete;
+                    _data.MDSTATE = SysPub.Enums.ModelState.DEL;
                     dlist.Add(_data);
                     msg = PublicHelper.SsjcService.SaveWkssjckzcsqkList(PublicHelper.LicenseKey, dlist);
                 }

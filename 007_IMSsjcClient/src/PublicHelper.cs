@@ -72,7 +72,7 @@ namespace IMSsjcClient
                                 ServiceModelFactory.ServiceModelFactory.CreateClientChannel<IM.ISsjcService>(
                                     IP,
                                     Port,
-                                    "IMSsjc", WcfBindingType.NetTcp);
+                                    "IMSsjc", WcfBindingType.HTTP);
                         }
                         catch (Exception ex)
                         {
@@ -91,7 +91,7 @@ namespace IMSsjcClient
                                 ServiceModelFactory.ServiceModelFactory.CreateClientChannel<IM.ISsjcService>(
                                     IP,
                                     Port,
-                                    "IMSsjc", WcfBindingType.NetTcp);
+                                    "IMSsjc", WcfBindingType.HTTP);
                         }
                 }
                 return _SsjcSC;

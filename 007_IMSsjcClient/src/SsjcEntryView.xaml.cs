@@ -187,16 +187,16 @@ namespace IMSsjcClient
                 BytList.ItemsSource = null;
                 string str = "0";
                 UCWkssjclr_V_Data dv = this.WkssjclrList.SelectedItem as UCWkssjclr_V_Data;
-                // Rows in state None are not loaded. Loading marks the row Modify, so saving
-                // treats it as edited even if nothing changed.
-                if (dv != null && dv.MDSTATE != Enums.ModelState.None)
+                // New rows (ADD) have no stored record to load. Loading marks the row MOD, so
+                // saving treats it as edited even if nothing changed.
+                if (dv != null && dv.MDSTATE != SysPub.Enums.ModelState.ADD)
                 {
 
                     _xzcode = dv.Bh;
                     str = dv.GetWkssjcByBh();
                     dv.Yysjkfcws = Sjcws;
                     dv.Yxyfsyy = IsFsyy;
-                    dv.MDSTATE = Enums.ModelState.Modify;
+                    dv.MDSTATE = SysPub.Enums.ModelState.MOD;
                     WkssjclrList.ItemsSource = vm_jclr_v.WkssjcList;
                     KjywList.ItemsSource = dv.KjywList;
                     BytList.ItemsSource = dv.BytList;
@@ -262,7 +262,7 @@ namespace IMSsjcClient
             // Assumes a selected record, because the hidden detail panel holding this box cannot
             // be clicked. Items are marked Delete rather than removed, so saving can delete them.
             UCWkssjclr_V_Data WkssjcData2 = this.WkssjclrList.SelectedItem as UCWkssjclr_V_Data;
-            WkssjcData2.KjywList.ForEach(n => { n.MDSTATE = Enums.ModelState.Delete; });
+            WkssjcData2.KjywList.ForEach(n => { n.MDSTATE = SysPub.Enums.ModelState.DEL; });
             this.KjywList.ItemsSource = null;
             //编辑重新绑定
             WkssjcData2.Wssq = null;
@@ -279,7 +279,7 @@ namespace IMSsjcClient
             // Same rule as the diagnosis box: items are marked Delete and the linked fields are
             // cleared.
             UCWkssjclr_V_Data WkssjcData2 = this.WkssjclrList.SelectedItem as UCWkssjclr_V_Data;
-            WkssjcData2.BytList.ForEach(n => { n.MDSTATE = Enums.ModelState.Delete; });
+            WkssjcData2.BytList.ForEach(n => { n.MDSTATE = SysPub.Enums.ModelState.DEL; });
             this.BytList.ItemsSource = null;
             //编辑重新绑定
             WkssjcData2.Grbw = null;

@@ -158,7 +158,7 @@ namespace IMSsjcClient
             {
                 // Unchanged records and records marked for deletion are never validated, so
                 // deleting an incomplete record still goes through.
-                if (_model.MDSTATE != Enums.ModelState.NoChanged && _model.MDSTATE != Enums.ModelState.Delete)
+                if (_model.MDSTATE != SysPub.Enums.ModelState.NONE && _model.MDSTATE != SysPub.Enums.ModelState.DEL)
                 {
                     // Each Yes/No check box pair is folded into its single field before the checks
                     // below, so the checks read the current check boxes.
@@ -398,23 +398,23 @@ namespace IMSsjcClient
             {
                 // A record still in Add state was never stored, so it is only removed from the
                 // list. Any other record is marked Delete and saved at once.
-                if (_model.MDSTATE != Enums.ModelState.Add)
+                if (_model.MDSTATE != SysPub.Enums.ModelState.ADD)
                 {
                     WkssjcList.ToList().ForEach(n =>
                     {
                         // Records are matched on this screen's Bh property.
                         if (n.Bh == this.Bh)
                         {
-                            n.MDSTATE = Enums.ModelState.Delete;
+                            n.MDSTATE = SysPub.Enums.ModelState.DEL;
                             // Child entries are marked too, so they are deleted along with their
                             // record.
                             n.KjywList.ForEach(m =>
                             {
-                                m.MDSTATE = Enums.ModelState.Delete;
+                                m.MDSTATE = SysPub.Enums.ModelState.DEL;
                             });
                             n.BytList.ForEach(p =>
                             {
-                                p.MDSTATE = Enums.ModelState.Delete;
+                                p.MDSTATE = SysPub.Enums.ModelState.DEL;
                             });
                         }
                     });
@@ -453,7 +453,7 @@ namespace IMSsjcClient
         {
             for (int i = 0; i < this.DicKjywList.Count; i++)
             {
-                if (model.KjywList.Exists(m => m.Code == DicKjywList[i].Code && m.MDSTATE != Enums.ModelState.Delete))
+                if (model.KjywList.Exists(m => m.Code == DicKjywList[i].Code && m.MDSTATE != SysPub.Enums.ModelState.DEL))
                 {
                             DicKjywList[i].IsSel = true;
                 }
@@ -495,17 +495,17 @@ namespace IMSsjcClient
                         // Kjyw and Byt entries share one type. Lx tells them apart: 0 here, 1 in
                         // CxzdByt.
                         _model.Lx = 0;
-                        _model.MDSTATE = Enums.ModelState.Add;
+                        _model.MDSTATE = SysPub.Enums.ModelState.ADD;
                         model.KjywList.Add(_model);
                     }
                     else
                     {
-                        if (model.KjywList.Exists(n => n.Code == DicKjywList[i].Code && n.MDSTATE == Enums.ModelState.Delete))
+                        if (model.KjywList.Exists(n => n.Code == DicKjywList[i].Code && n.MDSTATE == SysPub.Enums.ModelState.DEL))
                         {
-                            VWkssjckjywbyt _model = model.KjywList.Find(n => n.Code == DicKjywList[i].Code && n.MDSTATE == Enums.ModelState.Delete);
+                            VWkssjckjywbyt _model = model.KjywList.Find(n => n.Code == DicKjywList[i].Code && n.MDSTATE == SysPub.Enums.ModelState.DEL);
                             if (_model != null)
                             {
-                                _model.MDSTATE = Enums.ModelState.NoChanged;
+                                _model.MDSTATE = SysPub.Enums.ModelState.NONE;
                             }
                         }
                     }
@@ -515,13 +515,13 @@ namespace IMSsjcClient
                     if (model.KjywList.Exists(n => n.Code == DicKjywList[i].Code))
                     {
                         VWkssjckjywbyt _model = model.KjywList.Find(n => n.Code == DicKjywList[i].Code);
-                        if (_model != null && _model.MDSTATE == Enums.ModelState.Add)
+                        if (_model != null && _model.MDSTATE == SysPub.Enums.ModelState.ADD)
                         {
                             model.KjywList.Remove(_model);
                         }
                         else
                         {
-                            _model.MDSTATE = Enums.ModelState.Delete;
+                            _model.MDSTATE = SysPub.Enums.ModelState.DEL;
                         }
                     }
                 }
@@ -540,7 +540,7 @@ namespace IMSsjcClient
                     _model.Name = Qtkjyw;
                     _model.Code = "999";
                     _model.Lx = 0;
-                    _model.MDSTATE = Enums.ModelState.Add;
+                    _model.MDSTATE = SysPub.Enums.ModelState.ADD;
                     model.KjywList.Add(_model);
                 }
             }
@@ -555,7 +555,7 @@ namespace IMSsjcClient
         {
             for (int i = 0; i < this.DicBytList.Count; i++)
             {
-                if (model.BytList.Exists(m => m.Code == DicBytList[i].Code && m.MDSTATE != Enums.ModelState.Delete))
+                if (model.BytList.Exists(m => m.Code == DicBytList[i].Code && m.MDSTATE != SysPub.Enums.ModelState.DEL))
                 {
                     DicBytList[i].IsSel = true;
                 }
@@ -578,17 +578,17 @@ namespace IMSsjcClient
                         _model.Name = DicBytList[i].Name;
                         _model.Code = DicBytList[i].Code;
                         _model.Lx = 1;
-                        _model.MDSTATE = Enums.ModelState.Add;
+                        _model.MDSTATE = SysPub.Enums.ModelState.ADD;
                         model.BytList.Add(_model);
                     }
                     else
                     {
-                        if (model.BytList.Exists(n => n.Code == DicBytList[i].Code && n.MDSTATE == Enums.ModelState.Delete))
+                        if (model.BytList.Exists(n => n.Code == DicBytList[i].Code && n.MDSTATE == SysPub.Enums.ModelState.DEL))
                         {
-                            VWkssjckjywbyt _model = model.BytList.Find(n => n.Code == DicBytList[i].Code && n.MDSTATE == Enums.ModelState.Delete);
+                            VWkssjckjywbyt _model = model.BytList.Find(n => n.Code == DicBytList[i].Code && n.MDSTATE == SysPub.Enums.ModelState.DEL);
                             if (_model != null)
                             {
-                                _model.MDSTATE = Enums.ModelState.NoChanged;
+                                _model.MDSTATE = SysPub.Enums.ModelState.NONE;
                             }
                         }
                     }
@@ -598,13 +598,13 @@ namespace IMSsjcClient
                     if (model.BytList.Exists(n => n.Code == DicBytList[i].Code))
                     {
                         VWkssjckjywbyt _model = model.BytList.Find(n => n.Code == DicBytList[i].Code);
-                        if (_model != null && _model.MDSTATE == Enums.ModelState.Add)
+                        if (_model != null && _model.MDSTATE == SysPub.Enums.ModelState.ADD)
                         {
                             model.BytList.Remove(_model);
                         }
                         else
                         {
-                            _model.MDSTATE = Enums.ModelState.Delete;
+                            _model.MDSTATE = SysPub.Enums.ModelState.DEL;
                         }
                     }
                 }

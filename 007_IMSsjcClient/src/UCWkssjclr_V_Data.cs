@@ -188,7 +188,7 @@ namespace IMSsjcClient
             this.Qm = model.Qm;
             // Kept after every assignment so the loaded record ends up marked Normal. Child items
             // are not reset here; they keep the state they arrived with.
-            base.MDSTATE = ModelState.Normal;
+            base.MDSTATE = ModelState.NONE;
         }
 
         /// <summary>

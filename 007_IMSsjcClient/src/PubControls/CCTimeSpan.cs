@@ -126,8 +126,8 @@ namespace IMSsjcClient.PubControls
             if (!HasLoaded)
             {
                 var cbb = Template.FindName("cbb", this) as ComboBox;
-                var dp_start = cbb.Template.FindName("dp_start", cbb) as Microsoft.Windows.Controls.DatePicker;
-                var dp_end = cbb.Template.FindName("dp_end", cbb) as Microsoft.Windows.Controls.DatePicker;
+                var dp_start = cbb.Template.FindName("dp_start", cbb) as System.Windows.Controls.DatePicker;
+                var dp_end = cbb.Template.FindName("dp_end", cbb) as System.Windows.Controls.DatePicker;
                 if (dp_start.SelectedDate == null)
                 {
                     if (CSelectedIndex > -1)
@@ -136,14 +136,14 @@ namespace IMSsjcClient.PubControls
                     }
                     var type = (dp_start as object).GetType();
                     var f = type.GetField("_textBox", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    var d = f.GetValue(dp_start) as Microsoft.Windows.Controls.Primitives.DatePickerTextBox;
+                    var d = f.GetValue(dp_start) as System.Windows.Controls.Primitives.DatePickerTextBox;
 
                     if (d != null)
                     {
                         d.VerticalAlignment = System.Windows.VerticalAlignment.Center;
                         d.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
                     }
-                    d = f.GetValue(dp_end) as Microsoft.Windows.Controls.Primitives.DatePickerTextBox;
+                    d = f.GetValue(dp_end) as System.Windows.Controls.Primitives.DatePickerTextBox;
                     if (d != null)
                     {
                         d.VerticalAlignment = System.Windows.VerticalAlignment.Center;
@@ -171,7 +171,7 @@ namespace IMSsjcClient.PubControls
                 // when StartDate is assigned through the CLR property, as SetDateTime does.
                 if (GetTemplateChild("dp_start") != null)
                 {
-                    (GetTemplateChild("dp_start") as Microsoft.Windows.Controls.DatePicker).SelectedDate = value;
+                    (GetTemplateChild("dp_start") as System.Windows.Controls.DatePicker).SelectedDate = value;
                 }
             }
         }
@@ -206,7 +206,7 @@ namespace IMSsjcClient.PubControls
                 SetValue(EndDateProperty, value);
                 if (GetTemplateChild("dp_end") != null)
                 {
-                    (GetTemplateChild("dp_end") as Microsoft.Windows.Controls.DatePicker).SelectedDate = value;
+                    (GetTemplateChild("dp_end") as System.Windows.Controls.DatePicker).SelectedDate = value;
                 }
             }
         }

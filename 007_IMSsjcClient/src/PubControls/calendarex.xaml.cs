@@ -1,5 +1,4 @@
 using IXRIMEX;
-using IXRIMEX.BusLog.MakesBon;
 using System;
 using System.Windows;
 using System.Windows.Controls;

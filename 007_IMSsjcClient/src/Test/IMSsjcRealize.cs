@@ -305,7 +305,7 @@ namespace IMSsjcClient.Test
                 InfectionControlDto mode = new InfectionControlDto();
 
                 mode.Bh = "000" + i;
-                // Bpsj runs from 2014 to 2018. Every record is marked ModelState.Create.
+                // Bpsj runs from 2014 to 2018. Every record is marked ModelState.ADD.
                 mode.Bpsj = 2014 + i;
                 mode.Dcsjjd = 3 + i;
                 mode.Dcsjn = 4 + i;
@@ -318,7 +318,7 @@ namespace IMSsjcClient.Test
                 mode.Jdjc = 2 + i;
                 mode.Jkxj = 1 + i;
                 mode.Lcgj = 2 + i;
-                mode.MDSTATE = SysPub.Enums.ModelState.Create;
+                mode.MDSTATE = SysPub.Enums.ModelState.ADD;
                 mode.Nmlqs = 1 + i;
                 mode.Pgc = 1 + i;
                 mode.Ssbwxdj = 2 + i;
