@@ -18,7 +18,7 @@ namespace VacSsjc.Tests
     {
         public SsjcTests()
         {
-            Hosts.Ssjc();
+            SsjcAnswers.Host();
         }
 
         private static InfectionControlDto Survey(int id, int year, int quarter)

@@ -13,7 +13,7 @@ namespace VacSsjc.Tests
     {
         public VacSheetTests()
         {
-            Hosts.Vac();
+            VacHost.Start();
         }
 
         /// <summary>

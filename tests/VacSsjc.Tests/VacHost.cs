@@ -2,7 +2,6 @@ using System;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.IO;
-using System.ServiceModel;
 using DataAccess;
 using Xunit;
 
@@ -11,17 +10,16 @@ using Xunit;
 namespace VacSsjc.Tests
 {
     /// <summary>
-    /// The servers the clients reach on the config's one ip/port pair: the VAC service (003)
-    /// started as its host does, on a database made from 003's Schema.sql through the SQL Server
-    /// stand-in, and the test's own IMSsjc service (SsjcAnswers).
+    /// The VAC service (003) started as its host does, on the config's ip/port and a database
+    /// made from 003's Schema.sql through the SQL Server stand-in.
     /// </summary>
-    internal static class Hosts
+    internal static class VacHost
     {
-        private static bool vac, ssjc;
+        private static bool vac;
 
-        internal static void Vac()
+        internal static void Start()
         {
-            lock (typeof(Hosts))
+            lock (typeof(VacHost))
             {
                 if (vac)
                     return;
@@ -34,19 +32,6 @@ namespace VacSsjc.Tests
                 // What the login of the program that opens the VAC screens hands on.
                 UCVACClient.Pub.Lic = DraraTec.Lic.CreateLic("vac1", "H1", "");
                 vac = true;
-            }
-        }
-
-        internal static void Ssjc()
-        {
-            lock (typeof(Hosts))
-            {
-                if (ssjc)
-                    return;
-                ServiceHost host = ServiceModelFactory.ServiceModelFactory.CreateHost(typeof(IMSsjcContract.ISsjcService), typeof(SsjcAnswers),
-                    DraraTec.ConfigHelper.GetConfig("ip"), DraraTec.ConfigHelper.GetConfig("port"), "IMSsjc", ServiceModelFactory.WcfBindingType.HTTP);
-                host.Open();
-                ssjc = true;
             }
         }
     }
