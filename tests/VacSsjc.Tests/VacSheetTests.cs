@@ -86,8 +86,12 @@ namespace VacSsjc.Tests
             VacViewModel sheet = Reload(vm, "ZY-2");
             sheet.VACJcMxList[9].MinFio2 = 50;
             Assert.True(sheet.VACJcMxList[9].isSave);
+            sheet.ADDVACMx();
+            sheet.VACJcMxList[10].MinPeep = 8;
             Assert.Equal("0", vm.SaveData(ref msg));
-            Assert.Equal(50, Reload(vm, "ZY-2").VACJcMxList[9].MinFio2);
+            sheet = Reload(vm, "ZY-2");
+            Assert.Equal(50, sheet.VACJcMxList[9].MinFio2);
+            Assert.Equal(DateTime.Today.AddDays(-2), sheet.VACJcMxList[10].InDate);
 
             // A sheet never saved only leaves the list.
             NewSheet(vm, "ZY-3");

@@ -322,6 +322,10 @@ namespace UCVACClient.ViewModel
         public void ADDVACMx()
         {
             var item = new VacDetailViewModel();
+            // The service gives the sheet's code and hospital only to the rows of a new sheet, so
+            // a row added to a stored sheet takes them here.
+            item.Code = VACJcZb.Code;
+            item.HospitalID = VACJcZb.HospitalID;
              if (VACJcZb.Sjsj.HasValue)
             {
                 // Assumes rows run on consecutive days from Sjsj: with 10 rows the new one is
