@@ -12,24 +12,6 @@ namespace VacSsjc.Tests
     /// </summary>
     public class SsjcAnswers : ISsjcService
     {
-        private static bool hosted;
-
-        /// <summary>
-        /// Serves these answers as the IMSsjc service on the config's ip/port, the pair the VAC
-        /// service shares.
-        /// </summary>
-        internal static void Host()
-        {
-            lock (typeof(SsjcAnswers))
-            {
-                if (hosted)
-                    return;
-                ServiceModelFactory.ServiceModelFactory.CreateHost(typeof(ISsjcService), typeof(SsjcAnswers), DraraTec.ConfigHelper.GetConfig("ip"),
-                    DraraTec.ConfigHelper.GetConfig("port"), "IMSsjc", ServiceModelFactory.WcfBindingType.HTTP).Open();
-                hosted = true;
-            }
-        }
-
         internal static List<InfectionControlDto> Surveys = new List<InfectionControlDto>();
         internal static List<InfectionControlDto> Saved;
         internal static DWkssjcTj Report;

@@ -18,7 +18,7 @@ namespace VacSsjc.Tests
     {
         public SsjcTests()
         {
-            SsjcAnswers.Host();
+            Hosts.Start();
         }
 
         private static InfectionControlDto Survey(int id, int year, int quarter)

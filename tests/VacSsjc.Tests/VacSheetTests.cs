@@ -13,7 +13,7 @@ namespace VacSsjc.Tests
     {
         public VacSheetTests()
         {
-            VacHost.Start();
+            Hosts.Start();
         }
 
         /// <summary>

@@ -10,18 +10,20 @@ using Xunit;
 namespace VacSsjc.Tests
 {
     /// <summary>
-    /// The VAC service (003) started as its host does, on the config's ip/port and a database
-    /// made from 003's Schema.sql through the SQL Server stand-in.
+    /// The servers on the config's one ip/port pair: the VAC service (003) started as its host
+    /// does, on a database made from 003's Schema.sql through the SQL Server stand-in, and the
+    /// IMSsjc service's answers (SsjcAnswers). The database comes first: on Mono a thread that
+    /// has opened a ServiceHost keeps an ambient transaction.
     /// </summary>
-    internal static class VacHost
+    internal static class Hosts
     {
-        private static bool vac;
+        private static bool started;
 
         internal static void Start()
         {
-            lock (typeof(VacHost))
+            lock (typeof(Hosts))
             {
-                if (vac)
+                if (started)
                     return;
                 File.Delete("vacssjc-tests.db");
                 DBHelper db = new DBHelper();
@@ -31,7 +33,9 @@ namespace VacSsjc.Tests
                 new VACServiceInterface.VacPub().Start();
                 // What the login of the program that opens the VAC screens hands on.
                 UCVACClient.Pub.Lic = DraraTec.Lic.CreateLic("vac1", "H1", "");
-                vac = true;
+                ServiceModelFactory.ServiceModelFactory.CreateHost(typeof(IMSsjcContract.ISsjcService), typeof(SsjcAnswers), DraraTec.ConfigHelper.GetConfig("ip"),
+                    DraraTec.ConfigHelper.GetConfig("port"), "IMSsjc", ServiceModelFactory.WcfBindingType.HTTP).Open();
+                started = true;
             }
         }
     }
