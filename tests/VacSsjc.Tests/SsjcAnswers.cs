@@ -15,6 +15,7 @@ namespace VacSsjc.Tests
         internal static List<InfectionControlDto> Surveys = new List<InfectionControlDto>();
         internal static List<InfectionControlDto> Saved;
         internal static DWkssjcTj Report;
+        internal static List<DWkssjcDr> Imported;
 
         public void KeepAlive() { }
 
@@ -48,8 +49,23 @@ namespace VacSsjc.Tests
         public string GetDicKjywList(string lic, out List<DDicKjyw> modelList) { throw new NotSupportedException(); }
         public string GetWkssjcList(string lic, DateTime sskssj, DateTime ssjssj, string ssmc, out List<DWkssjc> modelList) { throw new NotSupportedException(); }
         public string SaveWkssjcList(string lic, List<DWkssjc> modelList) { throw new NotSupportedException(); }
-        public string ImportWkssjcList(string lic, List<DWkssjcDr> modelList) { throw new NotSupportedException(); }
-        public string GetWkssjcZd(string lic, out List<DWkssjcMxBase> modelList) { throw new NotSupportedException(); }
-        public string GetWkssjcQx(string lic, out bool IsQx) { throw new NotSupportedException(); }
+
+        public string GetWkssjcQx(string lic, out bool IsQx)
+        {
+            IsQx = true;
+            return "0";
+        }
+
+        public string GetWkssjcZd(string lic, out List<DWkssjcMxBase> modelList)
+        {
+            modelList = new List<DWkssjcMxBase> { new DWkssjcMxBase { Code = "1", Name = "胆囊切除" }, new DWkssjcMxBase { Code = "2", Name = "剖宫产" } };
+            return "0";
+        }
+
+        public string ImportWkssjcList(string lic, List<DWkssjcDr> modelList)
+        {
+            Imported = modelList;
+            return "0";
+        }
     }
 }

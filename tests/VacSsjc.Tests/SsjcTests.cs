@@ -11,8 +11,8 @@ using Xunit;
 namespace VacSsjc.Tests
 {
     /// <summary>
-    /// 007's view models through PublicHelper.SsjcService, a channel to the IMSsjc service on the
-    /// config's ip/port.
+    /// 007's view models through PublicHelper.SsjcService, and the import through 001's VSJSB:
+    /// channels to the IMSsjc service on the config's ip/port.
     /// </summary>
     public class SsjcTests
     {
@@ -88,6 +88,20 @@ namespace VacSsjc.Tests
             Assert.False(record.SykjywNo);
             Assert.Equal(true, record.Sykjyw);
             Assert.Equal(ModelState.MOD, record.MDSTATE);
+        }
+
+        [Fact]
+        public void ImportedRecordsTakeTheirSurgeryCodeFromTheServiceDictionary()
+        {
+            // Behind VSJSB's own login: its token is already there.
+            IXRIMEX.Pub.Lic = "token";
+            SsjcAnswers.Imported = null;
+            List<SZXSBDTO.DWkssjcDr> records = new List<SZXSBDTO.DWkssjcDr> { new SZXSBDTO.DWkssjcDr { Drssbh = "D1", SssbName = "剖宫产" } };
+            Assert.Equal("0", IXRIMEX.VSJSB.ImportWkssjc(records));
+            Assert.Equal("2", SsjcAnswers.Imported.Single().Ssmc);
+
+            records.Add(new SZXSBDTO.DWkssjcDr { Drssbh = "D2", SssbName = "阑尾切除" });
+            Assert.Equal("阑尾切除,不在监测范围请核实导入数据是否正确!", IXRIMEX.VSJSB.ImportWkssjc(records));
         }
 
         [Fact]
