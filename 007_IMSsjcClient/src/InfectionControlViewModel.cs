@@ -172,7 +172,7 @@ namespace IMSsjcClient
             if (model != null)
             {
                 // A row that was never saved is only removed locally. Any other row is first sent
-                // with MDSTATE set to Delete.
+                // with MDSTATE set to DEL.
                 if (model.MDSTATE != SysPub.Enums.ModelState.ADD)
                 {
                     InfectionControlDto _data = model.ViewModelToDTO();

@@ -260,7 +260,7 @@ namespace IMSsjcClient
         private void CheckBox_Checked_KjywList(object sender, RoutedEventArgs e)
         {
             // Assumes a selected record, because the hidden detail panel holding this box cannot
-            // be clicked. Items are marked Delete rather than removed, so saving can delete them.
+            // be clicked. Items are marked DEL rather than removed, so saving can delete them.
             UCWkssjclr_V_Data WkssjcData2 = this.WkssjclrList.SelectedItem as UCWkssjclr_V_Data;
             WkssjcData2.KjywList.ForEach(n => { n.MDSTATE = SysPub.Enums.ModelState.DEL; });
             this.KjywList.ItemsSource = null;
@@ -276,7 +276,7 @@ namespace IMSsjcClient
         /// <param name="e"></param>
         private void CheckBox_Checked_BytList(object sender, RoutedEventArgs e)
         {
-            // Same rule as the diagnosis box: items are marked Delete and the linked fields are
+            // Same rule as the diagnosis box: items are marked DEL and the linked fields are
             // cleared.
             UCWkssjclr_V_Data WkssjcData2 = this.WkssjclrList.SelectedItem as UCWkssjclr_V_Data;
             WkssjcData2.BytList.ForEach(n => { n.MDSTATE = SysPub.Enums.ModelState.DEL; });

@@ -396,8 +396,8 @@ namespace IMSsjcClient
             string rt = "0";
             if (_model != null)
             {
-                // A record still in Add state was never stored, so it is only removed from the
-                // list. Any other record is marked Delete and saved at once.
+                // A record still in ADD state was never stored, so it is only removed from the
+                // list. Any other record is marked DEL and saved at once.
                 if (_model.MDSTATE != SysPub.Enums.ModelState.ADD)
                 {
                     WkssjcList.ToList().ForEach(n =>
@@ -446,7 +446,7 @@ namespace IMSsjcClient
 
         /// <summary>
         /// Ticks each antibiotic in the shared list that the record holds, ignoring entries already
-        /// marked Delete. Call it before showing the list for a record, because the ticks otherwise
+        /// marked DEL. Call it before showing the list for a record, because the ticks otherwise
         /// still reflect the last record synced.
         /// </summary>
         public void ClzdKjyw(UCWkssjclr_V_Data model)
@@ -476,9 +476,9 @@ namespace IMSsjcClient
 
         }
         /// <summary>
-        /// Writes the ticks back to the record. New ticks become Add entries, and ticks on entries
-        /// marked Delete restore them to NoChanged. Removing a tick drops an unsaved Add entry
-        /// outright, but marks a stored entry Delete so the save removes it.
+        /// Writes the ticks back to the record. New ticks become ADD entries, and ticks on entries
+        /// marked DEL restore them to NONE. Removing a tick drops an unsaved ADD entry
+        /// outright, but marks a stored entry DEL so the save removes it.
         /// </summary>
         public void CxzdKjyw(UCWkssjclr_V_Data model)
         {

@@ -186,7 +186,7 @@ namespace IMSsjcClient
             this.Sg = model.Sg;
             this.Ccsj = model.Ccsj;
             this.Qm = model.Qm;
-            // Kept after every assignment so the loaded record ends up marked Normal. Child items
+            // Kept after every assignment so the loaded record ends up marked NONE. Child items
             // are not reset here; they keep the state they arrived with.
             base.MDSTATE = ModelState.NONE;
         }
@@ -248,7 +248,7 @@ namespace IMSsjcClient
             _model.Ccsj = this.Ccsj;
             _model.Qm = this.Qm;
             // The form's record state is passed through as it stands, whether or not a load set it
-            // to Normal.
+            // to NONE.
             _model.MDSTATE = base.MDSTATE;
             return _model;
         }

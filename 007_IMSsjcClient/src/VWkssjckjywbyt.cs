@@ -18,7 +18,7 @@ namespace IMSsjcClient
         private int? lx;
 
         /// <summary>
-        /// Unlike the parent form, which resets its own state to Normal after loading, an item
+        /// Unlike the parent form, which resets its own state to NONE after loading, an item
         /// takes its MDSTATE from the DTO. Per-item state therefore survives a load and is sent
         /// back by ViewModelToDTO.
         /// </summary>

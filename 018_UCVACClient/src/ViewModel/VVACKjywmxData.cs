@@ -84,7 +84,7 @@ namespace UCVACClient.ViewModel
         {
             get
             {
-                // True for any state but Edit, such as New or Del.
+                // True for any state but NONE, such as ADD or DEL.
                 if (MDSTATE != SysPub.Enums.ModelState.NONE)
                 {
                     return true;

@@ -10,7 +10,7 @@ namespace UCVACClient.ViewModel
     public class VacAntibioticViewModel
     {
         /// <summary>
-        /// True when the header is not Unchanged, or when any detail row reports isSave.
+        /// True when the header is not NONE, or when any detail row reports isSave.
         /// </summary>
         public bool isSave
         {
@@ -210,7 +210,7 @@ namespace UCVACClient.ViewModel
             // the Q1/Q2 cut-off.
             this.Sjsj = sjsj==null?DateTime.Now:sjsj.Value;
 
-            // Set after all assignments so that loading a record leaves the header Unchanged, and
+            // Set after all assignments so that loading a record leaves the header NONE, and
             // isSave does not report it as edited.
             this.MDSTATE = SysPub.Enums.ModelState.NONE;
         }

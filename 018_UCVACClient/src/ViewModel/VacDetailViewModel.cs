@@ -36,7 +36,7 @@ namespace UCVACClient.ViewModel
         private bool isVAPNo;
 
         /// <summary>
-        /// True once the row, its antibiotic block or its VAP data has left INI. A row counts as
+        /// True once the row, its antibiotic block or its VAP data has left NONE. A row counts as
         /// changed even when only a child block was edited.
         /// </summary>
         public bool isSave
@@ -124,7 +124,7 @@ namespace UCVACClient.ViewModel
 
 
         /// <summary>
-        /// Loads the row from its DTO and ends by setting MDSTATE to INI, so a freshly loaded row
+        /// Loads the row from its DTO and ends by setting MDSTATE to NONE, so a freshly loaded row
         /// reads as unchanged to isSave.
         /// </summary>
         internal void DTOToViewModel(DVACJCMX model, DateTime? sjsj)
@@ -489,7 +489,7 @@ namespace UCVACClient.ViewModel
 
         /// <summary>
         /// A block still in ADD was never saved, so the reference is set to null and nothing is
-        /// sent for it. Otherwise the header and every row are marked DELETED. Callers must write
+        /// sent for it. Otherwise the header and every row are marked DEL. Callers must write
         /// the ref variable back to the row property.
         /// </summary>
         internal void ClearAntibiotic(ref VacAntibioticViewModel model)
@@ -512,7 +512,7 @@ namespace UCVACClient.ViewModel
         }
         /// <summary>
         /// Same rule as ClearAntibiotic: an unsaved VAP is dropped to null and a saved one is
-        /// marked DELETED.
+        /// marked DEL.
         /// </summary>
         internal void ClearVap(ref VVAPData model)
         {

@@ -353,7 +353,7 @@ namespace UCVACClient.ViewModel
             this.Code = model.Code;
             this.Sjsj = model.Sjsj;
             this.CreateDate = model.CreateDate;
-            // Loaded records start with Sjsj editing disabled and MDSTATE INI.
+            // Loaded records start with Sjsj editing disabled and MDSTATE NONE.
             this.IsEnableSjsj = false;
             this.MDSTATE = ModelState.NONE;
         }

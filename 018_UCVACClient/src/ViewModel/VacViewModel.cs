@@ -18,7 +18,7 @@ namespace UCVACClient.ViewModel
         /// </summary>
         internal bool isSave
         {
-            // Anything not in Edit state counts as saved. A record in Edit state counts as saved
+            // Anything not in NONE state counts as saved. A record in NONE state counts as saved
             // only once at least one detail row reports isSave.
             get
             {
@@ -345,7 +345,7 @@ namespace UCVACClient.ViewModel
         /// <param name="_model"></param>
         public void DELVACMx(VacDetailViewModel _model)
         {
-            // A row never stored is simply removed. Stored rows stay in the list marked Del so the
+            // A row never stored is simply removed. Stored rows stay in the list marked DEL so the
             // deletion reaches saving, and their antibiotic and Vap records follow the same rule.
             if (_model.MDSTATE == ModelState.ADD)
             {
