@@ -18,12 +18,12 @@ namespace UCVACClient.ViewModel
         /// </summary>
         internal bool isSave
         {
-            // Anything not in Edit state counts as saved. A record in Edit state counts as saved
+            // Anything not in NONE state counts as saved. A record in NONE state counts as saved
             // only once at least one detail row reports isSave.
             get
             {
                 //新增不包含保存单击
-                if (VACJcZb.MDSTATE != ModelState.Edit)
+                if (VACJcZb.MDSTATE != ModelState.NONE)
                 {
                     return true;
                 }
@@ -76,7 +76,7 @@ namespace UCVACClient.ViewModel
                 item.GetSjsjEvent+=new VacDetailViewModel.GetSjsjDelegate(GetSjsj);
                 VACJcMxList.Add(item);
             });
-            MDSTATE = ModelState.Edit;
+            MDSTATE = ModelState.NONE;
         }
         /// <summary>
         /// Viewmodel转DTO
@@ -186,7 +186,7 @@ namespace UCVACClient.ViewModel
                         // antibiotic criterion resets here and holds only for a non-deleted
                         // antibiotic record with HJ above 3.
                         before3.IsAntibioticCriteriaMet = false;
-                        if (before3.Antibiotic != null && before3.Antibiotic.VACKjywZb.MDSTATE != ModelState.Del)
+                        if (before3.Antibiotic != null && before3.Antibiotic.VACKjywZb.MDSTATE != ModelState.DEL)
                         {
                             if (before3.Antibiotic.VACKjywZb.HJ > 3)
                             {
@@ -322,6 +322,10 @@ namespace UCVACClient.ViewModel
         public void ADDVACMx()
         {
             var item = new VacDetailViewModel();
+            // The service gives the sheet's code and hospital only to the rows of a new sheet, so
+            // a row added to a stored sheet takes them here.
+            item.Code = VACJcZb.Code;
+            item.HospitalID = VACJcZb.HospitalID;
              if (VACJcZb.Sjsj.HasValue)
             {
                 // Assumes rows run on consecutive days from Sjsj: with 10 rows the new one is
@@ -341,29 +345,29 @@ namespace UCVACClient.ViewModel
         /// <param name="_model"></param>
         public void DELVACMx(VacDetailViewModel _model)
         {
-            // A row never stored is simply removed. Stored rows stay in the list marked Del so the
+            // A row never stored is simply removed. Stored rows stay in the list marked DEL so the
             // deletion reaches saving, and their antibiotic and Vap records follow the same rule.
-            if (_model.MDSTATE == ModelState.New)
+            if (_model.MDSTATE == ModelState.ADD)
             {
                 VACJcMxList.Remove(_model);
                 return;
             }
-            _model.MDSTATE = ModelState.Del;
-            if (_model.Antibiotic.VACKjywZb.MDSTATE != ModelState.New)
+            _model.MDSTATE = ModelState.DEL;
+            if (_model.Antibiotic.VACKjywZb.MDSTATE != ModelState.ADD)
             {
-                _model.Antibiotic.VACKjywZb.MDSTATE = ModelState.Del;
+                _model.Antibiotic.VACKjywZb.MDSTATE = ModelState.DEL;
                 _model.Antibiotic.VACKjywMxList.ToList().ForEach(n =>
                 {
-                    n.MDSTATE = ModelState.Del;
+                    n.MDSTATE = ModelState.DEL;
                 });
             }
             else
             {
                 _model.Antibiotic = null;
             }
-            if (_model.Vap.MDSTATE != ModelState.New)
+            if (_model.Vap.MDSTATE != ModelState.ADD)
             {
-                _model.Vap.MDSTATE = ModelState.Del;
+                _model.Vap.MDSTATE = ModelState.DEL;
                 return;
             }
             _model.Vap = null;
