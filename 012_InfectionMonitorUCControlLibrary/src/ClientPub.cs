@@ -87,6 +87,8 @@ namespace InfectionMonitor.UCControlLibrary
             IMServiceModel.Pub.lic = lic;
             IMServiceModel.Pub.curUserInfo = curUserInfo;
             IMServiceModel.Pub.curHospitalInfo = curHospitalInfo;
+            // The VAC screens (018) that UCMainPage opens send this token.
+            UCVACClient.Pub.Lic = lic;
 
             ImService.GetSystemSettings(out Settings, lic);
             ImService.GetAllDictInfectionDiagnose(out dictInfectionDiagnose, lic);

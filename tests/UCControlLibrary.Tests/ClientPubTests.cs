@@ -144,6 +144,7 @@ namespace UCControlLibrary.Tests
                 Assert.Equal("token-1", IMServiceModel.Pub.lic);
                 Assert.Same(ClientPub.curUserInfo, IMServiceModel.Pub.curUserInfo);
                 Assert.True(IMServiceModel.Pub.IsSy);
+                Assert.Equal("token-1", UCVACClient.Pub.Lic);
                 Assert.All(service.Lics, l => Assert.Equal("token-1", l));
 
                 Assert.Equal("测试医院", ClientPub.Settings.HospitalName);

@@ -64,7 +64,7 @@ namespace IMServiceModel.ViewModel
             vBytClass.GetDicByt().ForEach(n => { bytList.Add(n); });
 
             VDicKjyw vKjywClass = new VDicKjyw();
-            vKjywClass.GetkjywList().ForEach(n => { TestItemList.Add(n); });
+            vKjywClass.GetkjywList().ForEach(n => { kjywList.Add(n); });
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 可选抗菌药物
         /// </summary>
-        public List<DicSelect> TestItemList = new List<DicSelect>();
+        public List<DicSelect> kjywList = new List<DicSelect>();
 
         /// <summary>
         /// 可选病原体
@@ -91,7 +91,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 根据类型获取既往细菌学信息
         /// </summary>
-        public List<DicSelect> GetCreTypesByCategory(string Lx)
+        public List<DicSelect> GetXzxByLx(string Lx)
         {
             // A new list is built on every call, so callers may change it without touching
             // DicCreXzxList. An unmatched Lx, or a failed dictionary load, gives an empty list,
@@ -132,7 +132,7 @@ namespace IMServiceModel.ViewModel
         /// <summary>
         /// 申请单数据
         /// </summary>
-        public VYJysqdData SpecimenRequestData { get; set; }
+        public VYJysqdData VYJysqd { get; set; }
         /// <summary>
         /// DTO转VM
         /// </summary>

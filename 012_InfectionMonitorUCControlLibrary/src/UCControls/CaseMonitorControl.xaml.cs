@@ -10,7 +10,7 @@ using System.Windows.Shapes;
 using System.Windows.Media.Animation;
 using IMServiceModel.IMService;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 using SysPub;
 using Microsoft.Reporting.WinForms;
 using System.IO;

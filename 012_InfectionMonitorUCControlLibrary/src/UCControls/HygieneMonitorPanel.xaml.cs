@@ -6,7 +6,7 @@ using IMServiceModel.IMService;
 using InfectionMonitor.UCControlLibrary.PubControls;
 using Microsoft.Reporting.WinForms;
 using SysPub;
-using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls
 {

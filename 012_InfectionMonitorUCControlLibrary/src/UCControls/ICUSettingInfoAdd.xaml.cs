@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 namespace InfectionMonitor.UCControlLibrary.UCControls
 {
     /// <summary>

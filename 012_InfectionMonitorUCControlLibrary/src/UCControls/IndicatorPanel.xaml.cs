@@ -1,7 +1,7 @@
 using IMServiceModel.IMService;
 using IMServiceModel.ViewModel;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 using Microsoft.Reporting.WinForms;
 using Microsoft.Win32;
 using SysPub;

@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using IMServiceModel.IMService;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls
 {

@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 using Microsoft.Reporting.WinForms;
 using SysPub;
 

@@ -5,7 +5,7 @@ using SysPub;
 using SysPub.Enums;
 using InfectionMonitor.UCControlLibrary.Model;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using MessageBoxEx = InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 using System;
 using System.Collections.Generic;
 using System.Linq;

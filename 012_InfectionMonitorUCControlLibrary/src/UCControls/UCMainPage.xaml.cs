@@ -12,6 +12,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using IMSsjcClient;
 using UCVACClient;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls
 {
@@ -134,12 +135,12 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 SysPub.MessageBoxEx.ShowMsg("请在系统设置中完善医院资料！", SysPub.MyMessageBoxImage.Warning);
                 return;
             }
-            UCWkssjc app = new UCWkssjc();
+            SsjcMainWindow app = new SsjcMainWindow();
             if (ClientPub.Settings.HPNature == "15")
             {
                 app.IsFsyy = true;
             }
-            app.Sjcws = ClientPub.Settings.Yysjcws;
+            app.MonitorWards = ClientPub.Settings.Yysjcws;
             app.ShowDialog();
         }
         #region 主页面按钮

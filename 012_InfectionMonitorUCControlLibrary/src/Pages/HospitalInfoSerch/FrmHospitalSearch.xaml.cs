@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using InfectionMonitor.UCControlLibrary.PubControls;
 using System.Windows.Data;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
  
 
 

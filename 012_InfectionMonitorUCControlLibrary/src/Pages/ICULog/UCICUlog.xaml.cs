@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using InfectionMonitor.UCControlLibrary.PubControls;
 using InfectionMonitor.UCControlLibrary.UCControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.Pages.ICULog
 {

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.Pages.PatientLog
 {

@@ -6,6 +6,7 @@ using System.Windows.Media.Animation;
 using IMServiceModel.IMService;
 using System.ServiceModel;
 using InfectionMonitor.UCControlLibrary.UCControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 
 namespace InfectionMonitor.UCControlLibrary.Pages.WSXJCB

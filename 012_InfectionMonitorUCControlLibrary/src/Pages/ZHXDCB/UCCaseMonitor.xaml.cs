@@ -96,7 +96,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.ZHXDCB
         private void btnSave_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             // The string returned by Save is shown as the information message.
-            PubControls.MessageBoxEx.ShowMsg(uc_zhxbjc.Save(DTYM.year), System.Windows.MessageBoxImage.Information);
+            IMSsjcClient.PubControls.MessageBoxEx.ShowMsg(uc_zhxbjc.Save(DTYM.year), System.Windows.MessageBoxImage.Information);
 
             // Subscribers receive the boxed value false as the sender here.
             myEvent(false, e);

@@ -45,7 +45,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
             }
             else 
             {
-                PubControls.MessageBoxEx.ShowMsg("请选择一个病人。", MessageBoxImage.Warning);
+                IMSsjcClient.PubControls.MessageBoxEx.ShowMsg("请选择一个病人。", MessageBoxImage.Warning);
             }
         }
     }

@@ -30,7 +30,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
             str = _model.GetData();
             if (str != "0")
             {
-                InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx.ShowMsg("查询失败!" + str, System.Windows.MessageBoxImage.Hand);
+                IMSsjcClient.PubControls.MessageBoxEx.ShowMsg("查询失败!" + str, System.Windows.MessageBoxImage.Hand);
                 return;
             }
             LocalRep();
@@ -90,7 +90,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
                                 this.data_reportViewer.LocalReport.DisplayName = "检测申请单统计";
                                 if (this.data_reportViewer.ExportDialog(re) == System.Windows.Forms.DialogResult.OK)
                                 {
-                                    InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx.ShowMsg("导出数据成功!");
+                                    IMSsjcClient.PubControls.MessageBoxEx.ShowMsg("导出数据成功!");
                                 }
 
                             }
@@ -106,7 +106,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
                             continue;
                         }
                         else
-                            InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx.ShowMsg("当前数据未加载完，请稍后再试！", MessageBoxImage.Asterisk);
+                            IMSsjcClient.PubControls.MessageBoxEx.ShowMsg("当前数据未加载完，请稍后再试！", MessageBoxImage.Asterisk);
                     }
                     break;
                 } while (true);

@@ -2,6 +2,7 @@ using IMServiceModel.ViewModel;
 using InfectionMonitor.UCControlLibrary.PubControls;
 using System.Windows;
 using System.Windows.Controls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
 {

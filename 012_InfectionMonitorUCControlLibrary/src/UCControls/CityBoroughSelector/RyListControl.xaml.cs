@@ -4,6 +4,7 @@ using SysPub.Enums;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
 {
