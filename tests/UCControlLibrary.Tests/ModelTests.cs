@@ -110,6 +110,8 @@ namespace UCControlLibrary.Tests
       <InfectionPsitions><PartName /></InfectionPsitions>
     </HospitalInfectionPsitions>
   </HospitalInfection>
+  <ResistantInfoList><ResistantInfo><Name>MRSA</Name></ResistantInfo></ResistantInfoList>
+  <UseAntibacterialDrug><Purpose>治疗</Purpose></UseAntibacterialDrug>
   <InvestigateUser>王五</InvestigateUser>
   <InvestigateDate>2013-05-06 08:30:00</InvestigateDate>
 </DomainBase>";
@@ -134,6 +136,9 @@ namespace UCControlLibrary.Tests
             RecordSerializer().Serialize(written, record);
             Assert.Contains("<InvestigateDate>2013-05-06 08:30:00</InvestigateDate>", written.ToString());
             Assert.Contains("<DomainBase", written.ToString());
+            // The parts the batch does not read itself are sent on as they were.
+            Assert.Contains("<ResistantInfoList><ResistantInfo><Name>MRSA</Name></ResistantInfo></ResistantInfoList>", written.ToString().Replace("\r", "").Replace("\n", "").Replace("  ", ""));
+            Assert.Contains("<Purpose>治疗</Purpose>", written.ToString());
         }
 
         [Fact]
