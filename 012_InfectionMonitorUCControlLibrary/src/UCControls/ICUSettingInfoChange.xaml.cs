@@ -6,6 +6,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using IMServiceModel.IMService;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 namespace InfectionMonitor.UCControlLibrary.UCControls
 {
     /// <summary>

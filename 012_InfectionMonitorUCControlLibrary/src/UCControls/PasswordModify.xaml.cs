@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using IMServiceModel.IMService;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using InfectionMonitor.UCControlLibrary.ServicePubClass;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls
 {

@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 using Microsoft.Reporting.WinForms;
 using SysPub;
 
@@ -199,7 +200,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         public void ICUBind(string ICUDate, string DeptID)
         {
             // Fills dd by reference, and dd supplies the ICU name printed on the report.
-            ClientPub.ImService.GetDictDept(ref dd, DeptID, ClientPub.lic);
+            ClientPub.ImService.GetDictDept(out dd, DeptID, ClientPub.lic);
             var year = ICUDate.Substring(0, 4);
             var month = ICUDate.Substring(4, 2);
             tbRiqi.Text = year + "年" + month + "月";
@@ -207,7 +208,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             IMServiceModel.IMService.ICUPatientLogParas t = new IMServiceModel.IMService.ICUPatientLogParas();
             // The service returns "0" on success. Any other string is the message shown to the
             // user.
-            string strError = ClientPub.ImService.GetICULogSumList(ref IcuLogList, ref t, ClientPub.lic, ICUDate, DeptID);
+            string strError = ClientPub.ImService.GetICULogSumList(out IcuLogList, out t, ClientPub.lic, ICUDate, DeptID);
             if (strError == "0")
             {
                 ICULogList.ItemsSource = IcuLogList;
@@ -408,7 +409,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         /// Keeps the cell's shown value from before the edit, so CellEditEnding can remove it from
         /// the total. An empty value means the cell had no count.
         /// </summary>
-        private void ICULogList_BeginningEdit(object sender, Microsoft.Windows.Controls.DataGridBeginningEditEventArgs e)
+        private void ICULogList_BeginningEdit(object sender, System.Windows.Controls.DataGridBeginningEditEventArgs e)
         {
             strInit = (e.Column.GetCellContent(e.Row) as TextBlock).Text.Trim();
         }
@@ -417,7 +418,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         /// rather than re-summed. Example: total 120, cell changed from 5 to 8 gives 123. Text that
         /// is not an integer clears the editor and leaves the totals alone.
         /// </summary>
-        private void ICULogList_CellEditEnding(object sender, Microsoft.Windows.Controls.DataGridCellEditEndingEventArgs e)
+        private void ICULogList_CellEditEnding(object sender, System.Windows.Controls.DataGridCellEditEndingEventArgs e)
         {
             var j = 0;
             if (!int.TryParse((e.EditingElement as TextBox).Text, out j))

@@ -231,7 +231,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             }
             else
             {
-                U.MessageBoxEx.ShowMsg(_result, MessageBoxImage.Hand);
+                IMSsjcClient.PubControls.MessageBoxEx.ShowMsg(_result, MessageBoxImage.Hand);
             }
         }
 
@@ -276,7 +276,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             }
             catch (LocalProcessingException)
             {
-                U.MessageBoxEx.ShowMsg("本地报表文件Report\\RepSsxzb.rdlc丢失，请联系技术人员！", MessageBoxImage.Hand);
+                IMSsjcClient.PubControls.MessageBoxEx.ShowMsg("本地报表文件Report\\RepSsxzb.rdlc丢失，请联系技术人员！", MessageBoxImage.Hand);
 
 
             }
@@ -307,7 +307,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             }
             else
             {
-                U.MessageBoxEx.ShowMsg("请先查询数据，再操作！", MessageBoxImage.Asterisk);
+                IMSsjcClient.PubControls.MessageBoxEx.ShowMsg("请先查询数据，再操作！", MessageBoxImage.Asterisk);
             }
         }
     }

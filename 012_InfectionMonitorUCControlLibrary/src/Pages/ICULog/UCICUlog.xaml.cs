@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using InfectionMonitor.UCControlLibrary.PubControls;
 using InfectionMonitor.UCControlLibrary.UCControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.Pages.ICULog
 {
@@ -46,7 +47,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.ICULog
                 DTYM.myEvent += new RoutedEventHandler(my1_YMEvent);
                 //初始化科室名称
                 List<IMServiceModel.IMService.DictDept> dictDeptslist = new List<IMServiceModel.IMService.DictDept>();
-                string t = ClientPub.ImService.GetAllDictDept(ref dictDeptslist, ClientPub.lic);
+                string t = ClientPub.ImService.GetAllDictDept(out dictDeptslist, ClientPub.lic);
                 if (t != "0")
                 {
                     // The service returns "0" on success; any other string is the error text. The

@@ -3,11 +3,10 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using UCControls;
-using ConstValue;
 using IMServiceModel.IMService;
 using System.ServiceModel;
 using InfectionMonitor.UCControlLibrary.UCControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 
 namespace InfectionMonitor.UCControlLibrary.Pages.WSXJCB

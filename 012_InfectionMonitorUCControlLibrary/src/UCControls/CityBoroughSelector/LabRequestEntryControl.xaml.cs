@@ -10,6 +10,7 @@ using IMServiceModel.ViewModel;
 using IMServiceModel.IMService;
 using SysPub;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 using System.ServiceModel;
 using Microsoft.Reporting.WinForms;
 namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
@@ -204,7 +205,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
                     var reportDataSource = new ReportDataSource("DataSet1", new List<VYJysqdData>() { v_model });
                     if (ClientPub.Settings == null)
                     {
-                        InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx.ShowMsg("未设置医院信息！请设置。。。", MessageBoxImage.Error); 
+                        IMSsjcClient.PubControls.MessageBoxEx.ShowMsg("未设置医院信息！请设置。。。", MessageBoxImage.Error); 
                         // Returns before the data sources are replaced, so the viewer keeps
                         // whatever the previous load gave it.
                         return;
@@ -226,7 +227,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
             }
             catch (LocalProcessingException)
             {
-                InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx.ShowMsg("本地报表文件Report\\RepJysqd.rdlc丢失，请联系技术人员！", MessageBoxImage.Error); 
+                IMSsjcClient.PubControls.MessageBoxEx.ShowMsg("本地报表文件Report\\RepJysqd.rdlc丢失，请联系技术人员！", MessageBoxImage.Error); 
             }
         }
         public void Print()
@@ -238,7 +239,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
             }
             else
             {
-                InfectionMonitor.UCControlLibrary.PubControls.MessageBoxEx.ShowMsg("请先查询数据，再操作！", MessageBoxImage.Asterisk);
+                IMSsjcClient.PubControls.MessageBoxEx.ShowMsg("请先查询数据，再操作！", MessageBoxImage.Asterisk);
             }
         }
         /// <summary>
