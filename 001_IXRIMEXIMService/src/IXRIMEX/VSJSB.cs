@@ -1,4 +1,5 @@
 using SZXSBDTO;
+using InfectionMonitor.UCControlLibrary.PubControls;
 using IMService = IMServiceModel.IMService;
 using System;
 using System.Collections.Generic;
