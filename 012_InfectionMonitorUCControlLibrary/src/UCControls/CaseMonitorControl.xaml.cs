@@ -10,6 +10,7 @@ using System.Windows.Shapes;
 using System.Windows.Media.Animation;
 using IMServiceModel.IMService;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 using SysPub;
 using Microsoft.Reporting.WinForms;
 using System.IO;
@@ -170,7 +171,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             StatisticsColumn();
         }
 
-        private void grdCaseMonitorList_CellEditEnding(object sender, Microsoft.Windows.Controls.DataGridCellEditEndingEventArgs e)
+        private void grdCaseMonitorList_CellEditEnding(object sender, System.Windows.Controls.DataGridCellEditEndingEventArgs e)
         {
         }
 
@@ -179,7 +180,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void grdCaseMonitorList_LoadingRow(object sender, Microsoft.Windows.Controls.DataGridRowEventArgs e)
+        private void grdCaseMonitorList_LoadingRow(object sender, System.Windows.Controls.DataGridRowEventArgs e)
         {
             // GetIndex is zero-based, so adding 1 makes the first row read 1.
             e.Row.Header = (object)(e.Row.GetIndex() + 1);
@@ -252,9 +253,9 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         public void GetList(string year)
         {
             lblMDate.Content = "时间：" + year + "年";
-            // The service fills Modellist through ref. Any reply other than "0" is error text that
+            // The service fills Modellist through out. Any reply other than "0" is error text that
             // is shown to the user, and the grid is not rebound.
-            string str = ClientPub.ImService.GetCaseMonitorList(ref Modellist, ClientPub.lic, year);
+            string str = ClientPub.ImService.GetCaseMonitorList(out Modellist, ClientPub.lic, year);
             if (str != "0")//非空
             {
                 MessageBoxEx.ShowMsg(str, System.Windows.MessageBoxImage.Error);

@@ -4,8 +4,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using InfectionMonitor.UCControlLibrary.ServicePubClass;
 using IMServiceModel.IMService;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls
 {

@@ -5,6 +5,7 @@ using SysPub;
 using SysPub.Enums;
 using InfectionMonitor.UCControlLibrary.Model;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -162,7 +163,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 if (reslut != "0")
                     break;
 
-                reslut = ClientPub.ImService.GetICURatingList(ref models, ClientPub.lic, item.YearMoth, item.DeptID.Trim());
+                reslut = ClientPub.ImService.GetICURatingList(out models, ClientPub.lic, item.YearMoth, item.DeptID.Trim());
                 // Only records the service returns are updated and saved; file rows with no
                 // matching server record for the month, department and illness level are dropped.
                 models.ForEach(m =>
@@ -176,7 +177,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                             m.IllnessLevel = n.IllnessLevel.Trim();
                             m.LevelScore = n.LevelScore;
                             m.MDate = n.MDate;
-                            m.MDSTATE = ModelState.Modified;
+                            m.MDSTATE = ModelState.MOD;
                             m.WeekFourCount = n.WeekFourCount;
                             m.WeekOneCount = n.WeekOneCount;
                             m.WeekThreeCount = n.WeekThreeCount;
@@ -206,7 +207,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 if (reslut != "0")
                     break;
 
-                reslut = ClientPub.ImService.GetHygieneMonitorList(ref models, ClientPub.lic, item.Year);
+                reslut = ClientPub.ImService.GetHygieneMonitorList(out models, ClientPub.lic, item.Year);
                 models.ForEach(m =>
                 {
                     modelList.ForEach(n =>
@@ -223,7 +224,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                             m.KPassRate = n.KPassRate;
                             m.KSamplesCount = n.KSamplesCount;
                             m.MDate = n.MDate;
-                            m.MDSTATE = ModelState.Modified;
+                            m.MDSTATE = ModelState.MOD;
                             m.NPassCount = n.NPassCount;
                             m.NPassRate = n.NPassRate;
                             m.NSamplesCount = n.NSamplesCount;
@@ -251,7 +252,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                             m.KPassRate = n.KPassRate;
                             m.KSamplesCount = n.KSamplesCount;
                             m.MDate = n.MDate;
-                            m.MDSTATE = ModelState.Modified;
+                            m.MDSTATE = ModelState.MOD;
                             m.NPassCount = n.NPassCount;
                             m.NPassRate = n.NPassRate;
                             m.NSamplesCount = n.NSamplesCount;
@@ -302,7 +303,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 IMServiceModel.IMService.ICUPatientLogParas sp = new ICUPatientLogParas();
                 if (reslut != "0")
                     break;
-                reslut = ClientPub.ImService.GetICULogSumList(ref ss, ref sp, ClientPub.lic, item.YearMoth, item.DeptID.Trim());
+                reslut = ClientPub.ImService.GetICULogSumList(out ss, out sp, ClientPub.lic, item.YearMoth, item.DeptID.Trim());
                 if (sumPara != null)
                 {
                     if (sp == null)
@@ -315,7 +316,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     sp.LogMonth = sumPara.LogMonth.Trim();
                     sp.LogYear = sumPara.LogYear.Trim();
                     sp.GRLCS = sumPara.GRLCS;
-                    sp.MDSTATE = ModelState.Modified;
+                    sp.MDSTATE = ModelState.MOD;
                     sp.VAP = sumPara.VAP;
                 }
                 else
@@ -340,7 +341,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                             m.DeptID = n.DeptID.Trim();
                             m.HospitalID = n.HospitalID.Trim();
                             m.MDate = n.MDate;
-                            m.MDSTATE = ModelState.Modified;
+                            m.MDSTATE = ModelState.MOD;
                             m.NewInCount = n.NewInCount;
                             m.PatientCount = n.PatientCount;
                             m.RUTCount = n.RUTCount;
@@ -374,7 +375,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
 
                 if (reslut != "0")
                     break;
-                reslut = ClientPub.ImService.GetCaseMonitorList(ref models, ClientPub.lic, item.Year);
+                reslut = ClientPub.ImService.GetCaseMonitorList(out models, ClientPub.lic, item.Year);
                 // A failed fetch ends the loop before an empty list can be saved for that year.
                 if (reslut != "0")
                     break;
@@ -393,7 +394,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                             m.LeaveCount = n.LeaveCount;
                             m.LRespireCount = n.LRespireCount;
                             m.MDate = n.MDate;
-                            m.MDSTATE = ModelState.Modified;
+                            m.MDSTATE = ModelState.MOD;
                             m.OtherCount = n.OtherCount;
                             m.Remark = n.Remark; ;
                             m.SkinCount = n.SkinCount;
@@ -463,14 +464,14 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 {
                     HospitalInfection model = new HospitalInfection();
                     model.Byt = n.Byt;
-                    model.HIR = n.HIR;
+                    model.HIR = (HIRelationship)n.HIR;
                     model.InDeptID = n.InDeptID;
                     model.InfectionDateTime = n.InfectionDateTime;
                     model.InfectionId = n.InfectionId;
                     model.InfrctionXh = n.InfrctionXh;
                     // Every infection is flagged as modified and all of them go to the service in
                     // a single call.
-                    model.MDSTATE = ModelState.Modified;
+                    model.MDSTATE = ModelState.MOD;
                     model.PatientNo = n.PatientNo;
                     model.SitesID = n.SitesID;
                     model.SpecimenID = n.SpecimenID;

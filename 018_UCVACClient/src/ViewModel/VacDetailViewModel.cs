@@ -36,14 +36,14 @@ namespace UCVACClient.ViewModel
         private bool isVAPNo;
 
         /// <summary>
-        /// True once the row, its antibiotic block or its VAP data has left INI. A row counts as
+        /// True once the row, its antibiotic block or its VAP data has left NONE. A row counts as
         /// changed even when only a child block was edited.
         /// </summary>
         public bool isSave
         {
             get
             {
-                bool isSave = this.MDSTATE != ModelState.INI;
+                bool isSave = this.MDSTATE != ModelState.NONE;
 
                 if (this.Antibiotic != null && !isSave)
                 {
@@ -52,7 +52,7 @@ namespace UCVACClient.ViewModel
 
                 if (this.Vap != null && !isSave)
                 {
-                    isSave = this.Vap.MDSTATE != ModelState.INI || this.Vap.MDSTATE != ModelState.INI;
+                    isSave = this.Vap.MDSTATE != ModelState.NONE || this.Vap.MDSTATE != ModelState.NONE;
                 }
 
                 return isSave;
@@ -75,7 +75,7 @@ namespace UCVACClient.ViewModel
             if (this.Antibiotic != null)
             {
                 #region VAC、IVAC
-                if (this.Antibiotic.VACKjywZb.MDSTATE != ModelState.DELETED)
+                if (this.Antibiotic.VACKjywZb.MDSTATE != ModelState.DEL)
                 {
                     if (!this.IsVAPNo && !this.isVAPYes)
                     {
@@ -124,7 +124,7 @@ namespace UCVACClient.ViewModel
 
 
         /// <summary>
-        /// Loads the row from its DTO and ends by setting MDSTATE to INI, so a freshly loaded row
+        /// Loads the row from its DTO and ends by setting MDSTATE to NONE, so a freshly loaded row
         /// reads as unchanged to isSave.
         /// </summary>
         internal void DTOToViewModel(DVACJCMX model, DateTime? sjsj)
@@ -160,7 +160,7 @@ namespace UCVACClient.ViewModel
                 this.IsVAPYes = model.VAP.IsVAP == true ? true : false;
                 this.IsVAPNo = model.VAP.IsVAP == false ? true : false;
             }
-            this.MDSTATE = ModelState.INI;
+            this.MDSTATE = ModelState.NONE;
         }
         /// <summary>
         /// Builds the DTO sent to the service and carries MDSTATE along with the values.
@@ -489,7 +489,7 @@ namespace UCVACClient.ViewModel
 
         /// <summary>
         /// A block still in ADD was never saved, so the reference is set to null and nothing is
-        /// sent for it. Otherwise the header and every row are marked DELETED. Callers must write
+        /// sent for it. Otherwise the header and every row are marked DEL. Callers must write
         /// the ref variable back to the row property.
         /// </summary>
         internal void ClearAntibiotic(ref VacAntibioticViewModel model)
@@ -502,17 +502,17 @@ namespace UCVACClient.ViewModel
                 }
                 else if(model.VACKjywZb.MDSTATE!= ModelState.ADD)
                 {
-                    model.VACKjywZb.MDSTATE = ModelState.DELETED;
+                    model.VACKjywZb.MDSTATE = ModelState.DEL;
                     model.VACKjywMxList.ToList().ForEach(n => 
                     {
-                        n.MDSTATE = ModelState.DELETED;
+                        n.MDSTATE = ModelState.DEL;
                     });
                 }
             }
         }
         /// <summary>
         /// Same rule as ClearAntibiotic: an unsaved VAP is dropped to null and a saved one is
-        /// marked DELETED.
+        /// marked DEL.
         /// </summary>
         internal void ClearVap(ref VVAPData model)
         {
@@ -524,7 +524,7 @@ namespace UCVACClient.ViewModel
                 }
                 else if (model.MDSTATE != ModelState.ADD)
                 {
-                    model.MDSTATE = ModelState.DELETED;
+                    model.MDSTATE = ModelState.DEL;
                 }
             }
         }

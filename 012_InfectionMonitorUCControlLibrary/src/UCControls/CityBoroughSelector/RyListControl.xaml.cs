@@ -1,10 +1,10 @@
 using IMServiceModel.ViewModel;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using Microsoft.Windows.Controls;
 using SysPub.Enums;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
 {
@@ -24,7 +24,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
             {
                 // FindAll builds a new list, so the grid shows a snapshot; call this again after
                 // RyjgList changes. DataContext must be a HospitalInfo here.
-                this.dg_RYList.ItemsSource = (this.DataContext as HospitalInfo).RyjgList.FindAll(n => n.MDSTATE != ModelState.已删除);
+                this.dg_RYList.ItemsSource = (this.DataContext as HospitalInfo).RyjgList.FindAll(n => n.MDSTATE != ModelState.DEL);
             }
         }
 

@@ -1,5 +1,6 @@
 using IMServiceModel.ViewModel;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 using SysPub;
 using SysPub.Enums;
 using System.Linq;
@@ -21,7 +22,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
         {
             yygrfdppdcb = new SurveyViewModel();
             this.InitializeComponent();
-            ClientPub.ImService.GetAllDictDept(ref ClientPub.dicDeptList, ClientPub.lic);
+            ClientPub.ImService.GetAllDictDept(out ClientPub.dicDeptList, ClientPub.lic);
             
             this.DataContext = yygrfdppdcb;
             yygrfdppdcb.GetData();
@@ -112,7 +113,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
             string state = "";
             // Checks run only when at least one row is not deleted, and stop at the first row that
             // reports a problem. The user may still choose to save.
-            if (yygrfdppdcb.Yygrfdppdcb.YygrfdppdcbMxList.FindAll(n => n.MDSTATE != ModelState.Del).Count > 0)
+            if (yygrfdppdcb.Yygrfdppdcb.YygrfdppdcbMxList.FindAll(n => n.MDSTATE != ModelState.DEL).Count > 0)
             {
                 for (int i = 0; i < yygrfdppdcb.Yygrfdppdcb.YygrfdppdcbMxList.Count; i++)
                 {
@@ -206,7 +207,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
             {
                 InfectionCaseDetail mx = new InfectionCaseDetail();
                 // With no rows, or only deleted ones, numbering restarts at ID 0 and Djz 1.
-                if (yygrfdppdcb.Yygrfdppdcb.YygrfdppdcbMxList.FindAll(n => n.MDSTATE != ModelState.Del).Count == 0)
+                if (yygrfdppdcb.Yygrfdppdcb.YygrfdppdcbMxList.FindAll(n => n.MDSTATE != ModelState.DEL).Count == 0)
                 {
                     mx.ID = 0;
                     mx.Djz = 1;
