@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using System.Windows.Threading;
 using InfectionMonitor.UCControlLibrary.PubControls;
+using IMSsjcClient.PubControls;
 
 namespace DraraTec.UCControls
 {
