@@ -6,6 +6,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 using System.Windows.Threading;
+using InfectionMonitor.UCControlLibrary.PubControls;
+using IMSsjcClient.PubControls;
 
 namespace DraraTec.UCControls
 {

@@ -15,10 +15,10 @@ using SysPub;
 using IMStatisticalClient.UCControl.Settings;
 using IMServiceModel.IMService;
 using System.ServiceModel;
-using IMStatisticalClient.UCControl.Ygqsfx;
 using System.Linq;
 using InfectionMonitorDTO;
 using PubControls = InfectionMonitor.UCControlLibrary.PubControls;
+using MessageBoxEx = IMSsjcClient.PubControls.MessageBoxEx;
 
 namespace IMStatisticalClient
 {
@@ -80,7 +80,7 @@ namespace IMStatisticalClient
                 // The result is not used. If the service cannot be reached, the catch below shows
                 // the message and ends the process before FrmInit appears.
                 DateTime dt = ClientPub.ImService.GetDateTime("");
-                FrmInit frmint = new FrmInit();
+                DraraTec.UCControls.FrmInit frmint = new DraraTec.UCControls.FrmInit(PubControls.Pub.frmLogin);
                 // Registered only after the startup calls above, so failures before this point
                 // reach the catch block instead.
                 Application.Current.DispatcherUnhandledException += Current_DispatcherUnhandledException;
@@ -189,12 +189,12 @@ namespace IMStatisticalClient
             string Number = PubControls.Pub.frmLogin.GetUserNumber();
             string Password = PubControls.Pub.frmLogin.GetPassWord();
             
-            string result = ClientPub.ImService.Login(ref ClientPub.lic, ref ClientPub.curUserInfo, ref ClientPub.curHospitalInfo, Number, Password);
+            string result = ClientPub.ImService.Login(out ClientPub.lic, out ClientPub.curUserInfo, out ClientPub.curHospitalInfo, Number, Password);
             // "0" means success; any other return value is the text shown to the user. Login fills
-            // the license, user and hospital fields through ref.
+            // the license, user and hospital fields through out.
             if (result == "0")
             {
-                ClientPub.ImService.GetSystemSettings(ref ClientPub.Settings, ClientPub.lic);
+                ClientPub.ImService.GetSystemSettings(out ClientPub.Settings, ClientPub.lic);
                 if (ClientPub.Settings != null)
                 {
                     MainWindow ss = new MainWindow();

@@ -8,9 +8,7 @@ using System.Windows.Media.Animation;
 using IMServiceModel.IMService;
 using IMSsjcClient.PubControls;
 using InfectionMonitor.UCControlLibrary;
-using InfectionMonitor.UCControlLibrary.PubContext;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using InfectionMonitorDTO.SsjcDTO;
 using Microsoft.Reporting.WinForms;
 using SysPub;
 using IMStatisticalClient.UCControl.UCPub;
@@ -106,9 +104,9 @@ namespace IMStatisticalClient.UCControl.InfectionMorbiditys
         #region ICU绑定数据
         public void ICUBing()
         {
-            string result = ClientPub.ImService.GetInfectionMorbidityYearList(ref imlist, ClientPub.lic, HospitalParms);
+            string result = ClientPub.ImService.GetInfectionMorbidityYearList(out imlist, ClientPub.lic, HospitalParms);
             // The service returns "0" on success and a message text otherwise; imlist is replaced
-            // through the ref argument.
+            // through the out argument.
             if (result == "0")
             {
                 // Counted before Total appends its row, so this is the number of rows the service

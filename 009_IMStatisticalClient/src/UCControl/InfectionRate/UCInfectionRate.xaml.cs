@@ -136,16 +136,16 @@ namespace IMStatisticalClient.UCControl.InfectionRate
         #region 绑定数据
         public void Bind()
         {
-            // ModelList is filled through ref; "0" means success and any other value is the error
+            // ModelList is filled through out; "0" means success and any other value is the error
             // text to show.
-            string errStr = ClientPub.ImService.GetHospitalInfectionRateStatisticalList(ref ModelList, HospitalParms, ClientPub.lic);
+            string errStr = ClientPub.ImService.GetHospitalInfectionRateStatisticalList(out ModelList, HospitalParms, ClientPub.lic);
             if (errStr == "0")
             {
                 this.SjyCount = ModelList.Count;
                 grdInfectionRate.ItemsSource = ModelList;
                 // Index 0 is the checkbox column, 1 is area and 2 is hospital, so this depends on
                 // the column order in the XAML.
-                if (HospitalParms.TJLevel == Enums.StatisticalLevel.医院)
+                if (HospitalParms.TJLevel == SysPub.Enums.StatisticalLevel.Hospital)
                 {
                     grdInfectionRate.Columns[1].Visibility = Visibility.Collapsed;
                     grdInfectionRate.Columns[2].Visibility = Visibility.Visible;

@@ -119,12 +119,12 @@ namespace IMStatisticalClient.UCControl.InfectionTotal
         #region//总感染
         List<HospitalInfectionTotalStatistical> ModelList;
         /// <summary>
-        /// Fills ModelList through the ref argument. The service returns "0" on success; any other
+        /// Fills ModelList through the out argument. The service returns "0" on success; any other
         /// string is shown to the user as the error text.
         /// </summary>
         public void Bind()
         {
-            string s = InfectionMonitor.UCControlLibrary.ClientPub.ImService.GetHospitalInfectionTotalStatisticalList(ref ModelList, HospitalParms, InfectionMonitor.UCControlLibrary.ClientPub.lic);
+            string s = InfectionMonitor.UCControlLibrary.ClientPub.ImService.GetHospitalInfectionTotalStatisticalList(out ModelList, HospitalParms, InfectionMonitor.UCControlLibrary.ClientPub.lic);
             if (s == "0")
             {
                 //去除所有"基数"
@@ -133,10 +133,10 @@ namespace IMStatisticalClient.UCControl.InfectionTotal
 
                 SjyCount = ModelList.Count;
 
-                // Columns[0] is the selection column, [1] the hospital and [2] the ward, so the
+                // Columns[0] is the selection column, [1] the ward and [2] the hospital, so the
                 // XAML column order must stay as it is. Hidden keeps the column's space, where
                 // Collapsed would not.
-                if (HospitalParms.TJLevel == SysPub.Enums.StatisticalLevel.病区)
+                if (HospitalParms.TJLevel == SysPub.Enums.StatisticalLevel.Hospital)
                 {
                     this.grdInfectionTotal.Columns[1].Visibility = Visibility.Hidden;
                     this.grdInfectionTotal.Columns[2].Visibility = Visibility.Visible;

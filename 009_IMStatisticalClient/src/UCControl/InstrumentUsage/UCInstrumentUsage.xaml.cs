@@ -110,18 +110,18 @@ namespace IMStatisticalClient.UCControl.InstrumentUsage
         {
             if (base.HospitalParms != null)
             {
-                // ModelList is replaced by the service through ref; the grid, chart and export all
+                // ModelList is replaced by the service through out; the grid, chart and export all
                 // read that list.
-                string error = ClientPub.ImService.GetHospitalInstrumentUsageStatisticalList(ref this.ModelList, base.HospitalParms, ClientPub.lic);
+                string error = ClientPub.ImService.GetHospitalInstrumentUsageStatisticalList(out this.ModelList, base.HospitalParms, ClientPub.lic);
                 // The service returns "0" on success; any other string is the message shown to the
                 // user.
                 if (error == "0")
                 {
                     this.SjyCount = this.ModelList.Count;
                     this.grdInstrumentUsage.ItemsSource = this.ModelList;
-                    // Column 0 holds the checkboxes, so column 1 is the hospital name and column 2
-                    // is the area; only one of them is shown.
-                    if (base.HospitalParms.TJLevel == StatisticalLevel.抗菌药物目标性监测)
+                    // Column 0 holds the checkboxes, so column 1 is the area and column 2 is the
+                    // hospital name; only one of them is shown.
+                    if (base.HospitalParms.TJLevel == StatisticalLevel.Hospital)
                     {
                         this.grdInstrumentUsage.Columns[1].Visibility = Visibility.Collapsed;
                         this.grdInstrumentUsage.Columns[2].Visibility = Visibility.Visible;

@@ -109,7 +109,7 @@ namespace IMStatisticalClient.UCControl.YlfwTotal
 
         public void Bind()
         {//医疗废物记录管理 的横向汇总统计
-            string result = ClientPub.ImService.GetYlfwStatisticalList(ref modelList, HospitalParms, ClientPub.lic);
+            string result = ClientPub.ImService.GetYlfwStatisticalList(out modelList, HospitalParms, ClientPub.lic);
             // The service reports success as "0". Any other string is the message shown to the
             // user.
             if (result == "0")
@@ -124,9 +124,9 @@ namespace IMStatisticalClient.UCControl.YlfwTotal
 
                 grdInfectionTotal.ItemsSource = modelList;
 
-                // By XAML order, column 1 is 地区 and column 2 is 医院. At 分院 level the hospital
+                // By XAML order, column 1 is 地区 and column 2 is 医院. At Hospital level the hospital
                 // column is shown instead of the area column.
-                if (HospitalParms.TJLevel == Enums.StatisticalLevel.分院)
+                if (HospitalParms.TJLevel == SysPub.Enums.StatisticalLevel.Hospital)
                 {
                     grdInfectionTotal.Columns[1].Visibility = Visibility.Collapsed;
                     grdInfectionTotal.Columns[2].Visibility = Visibility.Visible;
