@@ -194,6 +194,7 @@ namespace IMStatisticalClient
             // the license, user and hospital fields through out.
             if (result == "0")
             {
+                ClientPub.Init();
                 ClientPub.ImService.GetSystemSettings(out ClientPub.Settings, ClientPub.lic);
                 if (ClientPub.Settings != null)
                 {

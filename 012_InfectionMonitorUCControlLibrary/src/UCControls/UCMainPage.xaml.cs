@@ -31,19 +31,19 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         }
         private void Button_Click_1(object sender, RoutedEventArgs e)
         {
-            string url = "http://203.0.113.10:8080/login.aspx?hospitalNumber=" + ClientPub.curUserInfo.HospitalID;
+            string url = "http://" + SysPub.ConfigHelper.GetConfig("ip") + ":8080/login.aspx?hospitalNumber=" + ClientPub.curUserInfo.HospitalID;
             Process p = new Process();
             p.StartInfo.FileName = url;
             p.Start();
         }
         private void IcuKssb_Click_1(object sender, RoutedEventArgs e)
         {
-            string url = "http://203.0.113.20:8001/QualitySurvey/Login.aspx?u=" + Uri.EscapeDataString(ClientPub.curUserInfo.HospitalID ?? "") + "&p=" + Uri.EscapeDataString(ClientPub.curUserInfo.Password ?? "");
+            string url = "http://" + SysPub.ConfigHelper.GetConfig("ip") + ":8001/QualitySurvey/Login.aspx?u=" + Uri.EscapeDataString(ClientPub.curUserInfo.HospitalID ?? "") + "&p=" + Uri.EscapeDataString(ClientPub.curUserInfo.Password ?? "");
             Process.Start("iexplore", url);
         }
         private void Ylfwdj_Click_1(object sender, RoutedEventArgs e)
         {
-            string url = "http://203.0.113.20:800/IMSBPT/public/index.php/index/base/index?HospitalID=" + Uri.EscapeDataString(ClientPub.curUserInfo.HospitalID ?? "");
+            string url = "http://" + SysPub.ConfigHelper.GetConfig("ip") + ":800/IMSBPT/public/index.php/index/base/index?HospitalID=" + Uri.EscapeDataString(ClientPub.curUserInfo.HospitalID ?? "");
             Process.Start("iexplore", url);
         }
         private void Button_Click_2(object sender, RoutedEventArgs e)
