@@ -74,7 +74,8 @@ CREATE TABLE VACJCKjywmx (
 
 CREATE TABLE UserInfoEx (
     UserNumber varchar(20) PRIMARY KEY,
-    HospitalID varchar(30)
+    HospitalID varchar(30),
+    SeeAreas varchar(2000)
 );
 
 CREATE TABLE UserInfo (
