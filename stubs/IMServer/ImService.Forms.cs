@@ -53,7 +53,9 @@ namespace IMServer
             if (string.IsNullOrEmpty(model.YyNumber)) model.YyNumber = s.Hospital;
             model.Tbsj = model.Tbsj ?? DateTime.Now;
             model.MDSTATE = ModelState.NONE;
-            foreach (SusceptibilityResultDto result in model.ResultList ?? new List<SusceptibilityResultDto>())
+            // Rows without a test code (the screen's "add" row) are no results.
+            model.ResultList = (model.ResultList ?? new List<SusceptibilityResultDto>()).Where(r => !string.IsNullOrEmpty(r.ResutCode)).ToList();
+            foreach (SusceptibilityResultDto result in model.ResultList)
             {
                 result.SjNumber = model.SjNumber;
                 if (result.Id == 0) result.Id = Store.NewId();
