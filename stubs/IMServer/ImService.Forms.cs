@@ -17,10 +17,8 @@ namespace IMServer
         #region lab requests (CRE testing)
         public string GetVYJysqdDataList(out List<DJysqd> model, string lic, string yynumber, DateTime sDate, DateTime eDate)
         {
-            Session s = Session.Of(lic);
-            model = s.Ok ? Store.Rows<DJysqd>(s.Hospital).Where(r => r.YyNumber == yynumber && r.Sjrq.HasValue
-                && r.Sjrq.Value.Date >= sDate.Date && r.Sjrq.Value.Date <= eDate.Date).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out model, s => Store.Rows<DJysqd>(s.Hospital).Where(r => r.YyNumber == yynumber && r.Sjrq.HasValue
+                    && r.Sjrq.Value.Date >= sDate.Date && r.Sjrq.Value.Date <= eDate.Date).ToList());
         }
 
         public string GetVYJysqdData(out DJysqd model, string lic, string number)
@@ -79,16 +77,12 @@ namespace IMServer
 
         public string GetJysqdYmResult(out List<DrugResultDto> modList, string lic)
         {
-            Session s = Session.Of(lic);
-            modList = s.Ok ? Dict<DrugResultDto>() : null;
-            return s.Result;
+            return Session.Read(lic, out modList, s => Dict<DrugResultDto>());
         }
 
         public string GetYmTestResult(out DYmTestResult model, string lic, string testno)
         {
-            Session s = Session.Of(lic);
-            model = s.Ok ? Store.Rows<DYmTestResult>(s.Hospital).Find(r => r.TestNO == testno) ?? new DYmTestResult { TestNO = testno } : null;
-            return s.Result;
+            return Session.Read(lic, out model, s => Store.Rows<DYmTestResult>(s.Hospital).Find(r => r.TestNO == testno) ?? new DYmTestResult { TestNO = testno });
         }
 
         public string SaveYmTestResult(string lic, List<DYmTestResult> modelList)
@@ -107,9 +101,7 @@ namespace IMServer
 
         public string GetJysqdBrxx(out DJysqdbrxq model, string lic, string sjNumber)
         {
-            Session s = Session.Of(lic);
-            model = s.Ok ? Store.Rows<DJysqdbrxq>(s.Hospital).Find(r => r.SjNumber == sjNumber) ?? new DJysqdbrxq { SjNumber = sjNumber, YyNumber = s.Hospital } : null;
-            return s.Result;
+            return Session.Read(lic, out model, s => Store.Rows<DJysqdbrxq>(s.Hospital).Find(r => r.SjNumber == sjNumber) ?? new DJysqdbrxq { SjNumber = sjNumber, YyNumber = s.Hospital });
         }
 
         public string SaveJysqdBrxx(string lic, DJysqdbrxq model)
@@ -180,10 +172,8 @@ namespace IMServer
 
         public string GetZbMxData(out InfectionIndicatorDetailDTO model, string lic, string yycode, int year, int sxbn)
         {
-            Session s = Session.Of(lic);
-            model = s.Ok ? Store.Rows<InfectionIndicatorDetailDTO>().Find(r => r.YyCode == yycode && r.Year == year && r.IsSbn == sxbn)
-                ?? new InfectionIndicatorDetailDTO { YyCode = yycode, Year = year, IsSbn = sxbn } : null;
-            return s.Result;
+            return Session.Read(lic, out model, s => Store.Rows<InfectionIndicatorDetailDTO>().Find(r => r.YyCode == yycode && r.Year == year && r.IsSbn == sxbn)
+                    ?? new InfectionIndicatorDetailDTO { YyCode = yycode, Year = year, IsSbn = sxbn });
         }
 
         public string SaveSsxYygrzlzb(string lic, InfectionIndicatorDetailDTO model)
@@ -235,10 +225,8 @@ namespace IMServer
         #region inspections (督查表: items under one code, the first carrying the header)
         public string GetYygrglxzdcbList(out List<InspectionItemDto> modList, string lic, string code)
         {
-            Session s = Session.Of(lic);
-            modList = s.Ok ? (string.IsNullOrEmpty(code) ? Dict<InspectionItemDto>() : Store.Rows<InspectionItemDto>(s.Hospital).FindAll(r => r.Code == code))
-                .OrderBy(r => r.OrderID).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out modList, s => (string.IsNullOrEmpty(code) ? Dict<InspectionItemDto>() : Store.Rows<InspectionItemDto>(s.Hospital).FindAll(r => r.Code == code))
+                    .OrderBy(r => r.OrderID).ToList());
         }
 
         /// <summary>
@@ -247,11 +235,9 @@ namespace IMServer
         /// </summary>
         public string GetYygrglxzdcbListByDate(out List<InspectionItemDto> modList, string lic, DateTime sDate, DateTime eDate, string name)
         {
-            Session s = Session.Of(lic);
-            modList = s.Ok ? Store.Rows<InspectionItemDto>(s.Hospital).GroupBy(r => r.Code).Select(g => g.OrderBy(r => r.OrderID).ThenBy(r => r.ID).First())
-                .Where(r => r.Dcsj.HasValue && r.Dcsj.Value.Date >= sDate.Date && r.Dcsj.Value.Date <= eDate.Date && (string.IsNullOrEmpty(name) || (r.Yymc ?? "").Contains(name)))
-                .OrderBy(r => r.Dcsj).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out modList, s => Store.Rows<InspectionItemDto>(s.Hospital).GroupBy(r => r.Code).Select(g => g.OrderBy(r => r.OrderID).ThenBy(r => r.ID).First())
+                    .Where(r => r.Dcsj.HasValue && r.Dcsj.Value.Date >= sDate.Date && r.Dcsj.Value.Date <= eDate.Date && (string.IsNullOrEmpty(name) || (r.Yymc ?? "").Contains(name)))
+                    .OrderBy(r => r.Dcsj).ToList());
         }
 
         /// <summary>
@@ -341,10 +327,8 @@ namespace IMServer
         /// </summary>
         public string GetYygrglxzdcb_cdListByDate(out List<DDcbQuery> modList, string lic, DateTime sDate, DateTime eDate, string name)
         {
-            Session s = Session.Of(lic);
-            modList = s.Ok ? SurveysIn(sDate, eDate, name).Select(r => new DDcbQuery { Code = r.Code, Region = r.Region, HospitalName = r.HospitalName,
-                Reporter = r.Reporter, SurveyDate = r.SurveyDate.ToString("yyyy-MM-dd"), ReportDate = r.SurveyDate.ToString("yyyy-MM-dd HH:mm") }).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out modList, s => SurveysIn(sDate, eDate, name).Select(r => new DDcbQuery { Code = r.Code, Region = r.Region, HospitalName = r.HospitalName,
+                    Reporter = r.Reporter, SurveyDate = r.SurveyDate.ToString("yyyy-MM-dd"), ReportDate = r.SurveyDate.ToString("yyyy-MM-dd HH:mm") }).ToList());
         }
 
         /// <summary>
@@ -376,10 +360,8 @@ namespace IMServer
         #region burden survey (one a year) and monthly quality-control indicators
         public string GetYygrfdppdcbList(out List<DYygrfdppdcb> modelList, string lic, string hospitalID, DateTime? sDate, DateTime? eDate)
         {
-            Session s = Session.Of(lic);
-            modelList = s.Ok ? Store.Rows<DYygrfdppdcb>(s.Hospital).Where(r => r.Tbyy == hospitalID && (sDate == null || (r.Tbsj.HasValue && r.Tbsj.Value.Date >= sDate.Value.Date))
-                && (eDate == null || (r.Tbsj.HasValue && r.Tbsj.Value.Date <= eDate.Value.Date))).OrderByDescending(r => r.Tbsj).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out modelList, s => Store.Rows<DYygrfdppdcb>(s.Hospital).Where(r => r.Tbyy == hospitalID && (sDate == null || (r.Tbsj.HasValue && r.Tbsj.Value.Date >= sDate.Value.Date))
+                    && (eDate == null || (r.Tbsj.HasValue && r.Tbsj.Value.Date <= eDate.Value.Date))).OrderByDescending(r => r.Tbsj).ToList());
         }
 
         public string GetYygrfdppdcbDetailsList(out DYygrfdppdcb resultModel, string lic, DYygrfdppdcb model)

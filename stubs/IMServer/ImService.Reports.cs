@@ -45,9 +45,7 @@ namespace IMServer
         #region case and hygiene monitoring (one row a month)
         public string GetCaseMonitorList(out List<CaseMonitor> ModleList, string lic, string year)
         {
-            Session s = Session.Of(lic);
-            ModleList = s.Ok ? TwelveMonths(s, year, r => r.MDate, m => new CaseMonitor { MDate = m, HospitalID = s.Hospital }) : null;
-            return s.Result;
+            return Session.Read(lic, out ModleList, s => TwelveMonths(s, year, r => r.MDate, m => new CaseMonitor { MDate = m, HospitalID = s.Hospital }));
         }
 
         /// <summary>
@@ -79,9 +77,7 @@ namespace IMServer
 
         public string GetHygieneMonitorList(out List<HygieneMonitor> ModleList, string lic, string year)
         {
-            Session s = Session.Of(lic);
-            ModleList = s.Ok ? TwelveMonths(s, year, r => r.MDate, m => new HygieneMonitor { MDate = m, HospitalID = s.Hospital }) : null;
-            return s.Result;
+            return Session.Read(lic, out ModleList, s => TwelveMonths(s, year, r => r.MDate, m => new HygieneMonitor { MDate = m, HospitalID = s.Hospital }));
         }
 
         /// <summary>
@@ -253,16 +249,12 @@ namespace IMServer
 
         public string GetInfectionMorbidityByYearList(out List<InfectionMorbidity> IMList, string lic, string year, string DeptID)
         {
-            Session s = Session.Of(lic);
-            IMList = s.Ok ? YearOfMorbidity(int.Parse(year), new[] { s.Hospital }, DeptID) : null;
-            return s.Result;
+            return Session.Read(lic, out IMList, s => YearOfMorbidity(int.Parse(year), new[] { s.Hospital }, DeptID));
         }
 
         public string GetInfectionMorbidityYearList(out List<InfectionMorbidity> IMList, string lic, HospitalStatisticalParamatters parms)
         {
-            Session s = Session.Of(lic);
-            IMList = s.Ok ? YearOfMorbidity(int.Parse(parms.Year), Scope(parms, s).Select(p => p.Id).ToList(), null) : null;
-            return s.Result;
+            return Session.Read(lic, out IMList, s => YearOfMorbidity(int.Parse(parms.Year), Scope(parms, s).Select(p => p.Id).ToList(), null));
         }
         #endregion
 
@@ -278,9 +270,7 @@ namespace IMServer
 
         public string GetAllPatientInfListByDept(out List<PatientInf> piList, string lic, string deptCode)
         {
-            Session s = Session.Of(lic);
-            piList = s.Ok ? Store.Rows<PatientInf>(s.Hospital).Where(p => p.InDeptID == deptCode).OrderBy(p => p.InDate).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out piList, s => Store.Rows<PatientInf>(s.Hospital).Where(p => p.InDeptID == deptCode).OrderBy(p => p.InDate).ToList());
         }
 
         /// <summary>
@@ -288,10 +278,8 @@ namespace IMServer
         /// </summary>
         public string GetPatientInfoListByOutDate(out List<PatientInf> modList, DateTime? sDate, DateTime? eDate, string lic)
         {
-            Session s = Session.Of(lic);
-            modList = s.Ok ? Store.Rows<PatientInf>(s.Hospital).Where(p => p.OutDate.HasValue && (sDate == null || p.OutDate.Value.Date >= sDate.Value.Date)
-                && (eDate == null || p.OutDate.Value.Date <= eDate.Value.Date)).OrderBy(p => p.OutDate).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out modList, s => Store.Rows<PatientInf>(s.Hospital).Where(p => p.OutDate.HasValue && (sDate == null || p.OutDate.Value.Date >= sDate.Value.Date)
+                    && (eDate == null || p.OutDate.Value.Date <= eDate.Value.Date)).OrderBy(p => p.OutDate).ToList());
         }
 
         private static string StorePatient(Session s, PatientInf pi, bool mustExist)
@@ -416,10 +404,8 @@ namespace IMServer
 
         public string GetHospitalInfectionByPatentIDANDBetweenDate(out List<HospitalInfection> hiList, string lic, string zyid, DateTime strDate, DateTime endDate, string InDeptID)
         {
-            Session s = Session.Of(lic);
-            hiList = s.Ok ? Store.Rows<HospitalInfection>(s.Hospital).Where(h => h.PatientNo == zyid && h.InDeptID == InDeptID && h.InfectionDateTime.HasValue
-                && h.InfectionDateTime.Value.Date >= strDate.Date && h.InfectionDateTime.Value.Date <= endDate.Date).OrderBy(h => h.InfrctionXh).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out hiList, s => Store.Rows<HospitalInfection>(s.Hospital).Where(h => h.PatientNo == zyid && h.InDeptID == InDeptID && h.InfectionDateTime.HasValue
+                    && h.InfectionDateTime.Value.Date >= strDate.Date && h.InfectionDateTime.Value.Date <= endDate.Date).OrderBy(h => h.InfrctionXh).ToList());
         }
 
         /// <summary>
@@ -546,9 +532,7 @@ namespace IMServer
 
         public string GetHospitalInfectionRateStatisticalList(out List<HospitalInfectionRateStatistical> ModleList, HospitalStatisticalParamatters paramatter, string lic)
         {
-            Session s = Session.Of(lic);
-            ModleList = s.Ok ? Statistic<CaseMonitor, HospitalInfectionRateStatistical>(paramatter, s, d => d.MDate, true, FillRate) : null;
-            return s.Result;
+            return Session.Read(lic, out ModleList, s => Statistic<CaseMonitor, HospitalInfectionRateStatistical>(paramatter, s, d => d.MDate, true, FillRate));
         }
 
         /// <summary>
@@ -565,31 +549,27 @@ namespace IMServer
 
         public string GetHospitalInfectionTotalStatisticalList(out List<HospitalInfectionTotalStatistical> ModleList, HospitalStatisticalParamatters paramatter, string lic)
         {
-            Session s = Session.Of(lic);
-            ModleList = s.Ok ? Statistic<CaseMonitor, HospitalInfectionTotalStatistical>(paramatter, s, d => d.MDate, true, (row, month, data) =>
-            {
-                row.CDate = month;
-                row.SHXDInfection = data.Sum(d => d.URespireCount ?? 0);
-                row.XHXDInfection = data.Sum(d => d.LRespireCount ?? 0);
-                row.MNDInfection = data.Sum(d => d.UrinaryCount ?? 0);
-                row.CDInfection = data.Sum(d => d.GutCount ?? 0);
-                row.SSQKInfection = data.Sum(d => d.SurgicalCount ?? 0);
-                row.XNInfection = data.Sum(d => d.BloodCount ?? 0);
-                row.PFRZZInfection = data.Sum(d => d.SkinCount ?? 0);
-                row.QTInfection = data.Sum(d => d.OtherCount ?? 0);
-            }) : null;
-            return s.Result;
+            return Session.Read(lic, out ModleList, s => Statistic<CaseMonitor, HospitalInfectionTotalStatistical>(paramatter, s, d => d.MDate, true, (row, month, data) =>
+                {
+                    row.CDate = month;
+                    row.SHXDInfection = data.Sum(d => d.URespireCount ?? 0);
+                    row.XHXDInfection = data.Sum(d => d.LRespireCount ?? 0);
+                    row.MNDInfection = data.Sum(d => d.UrinaryCount ?? 0);
+                    row.CDInfection = data.Sum(d => d.GutCount ?? 0);
+                    row.SSQKInfection = data.Sum(d => d.SurgicalCount ?? 0);
+                    row.XNInfection = data.Sum(d => d.BloodCount ?? 0);
+                    row.PFRZZInfection = data.Sum(d => d.SkinCount ?? 0);
+                    row.QTInfection = data.Sum(d => d.OtherCount ?? 0);
+                }));
         }
 
         public string GetHospitalOutStatisticalList(out List<HospitalOutStatistical> ModleList, HospitalStatisticalParamatters paramatter, string lic)
         {
-            Session s = Session.Of(lic);
-            ModleList = s.Ok ? Statistic<CaseMonitor, HospitalOutStatistical>(paramatter, s, d => d.MDate, true, (row, month, data) =>
-            {
-                row.CDate = month;
-                row.OutCount = data.Sum(d => d.LeaveCount ?? 0);
-            }) : null;
-            return s.Result;
+            return Session.Read(lic, out ModleList, s => Statistic<CaseMonitor, HospitalOutStatistical>(paramatter, s, d => d.MDate, true, (row, month, data) =>
+                {
+                    row.CDate = month;
+                    row.OutCount = data.Sum(d => d.LeaveCount ?? 0);
+                }));
         }
 
         /// <summary>
@@ -598,33 +578,29 @@ namespace IMServer
         /// </summary>
         public string GetYlfwStatisticalList(out List<DFwdjCity> modleList, HospitalStatisticalParamatters paramatter, string lic)
         {
-            Session s = Session.Of(lic);
-            modleList = s.Ok ? Statistic<CaseMonitor, DFwdjCity>(paramatter, s, d => d.MDate, true, (row, month, data) =>
-            {
-                row.MDate = month;
-                row.Year = month.Value.Year;
-                row.HospitalID = row.HospitalCode;
-                row.Cyrs = data.Sum(d => d.LeaveCount ?? 0);
-            }) : null;
-            return s.Result;
+            return Session.Read(lic, out modleList, s => Statistic<CaseMonitor, DFwdjCity>(paramatter, s, d => d.MDate, true, (row, month, data) =>
+                {
+                    row.MDate = month;
+                    row.Year = month.Value.Year;
+                    row.HospitalID = row.HospitalCode;
+                    row.Cyrs = data.Sum(d => d.LeaveCount ?? 0);
+                }));
         }
 
         public string GetHospitalHygieneMonitorStatisticalList(out List<HospitalHygieneMonitorStatistical> ModleList, HospitalStatisticalParamatters paramatter, string lic)
         {
-            Session s = Session.Of(lic);
-            ModleList = s.Ok ? Statistic<HygieneMonitor, HospitalHygieneMonitorStatistical>(paramatter, s, d => d.MDate, false, (row, month, data) =>
-            {
-                row.WSamplesCount = data.Sum(d => d.WSamplesCount ?? 0); row.WPassCount = data.Sum(d => d.WPassCount ?? 0); row.WPassRate = Store.Rate(row.WPassCount, row.WSamplesCount);
-                row.KSamplesCount = data.Sum(d => d.KSamplesCount ?? 0); row.KPassCount = data.Sum(d => d.KPassCount ?? 0); row.KPassRate = Store.Rate(row.KPassCount, row.KSamplesCount);
-                row.SSamplesCount = data.Sum(d => d.SSamplesCount ?? 0); row.SPassCount = data.Sum(d => d.SPassCount ?? 0); row.SPassRate = Store.Rate(row.SPassCount, row.SSamplesCount);
-                row.YSamplesCount = data.Sum(d => d.YSamplesCount ?? 0); row.YPassCount = data.Sum(d => d.YPassCount ?? 0); row.YPassRate = Store.Rate(row.YPassCount, row.YSamplesCount);
-                row.JSamplesCount = data.Sum(d => d.JSamplesCount ?? 0); row.JPassCount = data.Sum(d => d.JPassCount ?? 0); row.JPassRate = Store.Rate(row.JPassCount, row.JSamplesCount);
-                row.PSamplesCount = data.Sum(d => d.PSamplesCount ?? 0); row.PPassCount = data.Sum(d => d.PPassCount ?? 0); row.PPassRate = Store.Rate(row.PPassCount, row.PSamplesCount);
-                row.NSamplesCount = data.Sum(d => d.NSamplesCount ?? 0); row.NPassCount = data.Sum(d => d.NPassCount ?? 0); row.NPassRate = Store.Rate(row.NPassCount, row.NSamplesCount);
-                row.XSamplesCount = data.Sum(d => d.XSamplesCount ?? 0); row.XPassCount = data.Sum(d => d.XPassCount ?? 0); row.XPassRate = Store.Rate(row.XPassCount, row.XSamplesCount);
-                row.SamplesCombined = data.Sum(d => d.SamplesCombined ?? 0);
-            }) : null;
-            return s.Result;
+            return Session.Read(lic, out ModleList, s => Statistic<HygieneMonitor, HospitalHygieneMonitorStatistical>(paramatter, s, d => d.MDate, false, (row, month, data) =>
+                {
+                    row.WSamplesCount = data.Sum(d => d.WSamplesCount ?? 0); row.WPassCount = data.Sum(d => d.WPassCount ?? 0); row.WPassRate = Store.Rate(row.WPassCount, row.WSamplesCount);
+                    row.KSamplesCount = data.Sum(d => d.KSamplesCount ?? 0); row.KPassCount = data.Sum(d => d.KPassCount ?? 0); row.KPassRate = Store.Rate(row.KPassCount, row.KSamplesCount);
+                    row.SSamplesCount = data.Sum(d => d.SSamplesCount ?? 0); row.SPassCount = data.Sum(d => d.SPassCount ?? 0); row.SPassRate = Store.Rate(row.SPassCount, row.SSamplesCount);
+                    row.YSamplesCount = data.Sum(d => d.YSamplesCount ?? 0); row.YPassCount = data.Sum(d => d.YPassCount ?? 0); row.YPassRate = Store.Rate(row.YPassCount, row.YSamplesCount);
+                    row.JSamplesCount = data.Sum(d => d.JSamplesCount ?? 0); row.JPassCount = data.Sum(d => d.JPassCount ?? 0); row.JPassRate = Store.Rate(row.JPassCount, row.JSamplesCount);
+                    row.PSamplesCount = data.Sum(d => d.PSamplesCount ?? 0); row.PPassCount = data.Sum(d => d.PPassCount ?? 0); row.PPassRate = Store.Rate(row.PPassCount, row.PSamplesCount);
+                    row.NSamplesCount = data.Sum(d => d.NSamplesCount ?? 0); row.NPassCount = data.Sum(d => d.NPassCount ?? 0); row.NPassRate = Store.Rate(row.NPassCount, row.NSamplesCount);
+                    row.XSamplesCount = data.Sum(d => d.XSamplesCount ?? 0); row.XPassCount = data.Sum(d => d.XPassCount ?? 0); row.XPassRate = Store.Rate(row.XPassCount, row.XSamplesCount);
+                    row.SamplesCombined = data.Sum(d => d.SamplesCombined ?? 0);
+                }));
         }
 
         /// <summary>

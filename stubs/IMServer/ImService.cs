@@ -242,9 +242,7 @@ namespace IMServer
         #region settings and the hospital's own data
         public string GetSystemSettings(out SystemSettings Model, string lic)
         {
-            Session s = Session.Of(lic);
-            Model = s.Ok ? SettingsOf(s.Hospital) : null;
-            return s.Result;
+            return Session.Read(lic, out Model, s => SettingsOf(s.Hospital));
         }
 
         public string SaveSystemSettings(SystemSettings Model, string lic)
@@ -278,74 +276,54 @@ namespace IMServer
 
         public string GetMainPageButton(out List<MainPageButton> modList, string lic)
         {
-            Session s = Session.Of(lic);
-            modList = s.Ok ? Dict<MainPageButton>().Where(b => b.IsEnable != false).OrderBy(b => b.ID).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out modList, s => Dict<MainPageButton>().Where(b => b.IsEnable != false).OrderBy(b => b.ID).ToList());
         }
 
         public string GetDictSystemSettings(out List<DictSystemSettings> ModelList, string lic, string Category)
         {
-            Session s = Session.Of(lic);
-            ModelList = s.Ok ? Dict<DictSystemSettings>().Where(d => d.Category == Category).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out ModelList, s => Dict<DictSystemSettings>().Where(d => d.Category == Category).ToList());
         }
         #endregion
 
         #region dictionaries
         public string GetAllDictInfectionDiagnose(out List<DictInfectionDiagnose> didList, string lic)
         {
-            Session s = Session.Of(lic);
-            didList = s.Ok ? Dict<DictInfectionDiagnose>() : null;
-            return s.Result;
+            return Session.Read(lic, out didList, s => Dict<DictInfectionDiagnose>());
         }
 
         public string GetAllDictInfectionDiagnoseClass(out List<DictInfectionDiagnoseClass> didList, string lic)
         {
-            Session s = Session.Of(lic);
-            didList = s.Ok ? Dict<DictInfectionDiagnoseClass>() : null;
-            return s.Result;
+            return Session.Read(lic, out didList, s => Dict<DictInfectionDiagnoseClass>());
         }
 
         public string GetDictPathogenKind(out List<DictInfectionDiagnoseKind> dpList, string lic)
         {
-            Session s = Session.Of(lic);
-            dpList = s.Ok ? Dict<DictInfectionDiagnoseKind>() : null;
-            return s.Result;
+            return Session.Read(lic, out dpList, s => Dict<DictInfectionDiagnoseKind>());
         }
 
         public string GetAllDictPathogen(out List<DictPathogen> dpList, string lic)
         {
-            Session s = Session.Of(lic);
-            dpList = s.Ok ? Dict<DictPathogen>() : null;
-            return s.Result;
+            return Session.Read(lic, out dpList, s => Dict<DictPathogen>());
         }
 
         public string GetAllDictSpecimen(out List<DictSpecimen> dsList, string lic)
         {
-            Session s = Session.Of(lic);
-            dsList = s.Ok ? Dict<DictSpecimen>() : null;
-            return s.Result;
+            return Session.Read(lic, out dsList, s => Dict<DictSpecimen>());
         }
 
         public string GetAllDictStandardDept(out List<DictStandardDept> sdList, string lic)
         {
-            Session s = Session.Of(lic);
-            sdList = s.Ok ? Dict<DictStandardDept>() : null;
-            return s.Result;
+            return Session.Read(lic, out sdList, s => Dict<DictStandardDept>());
         }
 
         public string GetDicCreKsZd(out List<DDicCreKsZd> modelList, string lic)
         {
-            Session s = Session.Of(lic);
-            modelList = s.Ok ? Dict<DDicCreKsZd>() : null;
-            return s.Result;
+            return Session.Read(lic, out modelList, s => Dict<DDicCreKsZd>());
         }
 
         public string GetDicCreXzx(out List<DDicCreXzx> modelList, string lic)
         {
-            Session s = Session.Of(lic);
-            modelList = s.Ok ? Dict<DDicCreXzx>() : null;
-            return s.Result;
+            return Session.Read(lic, out modelList, s => Dict<DDicCreXzx>());
         }
         #endregion
 
@@ -376,10 +354,8 @@ namespace IMServer
 
         public string GetHospitalList(out List<DictHospitalInfo> DHIList, string lic, string ProvinceId, string CityId, string BroId)
         {
-            Session s = Session.Of(lic);
-            DHIList = s.Ok ? Dict<DictHospitalInfo>().Where(h => (string.IsNullOrEmpty(ProvinceId) || h.Province == ProvinceId)
-                && (string.IsNullOrEmpty(CityId) || h.City == CityId) && (string.IsNullOrEmpty(BroId) || h.Bro == BroId)).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out DHIList, s => Dict<DictHospitalInfo>().Where(h => (string.IsNullOrEmpty(ProvinceId) || h.Province == ProvinceId)
+                    && (string.IsNullOrEmpty(CityId) || h.City == CityId) && (string.IsNullOrEmpty(BroId) || h.Bro == BroId)).ToList());
         }
 
         /// <summary>
@@ -405,16 +381,12 @@ namespace IMServer
         #region departments
         public string GetAllDictDept(out List<DictDept> ddList, string lic)
         {
-            Session s = Session.Of(lic);
-            ddList = s.Ok ? Store.Rows<DictDept>(s.Hospital).OrderBy(d => d.Dorder).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out ddList, s => Store.Rows<DictDept>(s.Hospital).OrderBy(d => d.Dorder).ToList());
         }
 
         public string GetICUDictDept(out List<DictDept> ddList, string lic)
         {
-            Session s = Session.Of(lic);
-            ddList = s.Ok ? Store.Rows<DictDept>(s.Hospital).Where(d => d.isICU).OrderBy(d => d.Dorder).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out ddList, s => Store.Rows<DictDept>(s.Hospital).Where(d => d.isICU).OrderBy(d => d.Dorder).ToList());
         }
 
         public string GetDictDept(out DictDept dd, string DeptID, string lic)
@@ -451,9 +423,7 @@ namespace IMServer
 
         public string GetICUKsxxList(out List<DICUKsxx> modelList, string lic)
         {
-            Session s = Session.Of(lic);
-            modelList = s.Ok ? Store.Rows<DICUKsxx>(s.Hospital).OrderBy(k => k.Year).ThenBy(k => k.ID).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out modelList, s => Store.Rows<DICUKsxx>(s.Hospital).OrderBy(k => k.Year).ThenBy(k => k.ID).ToList());
         }
 
         /// <summary>

@@ -21,23 +21,17 @@ namespace IMServer
 
         public string GetDicBytList(string lic, out List<DDicByt> modelList)
         {
-            Session s = Session.Of(lic);
-            modelList = s.Ok ? Store.Rows<DDicByt>("") : null;
-            return s.Result;
+            return Session.Read(lic, out modelList, s => Store.Rows<DDicByt>(""));
         }
 
         public string GetDicKjywList(string lic, out List<DDicKjyw> modelList)
         {
-            Session s = Session.Of(lic);
-            modelList = s.Ok ? Store.Rows<DDicKjyw>("") : null;
-            return s.Result;
+            return Session.Read(lic, out modelList, s => Store.Rows<DDicKjyw>(""));
         }
 
         public string GetWkssjcZd(string lic, out List<DWkssjcMxBase> modelList)
         {
-            Session s = Session.Of(lic);
-            modelList = s.Ok ? Store.Rows<DWkssjcMxBase>("") : null;
-            return s.Result;
+            return Session.Read(lic, out modelList, s => Store.Rows<DWkssjcMxBase>(""));
         }
 
         public string GetWkssjcByBh(string lic, string bh, out DWkssjc model)
@@ -52,10 +46,8 @@ namespace IMServer
         /// </summary>
         public string GetWkssjcList(string lic, DateTime sskssj, DateTime ssjssj, string ssmc, out List<DWkssjc> modelList)
         {
-            Session s = Session.Of(lic);
-            modelList = s.Ok ? Store.Rows<DWkssjc>(s.Hospital).Where(r => r.Ssrq.HasValue && r.Ssrq.Value.Date >= sskssj.Date && r.Ssrq.Value.Date <= ssjssj.Date
-                && (string.IsNullOrEmpty(ssmc) || ssmc == SSMC.全部.ToString() || r.Ssmc == ssmc)).OrderBy(r => r.Ssrq).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out modelList, s => Store.Rows<DWkssjc>(s.Hospital).Where(r => r.Ssrq.HasValue && r.Ssrq.Value.Date >= sskssj.Date && r.Ssrq.Value.Date <= ssjssj.Date
+                    && (string.IsNullOrEmpty(ssmc) || ssmc == SSMC.全部.ToString() || r.Ssmc == ssmc)).OrderBy(r => r.Ssrq).ToList());
         }
 
         private static void Keep(Session s, DWkssjc record)
@@ -120,9 +112,7 @@ namespace IMServer
 
         public string GetWkssjckzcsqkList(string lic, out List<InfectionControlDto> modelList)
         {
-            Session s = Session.Of(lic);
-            modelList = s.Ok ? Store.Rows<InfectionControlDto>(s.Hospital).OrderBy(r => r.Dcsjn).ThenBy(r => r.Dcsjjd).ToList() : null;
-            return s.Result;
+            return Session.Read(lic, out modelList, s => Store.Rows<InfectionControlDto>(s.Hospital).OrderBy(r => r.Dcsjn).ThenBy(r => r.Dcsjjd).ToList());
         }
 
         /// <summary>

@@ -138,6 +138,17 @@ namespace IMServer
             get { return Result == "0"; }
         }
 
+        /// <summary>
+        /// The pattern of a read: result is what read gives for the caller, or null when the
+        /// token is refused; returns "0" or the refusal.
+        /// </summary>
+        public static string Read<T>(string lic, out T result, Func<Session, T> read, [CallerMemberName] string operation = "") where T : class
+        {
+            Session session = Of(lic, operation);
+            result = session.Ok ? read(session) : null;
+            return session.Result;
+        }
+
         public static Session Of(string lic, [CallerMemberName] string operation = "")
         {
             Session session = new Session { Result = Lic.CheckLic(lic, operation) };
