@@ -103,8 +103,8 @@ namespace IMServer.Tests
         public void UpdaterKeyIsRefusedAndSurveyCasesAreStored()
         {
             // The updater's client; Mono can't find its configured contract in an exe holding WPF
-            // types, so the endpoint of 008's App.config is given here, on this test's port.
-            UpdateServiceClient updates = new UpdateServiceClient(new System.ServiceModel.BasicHttpBinding(), new System.ServiceModel.EndpointAddress("http://127.0.0.1:47119/UpdateService"));
+            // types, so the endpoint of 008's App.config is given here, on this test's ip and port.
+            UpdateServiceClient updates = new UpdateServiceClient(new System.ServiceModel.BasicHttpBinding(), new System.ServiceModel.EndpointAddress("http://" + DraraTec.ConfigHelper.GetConfig("ip") + ":" + DraraTec.ConfigHelper.GetConfig("port") + "/UpdateService"));
             List<string> programs;
             Assert.Equal("升级许可无效", updates.GetProgram(out programs, "UPDATE_LICENSE_KEY"));
             Assert.Null(programs);
