@@ -216,9 +216,11 @@ namespace Resources.Tests
             int count = 0;
             foreach (var source in Sources("*.cs", "*.xaml"))
             {
-                // "/Assembly;component/path", with or without pack://application:,,, before it
+                // "/Assembly;component/path", with or without pack://application:,,, before it (a
+                // folder, ending in "/", is joined to its names in code)
                 foreach (Match m in Regex.Matches(source.Value, @"/([\w.]+);component/([^""'\s)]+)", RegexOptions.IgnoreCase))
                 {
+                    if (m.Value.EndsWith("/")) continue;
                     string dll = m.Groups[1].Value + ".dll";
                     Assert.True(ResourceKeys(Path.Combine(Bin(source.Key), dll)).Contains(Key(m.Groups[2].Value)), source.Key + " " + m.Value);
                     foreach (Project p in ProgramsOf(source.Key))
