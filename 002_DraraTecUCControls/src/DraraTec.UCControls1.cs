@@ -2,6 +2,8 @@ using System;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Windows.Data;
+using IMServiceModel.IMService;
+using ComBoxEx = InfectionMonitor.UCControlLibrary.PubControls.ComBoxEx;
 
 namespace DraraTec.UCControls
 {
@@ -26,7 +28,7 @@ namespace DraraTec.UCControls
     /// </summary>
     public class DeptConverter : IValueConverter
     {
-        public static Collection<Dept> dpList;
+        public static Collection<DictDept> dpList;
 
         /// <summary>
         /// Convert
@@ -43,7 +45,7 @@ namespace DraraTec.UCControls
             dpList = ComBoxEx.DeptList;
             if (dpList != null)
             {
-                foreach (Dept item in dpList)
+                foreach (DictDept item in dpList)
                 {
                     // Matching is exact on value.ToString(). A null or unknown ID is returned
                     // unchanged, so the ID itself is shown.

@@ -1,7 +1,7 @@
 using System;
 using InfectionMonitor.UCControlLibrary;
 using InfectionMonitor.UCControlLibrary.PubControls;
-using IMStatisticalClient.UCControl.About;
+using InfectionMonitor.UCControlLibrary.Pages.About;
 using Microsoft.Reporting.WinForms;
 using System.ComponentModel;
 using System.Windows;

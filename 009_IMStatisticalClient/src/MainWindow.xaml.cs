@@ -8,7 +8,7 @@ using InfectionMonitor.UCControlLibrary;
 using InfectionMonitor.UCControlLibrary.PubControls;
 using InfectionMonitor.UCControlLibrary.UCControls;
 using IMSsjcClient.PubControls;
-using IMStatisticalClient.UCControl.About;
+using InfectionMonitor.UCControlLibrary.Pages.About;
 using IMStatisticalClient.UCControl.MainPage;
 using IMStatisticalClient.UCControl.Settings;
 using System.Collections.ObjectModel;

@@ -92,7 +92,7 @@ namespace Resources.Tests
 
         // ---- the tree: project folders, their references, the WPF programs ----
 
-        class Project { public string Folder, Assembly; public bool Program; public List<string> Refs = new List<string>(); }
+        class Project { public string Folder, Assembly; public bool Program; public List<string> Refs = new List<string>(); public HashSet<string> Out; }
 
         static readonly Dictionary<string, Project> Projects = Directory.GetDirectories(Root)
             .Select(d => Directory.GetFiles(d, "*.csproj").FirstOrDefault()).Where(f => f != null)
@@ -105,6 +105,10 @@ namespace Resources.Tests
                     Assembly = p.Descendants("AssemblyName").Select(e => e.Value).FirstOrDefault() ?? Path.GetFileNameWithoutExtension(f),
                     Program = p.Descendants("OutputType").Any(e => e.Value == "WinExe") && p.Descendants("UseWPF").Any(e => e.Value == "true"),
                     Refs = p.Descendants("ProjectReference").Select(e => e.Attribute("Include").Value.Replace('\\', '/').Split('/')).Where(s => s[0] == "..").Select(s => s[1]).ToList(),
+                    // the sources the project leaves out of the build (Compile / Page Remove)
+                    Out = new HashSet<string>(p.Descendants().Where(e => e.Name.LocalName == "Compile" || e.Name.LocalName == "Page")
+                        .Select(e => (string)e.Attribute("Remove")).Where(r => r != null).SelectMany(r => r.Split(';'))
+                        .Select(r => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(f), r.Replace('\\', '/'))))),
                 };
             }).ToDictionary(p => p.Folder);
 
@@ -119,11 +123,11 @@ namespace Resources.Tests
             return Projects.Values.Where(p => p.Program && Reaches(p.Folder, folder)).ToList();
         }
 
-        /// <summary>Each source of the project folders (not tests, stand-ins or build output), by folder.</summary>
+        /// <summary>Each source the project folders build (not tests, stand-ins or build output), by folder.</summary>
         static IEnumerable<KeyValuePair<string, string>> Sources(params string[] patterns)
         {
             return Projects.Keys.SelectMany(folder => patterns.SelectMany(pat => Directory.GetFiles(Path.Combine(Root, folder), pat, SearchOption.AllDirectories))
-                .Where(f => !Regex.IsMatch(f, @"[\\/](bin|obj)[\\/]"))
+                .Where(f => !Regex.IsMatch(f, @"[\\/](bin|obj)[\\/]") && !Projects[folder].Out.Contains(Path.GetFullPath(f)))
                 .Select(f => new KeyValuePair<string, string>(folder, File.ReadAllText(f))));
         }
 
@@ -236,7 +240,7 @@ namespace Resources.Tests
                     count++;
                 }
             }
-            Assert.True(count > 50);
+            Assert.True(count > 40);
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Text.RegularExpressions;
+using CalendarExSelectDate = IMSsjcClient.PubControls.CalendarExSelectDate;
 
 namespace InfectionMonitor.UCControlLibrary.PubControls
 {
