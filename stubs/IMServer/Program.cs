@@ -3,7 +3,7 @@
 //   IMService       the IM service (005's IMService.IService1; the clients' EndPointNetTcp)
 //   IMSsjc          the surgical-site service (IMSsjcContract.ISsjcService)
 //   UpdateService   the update service (008's PlatformUpdateService.IUpdateService)
-//   VALVOZOService  the prevalence-survey service (005's VALVOZOService1.IInvestigateThePRService)
+//   InvestigateThePRService  the prevalence-survey service (005's VALVOZOService1.IInvestigateThePRService)
 //   Imvac           003's own VAC service, started as its host does (VacPub.Start)
 // Logins go through 004's own login (RenveRa.PubDataBase over the config's database), which hands
 // out the DraraTec.Lic tokens every service checks; its licence check stays in force.
@@ -25,7 +25,7 @@ namespace IMServer
         public static void Main()
         {
             Server.Start();
-            Console.WriteLine("IM server on http://{0}:{1}/ (IMService, IMSsjc, Imvac, UpdateService, VALVOZOService); Ctrl+C ends it.",
+            Console.WriteLine("IM server on http://{0}:{1}/ (IMService, IMSsjc, Imvac, UpdateService, InvestigateThePRService); Ctrl+C ends it.",
                 ConfigHelper.GetConfig("ip"), ConfigHelper.GetConfig("port"));
             ManualResetEvent stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stop.Set(); };
@@ -69,7 +69,7 @@ namespace IMServer
                 hosts.Add(ServiceModelFactory.ServiceModelFactory.CreateHost(typeof(IMServiceModel.IMService.IService1), typeof(ImService), ip, port, "IMService", WcfBindingType.HTTP));
                 hosts.Add(ServiceModelFactory.ServiceModelFactory.CreateHost(typeof(IMSsjcContract.ISsjcService), typeof(SsjcService), ip, port, "IMSsjc", WcfBindingType.HTTP));
                 hosts.Add(ServiceModelFactory.ServiceModelFactory.CreateHost(typeof(Update.PlatformUpdateService.IUpdateService), typeof(UpdateService), ip, port, "UpdateService", WcfBindingType.HTTP));
-                hosts.Add(ServiceModelFactory.ServiceModelFactory.CreateHost(typeof(IMServiceModel.VALVOZOService1.IInvestigateThePRService), typeof(PrService), ip, port, "VALVOZOService", WcfBindingType.HTTP));
+                hosts.Add(ServiceModelFactory.ServiceModelFactory.CreateHost(typeof(IMServiceModel.VALVOZOService1.IInvestigateThePRService), typeof(PrService), ip, port, "InvestigateThePRService", WcfBindingType.HTTP));
                 hosts.ForEach(host => host.Open());
             });
             opener.Start();
