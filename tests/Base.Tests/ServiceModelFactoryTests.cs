@@ -1,3 +1,4 @@
+using System;
 using System.ServiceModel;
 using Xunit;
 
@@ -19,6 +20,18 @@ namespace Base.Tests
     {
         [Fact]
         public void HostAndClientMeetOverHttp()
+        {
+            // Under Mono, opening a host leaves an ambient transaction on its thread: the host gets
+            // a thread of its own, so that no later test on this thread joins it.
+            Exception failure = null;
+            var thread = new System.Threading.Thread(() => { try { Run(); } catch (Exception ex) { failure = ex; } });
+            thread.Start();
+            thread.Join();
+            if (failure != null)
+                throw new Exception("host/client failed", failure);
+        }
+
+        private static void Run()
         {
             var host = ServiceModelFactory.ServiceModelFactory.CreateHost(typeof(IEcho), typeof(EchoService), "127.0.0.1", "18731", "Echo", ServiceModelFactory.WcfBindingType.HTTP);
             host.Open();
