@@ -386,7 +386,7 @@ namespace IMServer
 
         public string GetICUDictDept(out List<DictDept> ddList, string lic)
         {
-            return Session.Read(lic, out ddList, s => Store.Rows<DictDept>(s.Hospital).Where(d => d.isICU).OrderBy(d => d.Dorder).ToList());
+            return Session.Read(lic, out ddList, s => Store.Rows<DictDept>(s.Hospital).Where(d => d.isICU || d.isXSE).OrderBy(d => d.Dorder).ToList());
         }
 
         public string GetDictDept(out DictDept dd, string DeptID, string lic)
