@@ -399,6 +399,8 @@ namespace IMServer
             Session s = Session.Of(lic);
             if (!s.Ok) return s.Result;
             Store.Remove<PatientDay>(s.Hospital, d => d.PatientNo == patientId);
+            Store.Remove<HospitalInfection>(s.Hospital, h => h.PatientNo == patientId);
+            Store.Remove<PatientInf>(s.Hospital, p => p.PatientNo == patientId);
             return "0";
         }
 
