@@ -89,9 +89,10 @@ namespace IMServer.Tests
             Assert.Equal("科室名称不能为空", ClientPub.ImService.AddDictDept(new DictDept { DeptID = "X" }, server.LicA));
             Assert.Equal("0", ClientPub.ImService.AddDictDept(new DictDept { DeptID = "ICU1", CName = "综合ICU", isICU = true }, server.LicA));
             Assert.Equal("0", ClientPub.ImService.AddDictDept(new DictDept { DeptID = "NK", CName = "内科" }, server.LicA));
+            Assert.Equal("0", ClientPub.ImService.AddDictDept(new DictDept { DeptID = "XSE", CName = "新生儿科", isXSE = true }, server.LicA));
             List<DictDept> depts;
             Assert.Equal("0", ClientPub.ImService.GetICUDictDept(out depts, server.LicA));
-            Assert.Equal("ICU1", depts.Single().DeptID);
+            Assert.Equal(new[] { "ICU1", "XSE" }, depts.Select(d => d.DeptID));
 
             var april = new DateTime(2020, 4, 1);
             Assert.Equal("0", ClientPub.ImService.SaveICULogSum(new List<ICULogSum> {
@@ -159,6 +160,13 @@ namespace IMServer.Tests
             Assert.Equal("0", ClientPub.ImService.SaveHospitalInfection(server.LicA, new List<HospitalInfection> { infections[0] }));
             Assert.Equal("0", ClientPub.ImService.GetHospitalInfectionByPatentIDANDBetweenDate(out infections, server.LicA, patient.PatientNo, april, april.AddDays(30), "ICU1"));
             Assert.Equal(2, infections.Single().InfrctionXh);
+
+            // 012's 删除个案 removes the patient with its infections.
+            Assert.Equal("0", ClientPub.ImService.DeleteICUPatientLogView(server.LicA, patient.PatientNo));
+            Assert.Equal("0", ClientPub.ImService.GetAllPatientInfListByDept(out patients, server.LicA, "ICU1"));
+            Assert.Equal(other.PatientNo, patients.Single().PatientNo);
+            Assert.Equal("0", ClientPub.ImService.GetHospitalInfectionByPatentIDANDBetweenDate(out infections, server.LicA, patient.PatientNo, april, april.AddDays(30), "ICU1"));
+            Assert.Empty(infections);
         }
     }
 }
