@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.ServiceModel;
+using System.Xml.Serialization;
 using WelvaraVersionControl = DraraTec.WelvaraVersionControl;
 using Update.PlatformUpdateService;
 
@@ -47,12 +48,13 @@ namespace IMServer
         public string GetProgram(out List<string> resList, string lic)
         {
             string result = CheckKey(lic);
-            resList = result == "0" && Directory.Exists(Programs) ? Directory.GetDirectories(Programs).Select(Path.GetFileName).OrderBy(n => n).ToList() : null;
+            resList = result != "0" ? null : Directory.Exists(Programs) ? Directory.GetDirectories(Programs).Select(Path.GetFileName).OrderBy(n => n).ToList() : new List<string>();
             return result;
         }
 
         /// <summary>
-        /// The program's files whose version or MD5 differ from the client's list, or that it lacks.
+        /// The program's files whose version or MD5 differ from the client's list, or that it lacks,
+        /// and its MainVersion entry (from the UpdateInfo.XML in its folder) when the version sent differs.
         /// </summary>
         public string CheckVersion(out List<ProgramVersion> _newPVList, out string updateInfo, string lic, string programName, string Version, List<ProgramVersion> pvList)
         {
@@ -71,6 +73,9 @@ namespace IMServer
                 }
             }).Where(pv => !pvList.Exists(local => local.FileName == pv.FileName && local.FileVersion == pv.FileVersion && local.MD5 == pv.MD5)).ToList();
             updateInfo = string.Join("\n", _newPVList.Select(pv => pv.FileName));
+            string info = Path.Combine(folder, "UpdateInfo.XML");
+            ProgramVersion main = File.Exists(info) ? ((List<ProgramVersion>)new XmlSerializer(typeof(List<ProgramVersion>)).Deserialize(new StringReader(File.ReadAllText(info)))).Find(pv => pv.FileName == "MainVersion") : null;
+            if (main != null && main.FileVersion != Version) _newPVList.Add(main);
             return "0";
         }
 
