@@ -259,6 +259,8 @@ namespace IMStatisticalClient.UCControl
             ContentCustomControl.HospitalParms.SelectParmsHospitalLeve = GetCheckBoxCheckedItems(cb_HospitalLeve);
             // StaticLeve holds the Value of the selected grouping mode, "0" to "5".
             ContentCustomControl.HospitalParms.TJLevel = (Enums.StatisticalLevel)WelvaraConvert.CInt(StaticLeve, 0);
+            // Every level but 医院 (which the branch below forces) sums its rows by area, as the home page's query does.
+            ContentCustomControl.HospitalParms.IsSum = !ContentCustomControl.LeftIsVisbliy && ContentCustomControl.HospitalParms.TJLevel != Enums.StatisticalLevel.Hospital;
             ContentCustomControl.HospitalParms.EndDate = cc_timeSpan.EndDate;
             ContentCustomControl.HospitalParms.StartDate = cc_timeSpan.StartDate;
             ContentCustomControl.HospitalParms.Year = DTYM.year;

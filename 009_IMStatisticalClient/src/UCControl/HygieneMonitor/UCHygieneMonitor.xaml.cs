@@ -161,8 +161,8 @@ namespace IMStatisticalClient.UCControl.HygieneMonitor
                         if (this.ModelList[i].IsSelected)
                         {
                             string areaStatistical = "";
-                            // The label comes from IsSum, not from TJLevel. The grid uses TJLevel
-                            // to choose which name column to show, so the two can differ.
+                            // The label comes from IsSum, which Condition sets at the levels whose
+                            // grid shows the area column (all but 医院).
                             if (!this.HospitalParms.IsSum)
                             {
                                 areaStatistical = this.ModelList[i].HospitalName;

@@ -159,8 +159,8 @@ namespace IMStatisticalClient.UCControl.InstrumentUsage
                     if (this.ModelList[i].IsSelected)
                     {
                         string tName = "";
-                        // The chart label follows IsSum, while the grid column choice in Bind
-                        // follows TJLevel, so the two can show different names.
+                        // The chart label follows IsSum, which Condition sets at the levels whose
+                        // grid column in Bind is the area (all but 医院).
                         if (!base.HospitalParms.IsSum)
                         {
                             tName = this.ModelList[i].HospitalName;
