@@ -123,6 +123,7 @@ namespace Server.Tests
             BaseUserInfo user = NewUser(prefix + "admin");
             Assert.Equal("0", db.AddUserInfo(user));
             user.Name = "李四";
+            user.JobNum = null; // as 009's 用户管理 sends it
             Assert.Equal("0", db.ModUserInfo(user));
             BaseUserInfo listed = Find(db, user.Number);
             Assert.Equal("李四", listed.Name);

@@ -142,7 +142,7 @@ namespace RenveRa.SQLDAL
             parameters[14].Value = DraraTec.WelvaraConvert.IsNull(model.CreateDate, DBNull.Value);
             parameters[15].Value = model.Yxbz;
             parameters[16].Value = model.Yhlx;
-            parameters[17].Value = model.JobNum;
+            parameters[17].Value = DraraTec.WelvaraConvert.IsNull(model.JobNum, DBNull.Value);
 
             return Pub.DBHelper.ExecuteCommand(strSql.ToString(), parameters);
         }
