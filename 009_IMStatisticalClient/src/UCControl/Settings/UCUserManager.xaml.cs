@@ -157,6 +157,7 @@ namespace IMStatisticalClient.UCControl.Settings
                 }
                 DictHospitalInfo hospital = hospitalname.SelectedItem as DictHospitalInfo;
                 u.HospitalID = hospital.HospitalID;
+                u.HospitalName = hospital.Name;
                 u.Yxbz = true;
                 u.SeeAreas = "";
                 string str = ClientPub.ImService.AddUserInfo(u, ClientPub.lic);
@@ -173,6 +174,9 @@ namespace IMStatisticalClient.UCControl.Settings
                     AddFindList(out user, user, List);
                     dg_UserList.ItemsSource = null;
                     dg_UserList.ItemsSource = user;
+                    // The form goes back to the list's selection (as 取消 does), now the added user.
+                    grid_UserInfo.DataContext = Currentuserinfo;
+                    dg_UserList.SelectedItem = u;
                 }
                 else
                 {
