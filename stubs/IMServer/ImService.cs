@@ -180,7 +180,8 @@ namespace IMServer
             user.Employer = ui.HospitalID ?? existing.Employer;
             user.CreateDate = existing.CreateDate;
             string result = Server.Users.ModUserInfo(user);
-            if (result == "0") SaveUserInfoEx(ui.Number, user.Employer, ui.SeeAreas ?? ToUserInfo(existing).SeeAreas);
+            // The areas keep what is stored: they change only through ModUserInfoExSeeAreasByuserNumber.
+            if (result == "0") SaveUserInfoEx(ui.Number, user.Employer, ToUserInfo(existing).SeeAreas);
             return result;
         }
 

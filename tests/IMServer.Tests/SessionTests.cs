@@ -68,6 +68,10 @@ namespace IMServer.Tests
             Assert.Equal("0", ClientPub.ImService.GetUserInfoEx(out ex, server.LicB));
             Assert.Equal(ServerFixture.B, ex.HospitalID);
             Assert.Equal("2302444401,230245", ex.SeeAreas);
+            // 修改 and 停用 send 009's copy of the user, whose areas it never reads again: the stored ones stay.
+            Assert.Equal("0", ClientPub.ImService.ModUserInfo(new UserInfo { Number = "b1", Name = "乙", Password = "pw2", HospitalID = ServerFixture.B, Yxbz = true, Yhlx = "01", SeeAreas = "" }, server.LicA));
+            Assert.Equal("0", ClientPub.ImService.GetUserInfoEx(out ex, server.LicB));
+            Assert.Equal("2302444401,230245", ex.SeeAreas);
 
             // Settings, then 012's ClientPub.Init after a login hands the token on and loads them.
             Assert.Equal("请填写医院名称", ClientPub.ImService.SaveSystemSettings(new SystemSettings(), server.LicA));
