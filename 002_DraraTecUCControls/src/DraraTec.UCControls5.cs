@@ -50,6 +50,8 @@ namespace DraraTec.UCControls
 
         private void m_Time_Tick(object sender, EventArgs e)
         {
+            // Ticks go on while a dialog of this tick is open, so the first one stops the timer.
+            m_Time.Stop();
             try
             {
                 SetLoadMessageContent("验证数据库连接中");
@@ -61,19 +63,17 @@ namespace DraraTec.UCControls
 
                 if (datasouce == "SQL")
                 {
-                    DB db = new DB();
                     // A result of "0" means connected. Anything else opens the settings dialog.
-                    if (db.CheckConnection() != "0")
+                    if (CheckConnection() != "0")
                     {
                         //set dataDase
                         FrmDBSet fdbset = new FrmDBSet();
                         fdbset.ShowDialog();
                     }
 
-                    DB db1 = new DB();
                     // A second check runs on a new instance after the dialog. Only "0" continues,
                     // and otherwise the app shuts down.
-                    if (db1.CheckConnection() == "0")
+                    if (CheckConnection() == "0")
                     {
                         SetLoadMessageContent("加载初始化数据中");
                         Thread.Sleep(10);
@@ -108,6 +108,22 @@ namespace DraraTec.UCControls
             {
                 // Stops on every path, including errors, which the empty catch discards.
                 m_Time.Stop();
+            }
+        }
+
+        /// <summary>
+        /// DB.CheckConnection's "0", or the error of a check that failed: DB throws when the open
+        /// fails, and when the config has no "ConnectionString" entry.
+        /// </summary>
+        private static string CheckConnection()
+        {
+            try
+            {
+                return new DB().CheckConnection();
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
             }
         }
 
