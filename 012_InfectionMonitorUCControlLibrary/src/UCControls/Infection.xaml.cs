@@ -264,7 +264,10 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
 
         private void ganranzhenduan_TextChanged_1(object sender, TextChangedEventArgs e)
         {
-            myEvent2(true, e);
+            // The boxes are bound, so binding a record changes them, possibly before
+            // UCICUPatientLogP2 has subscribed (its tab not yet shown).
+            if (myEvent2 != null)
+                myEvent2(true, e);
 
         }
 
