@@ -134,11 +134,10 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 List<HospitalInfection> list = new List<HospitalInfection>();
                 ClientPub.ImService.GetHospitalInfectionByPatentIDANDBetweenDate(out list,ClientPub.lic, p.PatientNo,
                     dt1, dt2, p.InDeptID);
-                // A null or empty result leaves the three controls bound to whatever they showed
-                // before. Only lt and Num are reset.
+                // A null result leaves the three controls bound to whatever they showed before.
+                // Only lt and Num are reset. An empty result binds three blank placeholders.
                 if (list != null)
                 {
-                    if (list.Count > 0)
                     {
                         bool infection1 = false, infection2 = false, infection3 = false;
                         // Each slot 1–3 is filled from the records whose InfrctionXh equals its
