@@ -85,6 +85,8 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
         public void Binding(VYJysqdData _model)
         {
             v_model = _model;
+            // Cleared first so the result lists, refilled in place by a save, are shown again.
+            this.DataContext = null;
             this.DataContext = v_model;
             LoadReport();
         }

@@ -146,6 +146,8 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
             VYJysqdData v_data = dg_List.SelectedItem as VYJysqdData;
             if (v_data != null)
             {
+                // The listed row holds no results: selecting it reloads the row and its results.
+                v_data.IsSelect = true;
                 UCJysqdSy.Binding(v_data);
                 UCJysqd.Binding(v_data);
                 UCJysqdBrxx.Binding(v_data);
