@@ -560,6 +560,9 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 if (tx != null)
                 {
                     tx.Text = value == null ? "" : value.ToString();
+                    // The bindings update on lost focus, so the imported text is pushed to the
+                    // view model here.
+                    tx.GetBindingExpression(TextBox.TextProperty).UpdateSource();
                 }
             }
         }
