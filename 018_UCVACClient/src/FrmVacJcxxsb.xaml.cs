@@ -272,6 +272,12 @@ namespace UCVACClient
             }
             if (vVAP != null && vVAP.VacType == "IVAC")
             {
+                // The service stores no VAP findings, so a reloaded IVAC day has none: it gets an
+                // empty one, as SetVAC gives a new IVAC verdict.
+                if (vVAP.Vap == null)
+                {
+                    vVAP.Vap = new UCVACClient.ViewModel.VVAPData();
+                }
                 var svap = new UCVap(vVAP);
                 svap.FrmClose += VAP_CloseEvent;
                 FrmVAP = new FrmWin(svap, "VAP");
