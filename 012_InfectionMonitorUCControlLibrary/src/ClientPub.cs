@@ -87,8 +87,10 @@ namespace InfectionMonitor.UCControlLibrary
             IMServiceModel.Pub.lic = lic;
             IMServiceModel.Pub.curUserInfo = curUserInfo;
             IMServiceModel.Pub.curHospitalInfo = curHospitalInfo;
-            // The VAC screens (018) that UCMainPage opens send this token.
+            // The VAC screens (018) and the surgical-site screens (007) that UCMainPage opens send
+            // this token.
             UCVACClient.Pub.Lic = lic;
+            IMSsjcClient.PublicHelper.LicenseKey = lic;
 
             ImService.GetSystemSettings(out Settings, lic);
             ImService.GetAllDictInfectionDiagnose(out dictInfectionDiagnose, lic);

@@ -60,7 +60,7 @@ namespace IMServer.Tests
         {
             ISsjcService ssjc = PublicHelper.SsjcService;
             List<DWkssjc> records;
-            Assert.Equal("未正确登录,请重新登录!", ssjc.GetWkssjcList(PublicHelper.LicenseKey, DateTime.Today, DateTime.Today, "全部", out records));
+            Assert.Equal("未正确登录,请重新登录!", ssjc.GetWkssjcList("unknown", DateTime.Today, DateTime.Today, "全部", out records));
             Assert.Equal("姓名和手术日期不能为空", ssjc.SaveWkssjcList(server.LicA, new List<DWkssjc> { new DWkssjc { Ssmc = "2" } }));
             var day = new DateTime(2020, 8, 1);
             Assert.Equal("0", ssjc.SaveWkssjcList(server.LicA, new List<DWkssjc> {

@@ -145,6 +145,7 @@ namespace UCControlLibrary.Tests
                 Assert.Same(ClientPub.curUserInfo, IMServiceModel.Pub.curUserInfo);
                 Assert.True(IMServiceModel.Pub.IsSy);
                 Assert.Equal("token-1", UCVACClient.Pub.Lic);
+                Assert.Equal("token-1", IMSsjcClient.PublicHelper.LicenseKey);
                 Assert.All(service.Lics, l => Assert.Equal("token-1", l));
 
                 Assert.Equal("测试医院", ClientPub.Settings.HospitalName);
