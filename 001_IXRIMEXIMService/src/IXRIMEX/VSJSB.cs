@@ -26,7 +26,7 @@ namespace IXRIMEX
             string strError = string.Empty;
             string _Path = string.Empty;
             bool isSuccess = false;
-            string strLic;
+            string strLic = null;
             IMService.UserInfo userInfo = null;
             IMService.DictHospitalInfo hosInfo = null;
             bool flag;
@@ -56,10 +56,23 @@ namespace IXRIMEX
                         }
                         else
                         {
-                            var disPassword = Decrypt(userAndPassword[1]);
-                            // Any exception here, including one thrown by Decrypt, ends in the
-                            // catch below and is reported as a connection failure.
-                            strError = Pub.ImService.Login(out strLic, out userInfo, out hosInfo, userAndPassword[0], disPassword);
+                            string disPassword;
+                            try
+                            {
+                                disPassword = Decrypt(userAndPassword[1]);
+                            }
+                            catch (FormatException)
+                            {
+                                disPassword = null;
+                            }
+                            catch (CryptographicException)
+                            {
+                                disPassword = null;
+                            }
+                            // A password that cannot be decrypted brings up the login dialog; any
+                            // exception from Login ends in the catch below and is reported as a
+                            // connection failure.
+                            strError = disPassword == null ? string.Empty : Pub.ImService.Login(out strLic, out userInfo, out hosInfo, userAndPassword[0], disPassword);
                             if ("0" != strError)
                             {
                                 isSuccess = EjectLogin(_Path);
