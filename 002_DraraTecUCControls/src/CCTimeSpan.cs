@@ -198,9 +198,6 @@ namespace DraraTec.UCControls
             var cbList = GetTemplateChild("PART_cbList") as ComboBox;
             cbList.IsEditable = CIsEditor;
             cbList.IsReadOnly = CIsReadonly;
-            // The panels and pickers must be fetched before this call, because InitDate can raise
-            // SelectionChanged, whose handler hides the panels and may read the pickers.
-            InitDate(cbList);//初始化时间周期
             #endregion
 
             #region "自定义年月"
@@ -231,6 +228,10 @@ namespace DraraTec.UCControls
             zdy_Year_Y.IsReadOnly = CIsReadonly;
             InitYear(zdy_Year_Y);
             #endregion
+
+            // The panels, pickers and custom lists must be fetched before this call, because InitDate
+            // can raise SelectionChanged, whose handler hides the panels and may read the pickers and lists.
+            InitDate(cbList);//初始化时间周期
         }
 
 
@@ -427,6 +428,7 @@ namespace DraraTec.UCControls
                         // index 0 raises no SelectionChanged here.
                         zdy_Year_Month_Y.SelectedIndex = 0;
                         zdy_Year_Month_M.SelectedIndex = 0;
+                        zdy_Year_Month_M_SelectionChanged(zdy_Year_Month_M, null);
                         break;
                     }
                 case TimeSpanOptions.ZDYJD:
@@ -438,6 +440,7 @@ namespace DraraTec.UCControls
                         // no quarter is selected.
                         zdy_Year_JD_Y.SelectedIndex = 0;
                         zdy_Year_JD_J.SelectedIndex = 0;
+                        zdy_Year_JD_J_SelectionChanged(zdy_Year_JD_J, null);
                         break;
                     }
                 case TimeSpanOptions.ZDYND:
@@ -445,6 +448,9 @@ namespace DraraTec.UCControls
                         YearStackPanel.Visibility = Visibility.Visible;
                         zdy_Year_Y.SelectionChanged += new SelectionChangedEventHandler(zdy_Year_Y_SelectionChanged);
                         zdy_Year_Y.SelectedIndex = 0;
+                        var ndItem = zdy_Year_Y.SelectedItem as ComboBoxItem;
+                        this.StartDate = new DateTime(int.Parse(ndItem.Content.ToString()), 1, 1);
+                        this.EndDate = this.StartDate.AddYears(1).AddDays(-1);
                         break;
                     }
                 default:
@@ -461,13 +467,15 @@ namespace DraraTec.UCControls
         void EDatePicker_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
             DatePicker pick = sender as DatePicker;
-            this.EndDate = pick.SelectedDate.Value;
+            if (pick.SelectedDate.HasValue)
+                this.EndDate = pick.SelectedDate.Value;
         }
 
         void SDatePicker_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
             DatePicker pick = sender as DatePicker;
-            this.StartDate = pick.SelectedDate.Value;
+            if (pick.SelectedDate.HasValue)
+                this.StartDate = pick.SelectedDate.Value;
         }
 
         /// <summary>
@@ -522,6 +530,8 @@ namespace DraraTec.UCControls
         {
             // AddedItems[0] is the newly selected year, and the range runs from 1 January to 31
             // December of it.
+            if (e.AddedItems.Count == 0)
+                return;
             var item = e.AddedItems[0] as ComboBoxItem;
             this.StartDate = new DateTime(int.Parse(item.Content.ToString()), 1, 1);
             this.EndDate = this.StartDate.AddYears(1).AddDays(-1);
