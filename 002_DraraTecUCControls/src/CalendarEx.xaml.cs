@@ -34,9 +34,8 @@ namespace DraraTec.UCControls
         }
         private void loadtoday()
         {
-            // selectDate is set before the boxes because each box's text change runs a handler
+            // selectDate must be set before the boxes because each box's text change runs a handler
             // that reads selectDate and rebuilds the grid.
-            selectDate = DateTime.Now;
             DateTime now = selectDate;
             this.y.Text = now.ToString("yyyy");
             this.m.Text = now.ToString("MM");
@@ -127,7 +126,7 @@ namespace DraraTec.UCControls
             string yearmonth = this.selectDate.ToString("yyyy");
             string month = this.selectDate.ToString("MM");
             dd = (sender as TextBlock).DataContext.ToString().PadLeft(2, '0');
-            this.selectDate = DateTime.Parse(y.Text + "-" + month + "-" + dd);
+            this.selectDate = DateTime.Parse(y.Text + "-" + month + "-" + dd).Add(this.selectDate.TimeOfDay);
             setSelectColor();
             if (b)
             {
@@ -175,7 +174,9 @@ namespace DraraTec.UCControls
             // Feb in 2023.
             if (i >= 1 && i <= 9999)
                 day = Math.Min(int.Parse(day), DateTime.DaysInMonth(i, int.Parse(month))).ToString("00");
-            this.selectDate = DateTime.Parse(y.Text + "-" + month + "-" + day);
+            else
+                return;
+            this.selectDate = DateTime.Parse(y.Text + "-" + month + "-" + day).Add(this.selectDate.TimeOfDay);
             loadRL();
         }
 
@@ -188,7 +189,9 @@ namespace DraraTec.UCControls
             // Clamps the day to the new month's length, e.g. 31 Jan 2023 becomes 28 Feb 2023.
             if (int.TryParse(m.Text, out intmonth) && intmonth >= 1 && intmonth <= 12)
                 day = Math.Min(int.Parse(day), DateTime.DaysInMonth(int.Parse(Year), intmonth)).ToString("00");
-            this.selectDate = DateTime.Parse(Year + "-" + m.Text + "-" + day);
+            else
+                return;
+            this.selectDate = DateTime.Parse(Year + "-" + m.Text + "-" + day).Add(this.selectDate.TimeOfDay);
             loadRL();
         }
 
@@ -407,6 +410,7 @@ namespace DraraTec.UCControls
         /// </summary>
         private void TextBlock_MouseLeftButtonDown_1(object sender, MouseButtonEventArgs e)
         {
+            selectDate = DateTime.Now;
             loadtoday();
         }
 
