@@ -326,8 +326,8 @@ namespace DraraTec.UCControls
                 // Handlers read the chosen DateTime from e.Source; the sender is the binding path
                 // b.
                 e.Source = dt;//将dt作为事件源
-                // Needs a handler attached to dtEvent.
-                dtEvent(this.b, e);//并触发dtEvent事件
+                // Raised only when a handler is attached to dtEvent.
+                if (dtEvent != null) dtEvent(this.b, e);//并触发dtEvent事件
             }
 
         }
@@ -480,7 +480,7 @@ namespace DraraTec.UCControls
                     int selStart=tb.SelectionStart;
                     // An exception from a checkEvent handler also falls into the catch and shows
                     // the same message.
-                    checkEvent(this.b, eo);
+                    if (checkEvent != null) checkEvent(this.b, eo);
                     // Caret and one-character selection are put back, so a handler that changes
                     // the text leaves overwrite mode at the same place.
                     tb.SelectionStart = selStart;
