@@ -134,7 +134,8 @@ namespace DraraTec.UCControls
             {
                 string yearText = Year.Text.ToString();
                 // The range is inclusive, 1900 through 2100.
-                if (int.Parse(yearText, NumberStyles.None) < 1900 || int.Parse(yearText, NumberStyles.None) > 2100)
+                int yearNumber;
+                if (!int.TryParse(yearText, NumberStyles.None, CultureInfo.CurrentCulture, out yearNumber) || yearNumber < 1900 || yearNumber > 2100)
                 {
                     MessageBox.Show("请选择正确的时间（1900-2100）！");
                     Year.Text = year.ToString();
