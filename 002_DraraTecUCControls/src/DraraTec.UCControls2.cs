@@ -35,8 +35,8 @@ namespace DraraTec.UCControls
                 return (Window)source;
             else
             {
-                FrameworkElement objParent = (FrameworkElement)source.Parent;
-                while (true)
+                DependencyObject objParent = LogicalTreeHelper.GetParent(source);
+                while (objParent != null)
                 {
                     if (objParent is Window)
                     {
@@ -45,9 +45,11 @@ namespace DraraTec.UCControls
                     }
                     else
                     {
-                        objParent = (FrameworkElement)objParent.Parent;
+                        objParent = LogicalTreeHelper.GetParent(objParent);
                     }
                 }
+                if (objParent == null)
+                    formParent = Window.GetWindow(source) ?? formParent;
 
             }
             return formParent;
