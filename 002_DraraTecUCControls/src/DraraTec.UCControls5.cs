@@ -101,12 +101,14 @@ namespace DraraTec.UCControls
                     this.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBoxEx.ShowMsg(ex.Message, MessageBoxImage.Error);
+                Application.Current.Shutdown();
             }
             finally
             {
-                // Stops on every path, including errors, which the empty catch discards.
+                // Stops on every path, including errors, which the catch reports before shutting down.
                 m_Time.Stop();
             }
         }
