@@ -51,7 +51,7 @@ namespace VACServiceInterface.DTO
                     n.ShowDeleteKjyw = true;
                 }
                 //判断是否有对应的Kjyw数据
-                if (JckjywList.ToList().FindAll(k => k.Summary.VACDate == n.InDate).Count > 0)
+                if (_model.JckjywList.ToList().FindAll(k => k.Summary.VACDate == n.InDate).Count > 0)
                 {
                     n.ShowDeleteKjyw = true;
                 }
@@ -249,7 +249,7 @@ namespace VACServiceInterface.DTO
                         n.VaeType = "VAC";
                 }
             });
-            VacMeasurement _model1 = JcmxList.Find(n => n.Code == model.Code && n.InDate.HasValue && n.InDate.Value.ToString("yyyyMMdd") == model.VACDate.Value.ToString("yyyyMMdd"));
+            VacMeasurement _model1 = JcmxList.Find(n => n.Code == model.Code && n.InDate.HasValue && model.VACDate.HasValue && n.InDate.Value.ToString("yyyyMMdd") == model.VACDate.Value.ToString("yyyyMMdd"));
 
             if (_model1 != null)
             {
