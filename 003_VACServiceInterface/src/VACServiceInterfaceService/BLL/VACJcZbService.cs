@@ -385,6 +385,11 @@ namespace VACServiceInterfaceService.BLL
                                         CheckHospitalID(modelList[i].Header.ID, _HospitalID);
                                         modelList[i].Header.HospitalID = _HospitalID;
                                         Mod(modelList[i].Header);
+                                        modelList[i].JcmxList.ForEach(n =>
+                                        {
+                                            n.Code = modelList[i].Header.Code;
+                                            n.HospitalID = _HospitalID;
+                                        });
                                         modelList[i].JckjywList.ForEach(n =>
                                         {
                                             n.Summary.Code = modelList[i].Header.Code;
@@ -394,6 +399,11 @@ namespace VACServiceInterfaceService.BLL
                                         VACKjywZbService.SaveData(modelList[i].JckjywList);
                                         break;
                                     default:
+                                        modelList[i].JcmxList.ForEach(n =>
+                                        {
+                                            n.Code = modelList[i].Header.Code;
+                                            n.HospitalID = _HospitalID;
+                                        });
                                         modelList[i].JckjywList.ForEach(n =>
                                         {
                                             n.Summary.Code = modelList[i].Header.Code;
