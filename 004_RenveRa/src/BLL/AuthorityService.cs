@@ -135,7 +135,12 @@ namespace RenveRa.BLL
         /// </summary>
         internal static string GetAuthorityListByModelName(string ModelName, out List<RenveRa.Model.Authority> authortyList)
         {
-            return GetModelList(ModelName, out authortyList);
+            string result = GetModelList("", out authortyList);
+            if (authortyList != null && !string.IsNullOrEmpty(ModelName))
+            {
+                authortyList = authortyList.FindAll(a => a.ModelName == ModelName);
+            }
+            return result;
         }
 
         /// <summary>
