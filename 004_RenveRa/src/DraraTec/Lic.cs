@@ -10,17 +10,18 @@ namespace DraraTec
 
 
         public static List<czyLoginList> CurCzyList = new List<czyLoginList>();
+        private static readonly object CurCzyListLock = new object();
         private static DateTime UNITTESTDATE = DateTime.Parse("2016-12-01");
         private static void AddCurCzyList(czyLoginList czy)
         {
-            CurCzyList.Add(czy);
+            lock (CurCzyListLock) CurCzyList.Add(czy);
         }
         private static void RemoveLoginCzy(string czydm)
         {
             czyLoginList OldCzy = null;
             try
             {
-                OldCzy = CurCzyList.Find(c => c.dm == czydm);
+                lock (CurCzyListLock) OldCzy = CurCzyList.Find(c => c.dm == czydm);
             }
             catch (Exception)
             {
@@ -28,7 +29,7 @@ namespace DraraTec
             }
             if (OldCzy != null)
             {
-                CurCzyList.Remove(OldCzy);
+                lock (CurCzyListLock) CurCzyList.Remove(OldCzy);
             }
         }
 
@@ -46,7 +47,7 @@ namespace DraraTec
             }
             if (CurCzyList != null)
             {
-                loginUser = CurCzyList.Find(c => c.lic == lic);
+                lock (CurCzyListLock) loginUser = CurCzyList.Find(c => c.lic == lic);
             }
             if (loginUser == null)
             {
@@ -77,7 +78,7 @@ namespace DraraTec
             }
             if (CurCzyList != null)
             {
-                loginUser = CurCzyList.Find(c => c.lic == lic);
+                lock (CurCzyListLock) loginUser = CurCzyList.Find(c => c.lic == lic);
             }
             if (loginUser == null)
             {
@@ -113,7 +114,7 @@ namespace DraraTec
             }
             if (CurCzyList != null)
             {
-                loginUser = CurCzyList.Find(c => c.lic == lic);
+                lock (CurCzyListLock) loginUser = CurCzyList.Find(c => c.lic == lic);
             }
             if (loginUser == null)
             {
@@ -138,15 +139,18 @@ namespace DraraTec
         public static string CreateLic(string userCode, string yydm, string ip)
         {
             string result;
-            czyLoginList OldCzy = CurCzyList.Find(_c => _c.dm == userCode);
-            if (OldCzy != null)
+            lock (CurCzyListLock)
             {
-                result = OldCzy.lic;
-            }
-            else
-            {
-                result = CreateLicStr(userCode);
-                RecodeLoginUser(ip, userCode, result, yydm);
+                czyLoginList OldCzy = CurCzyList.Find(_c => _c.dm == userCode);
+                if (OldCzy != null)
+                {
+                    result = OldCzy.lic;
+                }
+                else
+                {
+                    result = CreateLicStr(userCode);
+                    RecodeLoginUser(ip, userCode, result, yydm);
+                }
             }
             return result;
         }
@@ -173,7 +177,7 @@ namespace DraraTec
             czyLoginList userInfo = null;
             try
             {
-                userInfo = CurCzyList.Find(c => c.lic == lic);
+                lock (CurCzyListLock) userInfo = CurCzyList.Find(c => c.lic == lic);
             }
             catch (Exception)
             {
@@ -189,7 +193,7 @@ namespace DraraTec
             czy.ip = ip;
             czy.lic = lic;
             czy.Employer = yybm;
-            CurCzyList.Add(czy);
+            lock (CurCzyListLock) CurCzyList.Add(czy);
             result = "0";
             return result;
         }
