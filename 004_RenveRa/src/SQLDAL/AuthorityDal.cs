@@ -131,7 +131,7 @@ namespace RenveRa.SQLDAL
             strSql.Append("SELECT Id,ModelName,OperName,OperDescribe,Pym FROM [Authority] ");
             strSql.Append(" WHERE operName=@operName   ");
             SqlParameter[] parameters = {
-					new SqlParameter("@operName", SqlDbType.VarChar,10)			};
+					new SqlParameter("@operName", SqlDbType.VarChar,100)			};
             parameters[0].Value = operName;
             DataTable dt = Pub.DBHelper.GetDataTable(strSql.ToString(), parameters);
             if (dt.Rows.Count > 0)
