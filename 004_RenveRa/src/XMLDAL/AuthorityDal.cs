@@ -154,7 +154,7 @@ namespace RenveRa.XMLDAL
                 dr["ModelName"] = pai.Element("ModelName").Value;
                 dr["OperName"] = pai.Element("OperName").Value;
                 dr["OperDescribe"] = pai.Element("OperDescribe").Value;
-                dr["menu"] = pai.Element("menu").Value;
+                dr["menu"] = (string)pai.Element("menu") ?? string.Empty;
                 dr["Pym"] = (string)pai.Element("Pym");
                 dt.Rows.Add(dr);
                 pp = pp + 1;
