@@ -54,7 +54,7 @@ namespace IMServiceModel
                     }
                 }
 
-                if (imService.State != CommunicationState.Opened)
+                if (imService.State != CommunicationState.Opened && imService.State != CommunicationState.Created)
                 {
                     imService = new Service1Client("EndPointNetTcp");
                 }
