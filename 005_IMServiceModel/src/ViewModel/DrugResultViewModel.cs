@@ -28,6 +28,7 @@ namespace IMServiceModel.ViewModel
                 list.ForEach(m =>
                 {
                     DrugResultViewModel vm = new DrugResultViewModel();
+                    vm.DTOToViewModel(m);
                     ResultList.Add(vm);
                 });
             }
