@@ -84,9 +84,8 @@ namespace IMServiceModel.ViewModel
         }
 
         /// <summary>
-        /// Copies every paired field from the transfer object. The bool? setters below toggle, so
-        /// loading into an instance that already holds the same value clears that field to null.
-        /// CaseGender likewise becomes an empty string.
+        /// Copies every paired field from the transfer object. The bool? setters below toggle, as
+        /// does CaseGender, so those fields are written to their backing fields directly.
         /// </summary>
         public void DTOToViewModel(InfectionMatchCaseDTO model)
         {
@@ -99,22 +98,22 @@ namespace IMServiceModel.ViewModel
             Ryks12 = model.Ryks12;
             CaseAge = model.Nl11;
             ControlAge = model.Nl12;
-            CaseCommunityInfection = model.IsSqgr11;
-            ControlCommunityInfection = model.IsSqgr12;
-            CaseGender = model.Xb11;
+            caseCommunityInfection = model.IsSqgr11; OnPropertyChanged("CaseCommunityInfection");
+            controlCommunityInfection = model.IsSqgr12; OnPropertyChanged("ControlCommunityInfection");
+            caseGender = model.Xb11; OnPropertyChanged("CaseGender");
             ControlGender = model.Xb12;
-            CaseDiabetes = model.IsTnb11;
-            ControlDiabetes = model.IsTnb12;
-            CaseFrequentReadmission = model.IsFfzy11;
-            ControlFrequentReadmission = model.IsFfzy12;
-            CaseImmunodeficiency = model.IsZlAz11;
-            ControlImmunodeficiency = model.IsZlAz12;
+            caseDiabetes = model.IsTnb11; OnPropertyChanged("CaseDiabetes");
+            controlDiabetes = model.IsTnb12; OnPropertyChanged("ControlDiabetes");
+            caseFrequentReadmission = model.IsFfzy11; OnPropertyChanged("CaseFrequentReadmission");
+            controlFrequentReadmission = model.IsFfzy12; OnPropertyChanged("ControlFrequentReadmission");
+            caseImmunodeficiency = model.IsZlAz11; OnPropertyChanged("CaseImmunodeficiency");
+            controlImmunodeficiency = model.IsZlAz12; OnPropertyChanged("ControlImmunodeficiency");
             Rzkssj11 = model.Rzkssj11;
             ControlStayStart = model.Rzkssj12;
             Cysj11 = model.Cysj11;
             ControlDischargeTime = model.Cysj12;
-            CaseDiedInHospital = model.IsSw11;
-            ControlDiedInHospital = model.IsSw12;
+            caseDiedInHospital = model.IsSw11; OnPropertyChanged("CaseDiedInHospital");
+            controlDiedInHospital = model.IsSw12; OnPropertyChanged("ControlDiedInHospital");
             CaseHospitalCost = model.Zyzlzfy11;
             ControlHospitalCost = model.Zyzlzfy12;
             CaseInfectionSite = model.Grbw11;
