@@ -958,7 +958,7 @@ namespace IMServiceModel.ViewModel
                 if (!("," + this.reportingMethods).Contains(",4,")
                     && !string.IsNullOrEmpty(this.reportingMethodsOther))
                 {
-                    this.ReportingMethods += "4,";
+                    this.ReportingMethods = "4";
                 }
                 this.OnPropertyChanged("ReportingMethodsOther");
             }
@@ -1341,7 +1341,7 @@ namespace IMServiceModel.ViewModel
                 if (!("," + this.sharpsBoxMaterial).Contains(",5,")
                     && !string.IsNullOrEmpty(this.sharpsBoxMaterialOther))
                 {
-                    this.SharpsBoxMaterial += "5,";
+                    this.SharpsBoxMaterial = "5";
                 }
                 this.OnPropertyChanged("SharpsBoxMaterialOther");
             }
@@ -1482,7 +1482,7 @@ namespace IMServiceModel.ViewModel
                 if (!("," + this.handHygieneComplianceFactors).Contains(",6,")
                     && !string.IsNullOrEmpty(this.handHygieneComplianceFactorsOther))
                 {
-                    this.HandHygieneComplianceFactors += "6,";
+                    this.HandHygieneComplianceFactors = "6";
                 }
                 this.OnPropertyChanged("HandHygieneComplianceFactorsOther");
             }
@@ -1555,7 +1555,7 @@ namespace IMServiceModel.ViewModel
                 if (!("," + this.handHygieneAccuracyFactors).Contains(",4,")
                     && !string.IsNullOrEmpty(this.handHygieneAccuracyFactorsOther))
                 {
-                    this.HandHygieneAccuracyFactors += "4,";
+                    this.HandHygieneAccuracyFactors = "4";
                 }
                 this.OnPropertyChanged("HandHygieneAccuracyFactorsOther");
             }
@@ -1746,7 +1746,7 @@ namespace IMServiceModel.ViewModel
             {
                 // Code 3 excludes the other codes. Any other new code first strips "3," from the
                 // list. Code 3 itself when absent, or an empty value, falls to the last branch and
-                // replaces the whole list with the value as given.
+                // replaces the whole list, with code 3 stored as "3,".
                 if (("," + this.environmentalTestItems).Contains("," + value + ","))
                 {
                     this.environmentalTestItems = ("," + this.environmentalTestItems).Replace("," + value + ",", ",").Substring(1);
@@ -1761,7 +1761,7 @@ namespace IMServiceModel.ViewModel
                 }
                 else
                 {
-                    this.environmentalTestItems = value;
+                    this.environmentalTestItems = value == "3" ? "3," : value;
                 }
                 this.OnPropertyChanged("EnvironmentalTestItems");
             }
@@ -1873,7 +1873,7 @@ namespace IMServiceModel.ViewModel
                 if (!("," + this.physicalDisinfectionMethods).Contains(",6,")
                     && !string.IsNullOrEmpty(this.physicalDisinfectionMethodsOther))
                 {
-                    this.PhysicalDisinfectionMethods += "6,";
+                    this.PhysicalDisinfectionMethods = "6";
                 }
                 this.OnPropertyChanged("PhysicalDisinfectionMethodsOther");
             }
@@ -1921,7 +1921,7 @@ namespace IMServiceModel.ViewModel
                 if (!("," + this.chemicalDisinfectionLevel).Contains(",16,")
                     && !string.IsNullOrEmpty(this.chemicalDisinfectionLevelOther))
                 {
-                    this.ChemicalDisinfectionLevel += "16,";
+                    this.ChemicalDisinfectionLevel = "16";
                 }
                 this.OnPropertyChanged("ChemicalDisinfectionLevelOther");
             }
