@@ -85,8 +85,8 @@ namespace IMServiceModel.ViewModel
                 var t = Pub.ImService.GetDateTime(lic);
                 // Rows go out in batches of 50, so 120 rows are sent as 50, 50 and 20. Only the
                 // first row of each batch keeps its header fields; the rest are blanked. The Code
-                // returned by each call is stamped on later rows, and only the last call's result
-                // is returned.
+                // returned by each call is stamped on later rows; a failing call stops the save and
+                // its result is returned, otherwise the last call's result is returned.
                 for (int i = 1; i < EditItems.Count + 1; i++)
                 {
                     EditItems[i - 1].Code = code;
@@ -109,6 +109,7 @@ namespace IMServiceModel.ViewModel
                     {
                         func = Pub.ImService.FKSaveYygrglxzdcb(out code, lic, list);
                         list = new List<InspectionItemDto>();
+                        if (func != "0") { break; }
                     }
                 }
             }
