@@ -214,7 +214,10 @@ namespace IMServiceModel.ViewModel
                 }
                 else
                 {
-                    model = new VYJysqdData();
+                    VYJysqdDataList.Remove(model);
+                    VYJysqdDataCacheList.Remove(model);
+                    if (this.VYJysqdData == model)
+                        this.VYJysqdData = new VYJysqdData();
                 }
             }
             return _res;
