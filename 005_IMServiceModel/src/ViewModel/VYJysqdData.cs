@@ -311,10 +311,9 @@ namespace IMServiceModel.ViewModel
             _model.BbbwQt = this.BbbwQt;
             _model.Tbsj = this.Tbsj;
             _model.ResultList = new List<SusceptibilityResultDto>();
-            // Result rows, including those in Result2List, are sent only when ResultList has at
-            // least one entry. Both lists are merged into one DTO list and split again by code
-            // prefix when loaded.
-            if (ResultList.Count > 0)
+            // Result rows are sent when either list has at least one entry. Both lists are merged
+            // into one DTO list and split again by code prefix when loaded.
+            if (ResultList.Count > 0 || Result2List.Count > 0)
             {
                 //修正数据
                 ResultList.RemoveAll(n => string.IsNullOrEmpty(n.ResultMethod) && string.IsNullOrEmpty(n.SusceptibilityCategory) && string.IsNullOrEmpty(n.KBSIR) && string.IsNullOrEmpty(n.Result) && string.IsNullOrEmpty(n.KBResult) && n.MDSTATE == SysPub.Enums.ModelState.NONE);
@@ -408,9 +407,9 @@ namespace IMServiceModel.ViewModel
         /// <returns></returns>
         public bool CheckIDCard18or15(String idNumber)
         {
-            // Only lengths 15 and 18 get the digit and birth-date checks below. The province check
-            // applies to every length that reaches it.
-            if (String.IsNullOrEmpty(idNumber) || idNumber.Length < 15 || idNumber.Length > 18)
+            // Only lengths 15 and 18 are accepted; each gets the digit and birth-date checks below,
+            // then the province check.
+            if (String.IsNullOrEmpty(idNumber) || (idNumber.Length != 15 && idNumber.Length != 18))
             {
                 return false;
             }
