@@ -104,7 +104,7 @@ namespace IMServiceModel.ViewModel
             // IsRemove must run before _Jym is overwritten, because it compares the old gene list
             // with the new one. Example: old "A,B,C" and new "A,C" give "B", and findings entries
             // starting with "B" are then dropped.
-            set { string rmJym = IsRemove(_Jym, value); if (!string.IsNullOrEmpty(rmJym)) { RemoveCheck(rmJym.Replace(",", "")); } _Jym = value; CheckOrPlace(value, 1); OnPropertyChanged("TestItem"); }
+            set { string rmJym = IsRemove(_Jym, value); if (!string.IsNullOrEmpty(rmJym)) { foreach (string g in rmJym.Split(',')) { if (!string.IsNullOrEmpty(g)) { RemoveCheck(g); } } } _Jym = value; CheckOrPlace(value, 1); OnPropertyChanged("TestItem"); }
         }
 
         private string _JymYyx;
