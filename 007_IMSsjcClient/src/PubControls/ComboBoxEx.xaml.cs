@@ -743,7 +743,7 @@ namespace IMSsjcClient.PubControls
                 // "" is contained in every string.
                 if (isEditing && comboboxexListbox.Items.OfType<object>().ToList().Find(n  =>
                            {
-                               string t = n.GetType().GetProperty(ShowField).GetValue(n, null).ToString();
+                               string t = Convert.ToString(n.GetType().GetProperty(ShowField).GetValue(n, null));
                                return TextValue.Contains(t) && !string.IsNullOrEmpty(t);
                            })
                         == null && hasLoaded)
@@ -956,7 +956,7 @@ namespace IMSsjcClient.PubControls
             SetTBVisible();
             int temp = comboboxexListbox.SelectedIndex;
             // A selected row may not have a container yet. -1 means nothing is selected.
-            if (temp > -1)
+            if (temp > -1 && comboboxexListbox.ItemContainerGenerator.ContainerFromIndex(temp) != null)
             {
                 (comboboxexListbox.ItemContainerGenerator.ContainerFromIndex(temp) as FrameworkElement as ListBoxItem).Focus();
             }
