@@ -186,8 +186,9 @@ namespace IMSsjcClient.PubControls
 
         private void t_PreviewKeyDown_1(object sender, KeyEventArgs e)
         {
-            // Alt and other system key combinations do not count as typing.
-            if (e.SystemKey == Key.None)
+            // Alt and other system key combinations do not count as typing, nor do Tab and Shift
+            // (Shift+Tab), whose key-up may land outside the boxes.
+            if (e.SystemKey == Key.None && e.Key != Key.Tab && e.Key != Key.LeftShift && e.Key != Key.RightShift)
             {
                 LR = true;
             }
