@@ -125,31 +125,31 @@ namespace IMSsjcClient.PubControls
         }
 
         /// <summary>
-        /// Each button stores its answer in the static field and only hides the window. ShowMsg
+        /// Each button stores its answer in the static field and closes the window. ShowMsg
         /// then returns that answer.
         /// </summary>
         private void buttonOk_Click(object sender, RoutedEventArgs e)
         {
             msgboxret = MessageBoxResult.OK;
-            this.Hide();
+            this.Close();
         }
 
         private void btnYes_Click(object sender, RoutedEventArgs e)
         {
             msgboxret = MessageBoxResult.Yes;
-            this.Hide();
+            this.Close();
         }
 
         private void btnNo_Click(object sender, RoutedEventArgs e)
         {
             msgboxret = MessageBoxResult.No;
-            this.Hide();
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
             msgboxret = MessageBoxResult.Cancel;
-            this.Hide();
+            this.Close();
         }
     }
 }
