@@ -217,7 +217,7 @@ namespace IMSsjcClient.PubControls
             else
             {
                 int chk;
-                if (!int.TryParse(year, out chk))
+                if (!int.TryParse(year, out chk) || chk < DateTime.MinValue.Year || chk > DateTime.MaxValue.Year)
                 {
                     MessageBox.Show("请输入正确的年份");
                     return;
