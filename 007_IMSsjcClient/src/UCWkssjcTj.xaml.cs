@@ -85,7 +85,7 @@ namespace IMSsjcClient
                 var extensions = viewer.LocalReport.ListRenderingExtensions();
                 if (extensions != null)
                 {
-                    var ext = extensions.First(p => p.LocalizedName == "Excel");
+                    var ext = extensions.FirstOrDefault(p => p.LocalizedName == "Excel");
                     if (ext != null)
                     {
                         // DisplayName becomes the default file name in the export dialog.
