@@ -402,8 +402,8 @@ namespace IMSsjcClient
                 {
                     WkssjcList.ToList().ForEach(n =>
                     {
-                        // Records are matched on this screen's Bh property.
-                        if (n.Bh == this.Bh)
+                        // Records are matched on the selected record's Bh.
+                        if (n.Bh == _model.Bh)
                         {
                             n.MDSTATE = SysPub.Enums.ModelState.DEL;
                             // Child entries are marked too, so they are deleted along with their
@@ -464,7 +464,7 @@ namespace IMSsjcClient
 
             }
             // The entry with Code "999" holds free text in Qtkjyw rather than a list item.
-            VWkssjckjywbyt _model = model.KjywList.Find(n => n.Code == "999");
+            VWkssjckjywbyt _model = model.KjywList.Find(n => n.Code == "999" && n.MDSTATE != SysPub.Enums.ModelState.DEL);
             if (_model != null)
             {
                 this.Qtkjyw = _model.Name;
@@ -526,13 +526,17 @@ namespace IMSsjcClient
                     }
                 }
             }
-            // A non-empty Qtkjyw updates or creates the "999" entry. An empty one takes it out of
-            // the list.
+            // A non-empty Qtkjyw updates or creates the "999" entry. An empty one drops an unsaved
+            // entry and marks a stored one deleted.
             if (!string.IsNullOrEmpty(Qtkjyw))
             {
                 VWkssjckjywbyt _model = model.KjywList.Find(n => n.Code == "999");
                 if (_model != null)
+                {
                     _model.Name = Qtkjyw;
+                    if (_model.MDSTATE == SysPub.Enums.ModelState.DEL)
+                        _model.MDSTATE = SysPub.Enums.ModelState.MOD;
+                }
                 else
                 {
                     _model = new VWkssjckjywbyt();
@@ -547,7 +551,10 @@ namespace IMSsjcClient
             else
             {
                 VWkssjckjywbyt _model = model.KjywList.Find(n => n.Code == "999");
-                model.KjywList.Remove(_model);
+                if (_model != null && _model.MDSTATE == SysPub.Enums.ModelState.ADD)
+                    model.KjywList.Remove(_model);
+                else if (_model != null)
+                    _model.MDSTATE = SysPub.Enums.ModelState.DEL;
             }
         }
 
