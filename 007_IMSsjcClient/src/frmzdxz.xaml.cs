@@ -98,10 +98,10 @@ namespace IMSsjcClient
                     DicKjyw_V_Data model = n as DicKjyw_V_Data;
 
                     if((!string.IsNullOrEmpty(model.Name) && SysPub.WelvaraStr.GetPym(model.Name).Contains(_txt)) ||
-                        SysPub.WelvaraStr.GetPym(_txt).Contains(model.Name) ||
-                        model.Name.Trim().Contains(_txt) ||
+                        (model.Name != null && SysPub.WelvaraStr.GetPym(_txt).Contains(model.Name)) ||
+                        (model.Name != null && model.Name.Trim().Contains(_txt)) ||
                         model.Code.Contains(_txt) ||
-                        _txt.Contains(model.Name))
+                        (model.Name != null && _txt.Contains(model.Name)))
                         return true;
                 }
                         
@@ -109,10 +109,10 @@ namespace IMSsjcClient
                 {
                     DicByt_V_Data model = n as DicByt_V_Data;
                     if ((!string.IsNullOrEmpty(model.Name) && SysPub.WelvaraStr.GetPym(model.Name).Contains(_txt)) ||
-                        SysPub.WelvaraStr.GetPym(_txt).Contains(model.Name) ||
-                        model.Name.Trim().Contains(_txt) ||
+                        (model.Name != null && SysPub.WelvaraStr.GetPym(_txt).Contains(model.Name)) ||
+                        (model.Name != null && model.Name.Trim().Contains(_txt)) ||
                         model.Code.Contains(_txt) ||
-                        _txt.Contains(model.Name))
+                        (model.Name != null && _txt.Contains(model.Name)))
                         return true;
                 }
                 // Rows of the other item kind never match.
