@@ -136,7 +136,7 @@ namespace Update
             try
             {
                 string result = "";
-                using (FileStream file = new FileStream(fileName, FileMode.Open))
+                using (FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create();
                     byte[] retVal = md5.ComputeHash(file);
