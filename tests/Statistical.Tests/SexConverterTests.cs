@@ -14,6 +14,8 @@ namespace Statistical.Tests
             Assert.Equal(false, converter.Convert("女", typeof(bool?), "男", null));
             Assert.Equal(false, converter.Convert(null, typeof(bool?), "男", null));
             Assert.Equal("女", converter.ConvertBack(true, typeof(string), "女", null));
+            // The other button, unchecked by that choice, leaves the new value alone.
+            Assert.Same(System.Windows.Data.Binding.DoNothing, converter.ConvertBack(false, typeof(string), "男", null));
         }
     }
 }

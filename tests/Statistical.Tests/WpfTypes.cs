@@ -1,4 +1,4 @@
-// The two WPF types that TreeModel.cs and SexConverter.cs of 009 name, with the members they use;
+// The WPF types that TreeModel.cs and SexConverter.cs of 009 name, with the members they use;
 // WPF (PresentationCore, PresentationFramework) does not load under Mono.
 namespace System.Windows
 {
@@ -11,5 +11,10 @@ namespace System.Windows.Data
     {
         object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture);
         object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture);
+    }
+
+    public class Binding
+    {
+        public static readonly object DoNothing = new object();
     }
 }

@@ -22,8 +22,12 @@ namespace IMStatisticalClient.Converters
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // Always hands back the parameter, whatever the incoming value is.
-            return parameter;
+            // Hands back the parameter only when the button becomes checked.
+            if (value is bool && (bool)value)
+            {
+                return parameter;
+            }
+            return Binding.DoNothing;
         }
     }
 }
