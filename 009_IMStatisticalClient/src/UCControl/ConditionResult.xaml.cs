@@ -284,7 +284,11 @@ namespace IMStatisticalClient.UCControl
             // Boroughs are not de-duplicated. A code listed twice adds two entries and later two
             // tree nodes.
             string _s = s.Substring(s.Length - 4, 4);
-            _borlist.Add(ClientPub._BorList.Find(l => l.BoroId == _s));
+            DicBorough bor = ClientPub._BorList.Find(l => l.BoroId == _s);
+            if (bor != null)
+            {
+                _borlist.Add(bor);
+            }
         }
 
         private void ScrollViewer_LayoutUpdated(object sender, EventArgs e)
