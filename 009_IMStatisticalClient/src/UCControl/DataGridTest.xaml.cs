@@ -54,9 +54,9 @@ namespace IMStatisticalClient.UCControl
             // The expander sits in a cell template, so its row is found by walking up the visual
             // tree.
             this.FindVisualParent<DataGridRow>(sender as Expander).DetailsVisibility = Visibility.Visible;
-            // The child grid is looked up in the row at the grid's selected index. Each expansion
+            // The child grid is looked up in the expander's own row. Each expansion
             // fills it with a fresh random set of twelve rows.
-            DataGridRow r = (DataGridRow)this.dgr_Father.ItemContainerGenerator.ContainerFromIndex(this.dgr_Father.SelectedIndex);
+            DataGridRow r = this.FindVisualParent<DataGridRow>(sender as Expander);
             DataGrid d = this.FindVisualChildByName<DataGrid>(r, "dgr_Child");
             List<Test> list = new List<Test>();
             initData(list); 
