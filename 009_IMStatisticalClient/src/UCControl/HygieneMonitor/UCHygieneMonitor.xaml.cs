@@ -249,6 +249,10 @@ namespace IMStatisticalClient.UCControl.HygieneMonitor
 
         private void Fanxuan_Click_1(object sender, RoutedEventArgs e)
         {
+            if (this.ModelList == null)
+            {
+                return;
+            }
             this.FinishSel = false;
             // Every row takes the state of the header box (sender), so the header acts as both
             // select-all and clear-all.
