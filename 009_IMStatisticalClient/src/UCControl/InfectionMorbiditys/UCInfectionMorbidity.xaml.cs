@@ -212,9 +212,9 @@ namespace IMStatisticalClient.UCControl.InfectionMorbiditys
                     if (model.Dydytbrs != null && model.Xydytbrs != null && model.DqxjICUbrs != null)
                     {
                         // Adds half the change between the two first-day counts, plus the new
-                        // admissions. Both counts are int?, so the halving truncates: 11 and 8
-                        // give 1, not 1.5. A month missing any of the three values adds nothing.
-                        totalHj = totalHj + (model.Dydytbrs - model.Xydytbrs) / 2 + model.DqxjICUbrs;
+                        // admissions. The halving is done in decimal: 11 and 8 give 1.5. A month
+                        // missing any of the three values adds nothing.
+                        totalHj = totalHj + (model.Dydytbrs - model.Xydytbrs) / 2m + model.DqxjICUbrs;
                     }
 
                 }
