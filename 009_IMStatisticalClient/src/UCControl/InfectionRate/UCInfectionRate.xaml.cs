@@ -234,7 +234,7 @@ namespace IMStatisticalClient.UCControl.InfectionRate
             FinishSel = false;
             // Every row takes the header checkbox's state; the chart is rebuilt once afterwards
             // instead of once per row.
-            ModelList.ForEach(n => n.IsSelected = WelvaraConvert.CBool((sender as CheckBox).IsChecked));
+            if (ModelList != null) ModelList.ForEach(n => n.IsSelected = WelvaraConvert.CBool((sender as CheckBox).IsChecked));
             FinishSel = true;
             grdInfectionRate.ItemsSource = ModelList;
             InitChart();
