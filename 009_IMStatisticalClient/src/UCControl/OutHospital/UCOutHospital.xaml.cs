@@ -173,6 +173,10 @@ namespace IMStatisticalClient.UCControl.OutHospital
 
         private void Fanxuan_Click_1(object sender, RoutedEventArgs e)
         {
+            if (ModelList == null)
+            {
+                return;
+            }
             FinishSel = false;
 
             ModelList.ForEach(n =>
