@@ -23,11 +23,10 @@ namespace IMStatisticalClient.UCControl.Settings
             // The tree must be built before any checks are applied, because the lookups walk
             // ItemsSourceData.
             LoadTreeList(true);
-            LoadUserList();
-            // Selecting the first user in LoadUserList has already checked that user's areas.
-            // Nothing in this window unchecks nodes, so the current user's areas are added to
-            // those marks.
+            // The current user's areas are applied first. Selecting the first user in
+            // LoadUserList then clears the tree and checks only that user's areas.
             SetCheckedBySeeAreas(ClientPub.curUserInfo.SeeAreas);
+            LoadUserList();
         }
         private IList<TreeModel> _itemsSourceData;
         public IList<TreeModel> ItemsSourceData
@@ -216,6 +215,10 @@ namespace IMStatisticalClient.UCControl.Settings
             UserInfoEx user_info = new UserInfoEx();
             user_info.HospitalID = ClientPub.curUserInfo.HospitalID;
             // SelectedValue is the user's Number and needs a selected user.
+            if (cb_userList.SelectedValue == null)
+            {
+                return;
+            }
             user_info.UserNumber = cb_userList.SelectedValue.ToString();
             user_info.SeeAreas = _SeeAreas;
             string _reStr = ClientPub.ImService.ModUserInfoExSeeAreasByuserNumber(user_info, ClientPub.lic);
@@ -314,7 +317,17 @@ namespace IMStatisticalClient.UCControl.Settings
         {
             UserInfo user = ModelList.Find(l => l.Number == (sender as ComboBox).SelectedValue);
             // user is null when no Number matches the selected value.
+            ClearChecked(ItemsSourceData);
             SetCheckedBySeeAreas(user.SeeAreas);
+        }
+
+        private void ClearChecked(IList<TreeModel> list)
+        {
+            foreach (TreeModel node in list)
+            {
+                node.IsChecked = false;
+                ClearChecked(node.Children);
+            }
         }
 
     }
