@@ -170,6 +170,7 @@ namespace IMStatisticalClient.UCControl.Settings
                     txt_Conditions.IsEnabled = true;
                     List<UserInfo> List = new List<UserInfo>();
                     List.Add(u);
+                    if (user != UserList) UserList.Add(u);
 
                     AddFindList(out user, user, List);
                     dg_UserList.ItemsSource = null;
@@ -414,7 +415,7 @@ namespace IMStatisticalClient.UCControl.Settings
         {
             if (!this.loaded) return;
             if (txt_Conditions.Text.Trim() == "输入编码\\名称\\拼音码\\部门")
-                txt_Conditions.Text = "";
+                return;
             if (txt_Conditions.Text.Trim() == "" || txt_Conditions.Text.Trim() == "输入编码\\名称\\拼音码\\部门")
             {
                 this.ConditionsUser = this.UserList;
@@ -446,7 +447,7 @@ namespace IMStatisticalClient.UCControl.Settings
                     }
                     list = this.UserList.FindAll(delegate(UserInfo n) { return !string.IsNullOrEmpty(n.Pym) && n.Pym.ToLower().IndexOf(Conditions.ToLower()) > -1; });
                     if (list != null) { this.ConditionsUser.AddRange(list); }
-                    list = this.UserList.FindAll(delegate(UserInfo n) { return n.HospitalName.ToLower().IndexOf(Conditions.ToLower()) > -1; });
+                    list = this.UserList.FindAll(delegate(UserInfo n) { return !string.IsNullOrEmpty(n.HospitalName) && n.HospitalName.ToLower().IndexOf(Conditions.ToLower()) > -1; });
                     if (list != null) { this.ConditionsUser.AddRange(list); }
                 }
                 this.ConditionsUser = ConditionsUser.Distinct().ToList<UserInfo>();
