@@ -216,7 +216,6 @@ typeof(CCTimeSpan));
             ComboBox cb_timeSpan = this.GetTemplateChild("PART_cbList") as ComboBox;
             cb_timeSpan.IsEditable = CIsEditor;
             cb_timeSpan.IsReadOnly = CIsReadonly;
-            InitDate(cb_timeSpan);
 
             zdy_Year_Month_Y = this.GetTemplateChild("PART_listYear") as ComboBox;
             zdy_Year_Month_Y.IsEditable = CIsEditor;
@@ -241,6 +240,7 @@ typeof(CCTimeSpan));
             zdy_Year_Y.IsEditable = CIsEditor;
             zdy_Year_Y.IsReadOnly = CIsReadonly;
             InitYear(zdy_Year_Y);
+            InitDate(cb_timeSpan);
         }
         /// <summary>
         /// 初始化时间段
@@ -476,7 +476,8 @@ typeof(CCTimeSpan));
         /// <param name="e"></param>
         void EDatePicker_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
-            EndDate = (sender as DatePicker).SelectedDate.Value;
+            if ((sender as DatePicker).SelectedDate.HasValue)
+                EndDate = (sender as DatePicker).SelectedDate.Value;
         }
 
         /// <summary>
@@ -486,7 +487,8 @@ typeof(CCTimeSpan));
         /// <param name="e"></param>
         void SDatePicker_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
-            StartDate = (sender as DatePicker).SelectedDate.Value;
+            if ((sender as DatePicker).SelectedDate.HasValue)
+                StartDate = (sender as DatePicker).SelectedDate.Value;
         }
 
         /// <summary>
