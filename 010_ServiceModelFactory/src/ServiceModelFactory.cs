@@ -171,7 +171,7 @@ namespace ServiceModelFactory
                                                         _endpoint,
                                                         bindingType);
 
-            host.AddServiceEndpoint("IMetadataExchange", MetadataExchangeBindings.CreateMexHttpBinding(), hostName + "/mex");
+            host.AddServiceEndpoint("IMetadataExchange", bindingType == WcfBindingType.HTTP ? MetadataExchangeBindings.CreateMexHttpBinding() : MetadataExchangeBindings.CreateMexTcpBinding(), hostName + "/mex");
 
             return host;
         }
