@@ -42,7 +42,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.SysSettings
             if (ClientPub.Settings != null)
             {
                 txt_HospitalName.Text = ClientPub.Settings.HospitalName;
-                HPCode.Text = ClientPub.Settings.HospitalID;
+                HPCode.Text = ClientPub.Settings.HPCode;
                 txt_Ksfzr.Text = ClientPub.Settings.KSFZR;
                 txt_Kslxr.Text = ClientPub.Settings.KSLXR;
                 txt_Kslxr_Copy.Text = ClientPub.Settings.Tel;
