@@ -56,13 +56,13 @@ namespace InfectionMonitor.UCControlLibrary.Pages.ZHXDCB
         }
 
         /// <summary>
-        /// The event is raised without a null check, so a handler must be attached before saving or
-        /// before the child control raises its event.
+        /// The event is raised only when a handler is attached, after saving or when the child
+        /// control raises its event.
         /// </summary>
         public event EventHandler myEvent;
         private void uc_zhxbjc_myEvent(object sender, EventArgs e)
         {
-            myEvent(sender, e);
+            if (myEvent != null) myEvent(sender, e);
         }
         /// <summary>
         /// 搜索事件
@@ -99,7 +99,7 @@ namespace InfectionMonitor.UCControlLibrary.Pages.ZHXDCB
             IMSsjcClient.PubControls.MessageBoxEx.ShowMsg(uc_zhxbjc.Save(DTYM.year), System.Windows.MessageBoxImage.Information);
 
             // Subscribers receive the boxed value false as the sender here.
-            myEvent(false, e);
+            if (myEvent != null) myEvent(false, e);
         }
         /// <summary>
         /// 打印事件
