@@ -454,12 +454,14 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
 
         private void EDatePicker_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
-            EndDate = (sender as DatePicker).SelectedDate.Value;
+            if ((sender as DatePicker).SelectedDate.HasValue)
+                EndDate = (sender as DatePicker).SelectedDate.Value;
         }
 
         private void SDatePicker_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
-            StartDate = (sender as DatePicker).SelectedDate.Value;
+            if ((sender as DatePicker).SelectedDate.HasValue)
+                StartDate = (sender as DatePicker).SelectedDate.Value;
         }
         /// <summary>
         /// 根据月份和年份设置可选日期范围
@@ -562,7 +564,7 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
 
             string year = (combo.SelectedItem as ComboBoxItem).Content.ToString();
 
-            SetTimeSpanByJD(int.Parse(year), int.Parse(jd));
+            SetTimeSpanByJD(int.Parse(year), int.Parse(jd) * 3);
         }
 
         /// <summary>
