@@ -185,11 +185,11 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
             // month always comes from selectDate.
             if (!string.IsNullOrEmpty(YearBox.Text.Trim()))
             {
-                selectDate = DateTime.Parse(YearBox.Text + "-" + selmonth + "-" + seldate);//保存当前的选择日期                
+                selectDate = DateTime.Parse(YearBox.Text + "-" + selmonth + "-" + seldate).Add(selectDate.TimeOfDay);//保存当前的选择日期                
             }
             else
             {
-                selectDate = DateTime.Parse(selyear + "-" + selmonth + "-" + seldate);//保存当前的选择日期                
+                selectDate = DateTime.Parse(selyear + "-" + selmonth + "-" + seldate).Add(selectDate.TimeOfDay);//保存当前的选择日期                
             }
             
             //设置颜色
@@ -236,7 +236,7 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
                 return;
             }
             int year = 0;
-            if (!int.TryParse(strYear,out year))
+            if (!int.TryParse(strYear,out year) || year < 1 || year > 9999)
             {
                 System.Windows.MessageBox.Show("请输入正确的年份");
                 return;
@@ -251,7 +251,7 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
             {
                 seldate = DateTime.DaysInMonth(int.Parse(YearBox.Text), int.Parse(selmonth)).ToString().PadLeft(2,'0');
             }
-            selectDate = DateTime.Parse(YearBox.Text + "-" + selmonth + "-" + seldate);//保存当前的选择日期
+            selectDate = DateTime.Parse(YearBox.Text + "-" + selmonth + "-" + seldate).Add(selectDate.TimeOfDay);//保存当前的选择日期
             loadRL();
         }
 
@@ -288,7 +288,7 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
                 seldate = DateTime.DaysInMonth(int.Parse(selyear), int.Parse(MonthBox.Text)).ToString().PadLeft(2, '0');
             }
             // The month text is used as typed, so both "4" and "04" parse.
-            selectDate = DateTime.Parse(selyear + "-" + MonthBox.Text + "-" + seldate);//保存当前的选择日期
+            selectDate = DateTime.Parse(selyear + "-" + MonthBox.Text + "-" + seldate).Add(selectDate.TimeOfDay);//保存当前的选择日期
             loadRL();
         }
 
