@@ -154,7 +154,7 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
         /// </summary>
         public string SearchFields
         {
-            get { return GetValue(SearchFieldsProperty).ToString(); }
+            get { return Convert.ToString(GetValue(SearchFieldsProperty)); }
             set { SetValue(SearchFieldsProperty, value); }
         }
 
@@ -285,7 +285,7 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
 
                     if (this.TextBoxFontSize != 0)
                     {
-                        this.comboboxtext.SetValue(TextBox.FontSizeProperty, this.TextBoxFontSize);
+                        this.comboboxtext.SetValue(TextBox.FontSizeProperty, (double)this.TextBoxFontSize);
 
                     }
 
@@ -411,7 +411,7 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
                     object obj = Activator.CreateInstance(this.comboboxexListbox.Items[0].GetType());//创建一个对象
                     //设置值
                     obj.GetType().GetProperty(this.ValueField).SetValue(obj, "", null);
-                    string[] fields = this.SearchFields.Split(',');
+                    string[] fields = this.SearchFields.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     for (int i = 0; i < fields.Count(); i++)
                         obj.GetType().GetProperty(fields[i]).SetValue(obj, "", null);
                     if (this.EmptyText != null)       
