@@ -236,8 +236,9 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
                 string daY = Year.Text.ToString();
                 // The accepted range is 1900-2100 inclusive. Outside it the box reverts, and the
                 // event still fires with the last accepted year.
-                if (int.Parse(daY,System.Globalization.NumberStyles.None)<1900
-                    || int.Parse(daY, System.Globalization.NumberStyles.None) >2100)
+                int daYI;
+                if (!int.TryParse(daY, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.CurrentCulture, out daYI)
+                    || daYI < 1900 || daYI > 2100)
                 {
                     MessageBox.Show("请选择正确的时间（1900-2100）！");
                     Year.Text = year.ToString();
