@@ -155,31 +155,31 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
         }
 
         /// <summary>
-        /// Each button records its result and then hides the window, which ends the modal
+        /// Each button records its result and then closes the window, which ends the modal
         /// ShowDialog call.
         /// </summary>
         private void buttonOk_Click(object sender, RoutedEventArgs e)
         {
             msgboxret = MessageBoxResult.OK;
-            this.Hide();
+            this.Close();
         }
 
         private void btnYes_Click(object sender, RoutedEventArgs e)
         {
             msgboxret = MessageBoxResult.Yes;
-            this.Hide();
+            this.Close();
         }
 
         private void btnNo_Click(object sender, RoutedEventArgs e)
         {
             msgboxret = MessageBoxResult.No;
-            this.Hide();
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
             msgboxret = MessageBoxResult.Cancel;
-            this.Hide();
+            this.Close();
         }
 
       
