@@ -27,9 +27,9 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
                        if (index < Items.Count)
                        {
                            SelectedIndex = index;
-                           // Column 0 is skipped when the grid wraps to a new row. Column 1 is not
-                           // checked for being read-only.
-                           CurrentColumn = Columns[1];
+                           // Column 0 is skipped when the grid wraps to a new row, unless it is the
+                           // only column. Column 1 is not checked for being read-only.
+                           CurrentColumn = Columns[Math.Min(1, Columns.Count - 1)];
                            CurrentItem = Items[index];
                        }
                    }
