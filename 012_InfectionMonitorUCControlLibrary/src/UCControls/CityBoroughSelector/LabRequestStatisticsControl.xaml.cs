@@ -175,6 +175,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls.CityBoroughSelector
                 save.FileName = "知情同意书";
                 // Appends ".doc" when the user types a name without it.
                 save.AddExtension = true;
+                save.RestoreDirectory = true;
                 if (save.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // Copies the template from the working directory and overwrites an existing
