@@ -43,7 +43,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             ClientPub.ImService.GetAllDictInfectionDiagnose(out ddlist, ClientPub.lic);
             List<RadioButton> rblist = new List<RadioButton>();
 
-            int zc = ddlist.Count;
+            int zc = ddlist == null ? 0 : ddlist.Count;
             // value counts items from 1. Items 1 to 29 go to zhenduantree and the rest to
             // zhenduantree1. For example, 45 diagnoses give 29 left and 16 right.
             int value = 0 + 1;
