@@ -175,7 +175,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     Multipbool = CB.IsChecked;
                     SelIndex = dgPatentLog.SelectedIndex;
                 }
-                if (!load)
+                else if (!load)
                 {
                     // The clicked column's date from the DateString row identifies the infection
                     // record to delete. An empty date skips the lookup.
@@ -963,6 +963,11 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             // does after Init.
             ipView.LogViewVList.RemoveAt(0);
             ipView.LogViewVList.RemoveAt(0);
+            if (msg != "0")
+            {
+                MessageBoxEx.ShowMsg(msg, MyMessageBoxImage.Information);
+                return false;
+            }
             PatientInf p = GetPatientInf();
             msg = ClientPub.ImService.ModPatientInf(ClientPub.lic, p);
             // Keeps the saved page: after a successful update, Init reloads ipView.CurPageCount.
@@ -1117,7 +1122,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 for (int ii = 0; ii < 6; ii++)
                 {
 
-                    list.Add(lv);
+                    list.Add(new LogViewVertical());
                 }
 
                 List<LogViewVertical> list1 = new List<LogViewVertical>();
