@@ -230,6 +230,8 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     txtCRRTNum.Text = "";
                     txtGRLCS.Text = "";
                 }
+                var firstDay = IcuLogList.FirstOrDefault();
+                strFirst = firstDay == null ? "" : firstDay.PatientCount.ToString();
                 // Order matters: CalRate divides by the totals that CalTotal writes.
                 CalTotal();
                 CalRate();
@@ -448,9 +450,9 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 (VisualTreeHelper.GetChild(spTotal, columnIndex) as TextBox).Text = (WelvaraConvert.CInt((e.EditingElement as TextBox).Text.Trim(), 0) + minus).ToString();
             }
             // strFirst is the day-one patient count. Along with the new-admission total it forms
-            // the denominator of the infection case rate. It is set only here, so after a bind it
-            // keeps whatever value it held before.
-            if (columnIndex == 2)
+            // the denominator of the infection case rate. It is set here and when the month is
+            // bound.
+            if (columnIndex == 2 && e.Row.Item == (ICULogList.ItemsSource as List<IMServiceModel.IMService.ICULogSum>)[0])
                 strFirst = (e.EditingElement as TextBox).Text;
             else
             {
