@@ -80,6 +80,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 if (lrt == null) lrt = new LocalReport();
                 lrt.ReportPath = "Report\\RepInfectionMorbidity.rdlc";
                 ReportDataSource rptSet = new ReportDataSource("DataSet1", imlist);
+                lrt.DataSources.Clear();
                 lrt.DataSources.Add(rptSet);
                 // When hospital settings are missing, the error is shown and the report is still
                 // returned without parameters.
