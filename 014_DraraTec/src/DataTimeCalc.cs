@@ -123,8 +123,8 @@ namespace DraraTec
             IntervalYear = endDate.Year - beginDate.Year;
             int months = 0;
             // An earlier end month borrows a year. Example: begin month 5 day 20, end month 3 day
-            // 10 five years on gives years 4, months 10, then the day borrow gives months 9, days
-            // 21.
+            // 10 five years on gives years 4, months 10, then the day borrow gives months 9 and
+            // counts days from day 20 of month 2.
             if (endDate.Month >= beginDate.Month)
             {
                 months = endDate.Month - beginDate.Month;
@@ -148,8 +148,9 @@ namespace DraraTec
                 {
                     months -= 1;
                 }
-                // A day borrow always adds 31, whatever the length of the month.
-                days = days + 31;
+                // A day borrow counts the days from beginDate moved forward by the whole years and
+                // months, so the length of the borrowed month is respected.
+                days = (endDate.Date - beginDate.Date.AddMonths(IntervalYear * 12 + months)).Days;
             }
             AgeYear = IntervalYear;
             AgeMonth = months;

@@ -102,9 +102,9 @@ namespace Base.Tests
         public void AgeBorrowsMonthsAndYears()
         {
             DraraTec.DataTimeCalc age = new SysPub.DataTimeCalc(new DateTime(2000, 5, 20), new DateTime(2005, 3, 10));
-            Assert.Equal(new[] { 4, 9, 21 }, new[] { age.AgeYear, age.AgeMonth, age.AgeDays });
+            Assert.Equal(new[] { 4, 9, 18 }, new[] { age.AgeYear, age.AgeMonth, age.AgeDays });
             age = new DraraTec.DataTimeCalc(new DateTime(2000, 5, 20), new DateTime(2005, 5, 10));
-            Assert.Equal(new[] { 4, 11, 21 }, new[] { age.AgeYear, age.AgeMonth, age.AgeDays });
+            Assert.Equal(new[] { 4, 11, 20 }, new[] { age.AgeYear, age.AgeMonth, age.AgeDays });
             Assert.Equal(new DateTime(1990, 6, 1), SysPub.DataTimeCalc.CalcBirthday(30, new DateTime(2020, 6, 1)));
             Assert.Throws<DraraTec.WelvaraException>(() => DraraTec.DataTimeCalc.CalcBirthday(10000, DateTime.Now));
         }
