@@ -26,7 +26,7 @@ namespace DraraTec
                 return RetumCode;
             }
             // With negative false, zero and positive values pass.
-            if (checkInt>=0 && !negative)  //验证数字，可以为0
+            if (checkInt>=0 || negative)  //验证数字，可以为0
             {
                 RetumCode = "0";
             }
