@@ -226,7 +226,7 @@ namespace DraraTec
         /// </summary>
         public static string GetPrinterStatus(string printerName)
         {
-            uint status = 0;
+            uint status = uint.MaxValue;
             PrintDocument sysDoc = new PrintDocument();
             printerName = printerName == "" ? sysDoc.PrinterSettings.PrinterName : printerName;
             GetPrinterStatus2(printerName,ref status);
