@@ -29,7 +29,7 @@ namespace DraraTec
                 {
                     //当前程序文件版本信息
                     ProgramVersion _pv = GetFileVersion(_fileList[i].FileName);
-                    int Index = _pv.FileVersion.IndexOf('(');
+                    int Index = _pv.FileVersion == null ? -1 : _pv.FileVersion.IndexOf('(');
                     if (Index > 0)
                     {
                         _pv.FileVersion = _pv.FileVersion.Substring(0, Index).Trim();
