@@ -365,10 +365,10 @@ namespace SysPub
         /// <param name="e"></param>
         private void ButtonOk_Click(object sender, RoutedEventArgs e)
         {
-            // Hide ends the modal ShowDialog, which returns control to ShowMsg so it can read
+            // Close ends the modal ShowDialog, which returns control to ShowMsg so it can read
             // msgboxret.
             msgboxret = MessageBoxResult.OK;
-            this.Hide();
+            this.Close();
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace SysPub
         private void BtnYes_Click(object sender, RoutedEventArgs e)
         {
             msgboxret = MessageBoxResult.Yes;
-            this.Hide();
+            this.Close();
         }
 
         /// <summary>
@@ -390,7 +390,7 @@ namespace SysPub
         private void BtnNo_Click(object sender, RoutedEventArgs e)
         {
             msgboxret = MessageBoxResult.No;
-            this.Hide();
+            this.Close();
         }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace SysPub
         private void BtnCancel_Click(object sender, RoutedEventArgs e)
         {
             msgboxret = MessageBoxResult.Cancel;
-            this.Hide();
+            this.Close();
         }
         #endregion
         #region 移动控件
