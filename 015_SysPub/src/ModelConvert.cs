@@ -39,7 +39,7 @@ namespace SysPub
                             // ExtensionData, the WCF extension data bag, is never copied. A
                             // property whose set throws is skipped silently and keeps the target's
                             // default.
-                            if (p.Name != "ExtensionData" && tt.GetType().GetProperty(p.Name).CanWrite)
+                            if (p.Name != "ExtensionData" && tt.GetType().GetProperty(p.Name) != null && tt.GetType().GetProperty(p.Name).CanWrite)
                             {
                                 try
                                 {
@@ -54,7 +54,7 @@ namespace SysPub
                         // order. Setting other properties on a NotifyPropertyChangedBase target
                         // can turn NONE into MOD, so this restores the source state.
                         PropertyInfo ps = n.GetType().GetProperties().ToList().Find(m => m.Name == "MDSTATE");
-                        if (ps != null)
+                        if (ps != null && tt.GetType().GetProperty("MDSTATE") != null)
                         {
                             tt.GetType().GetProperty("MDSTATE").SetValue(tt,
                                                                        ps.GetValue(n, null),
@@ -88,7 +88,7 @@ namespace SysPub
                 {
                     foreach (PropertyInfo p in model.GetType().GetProperties())
                     {
-                        if (p.Name != "ExtensionData" && _result.GetType().GetProperty(p.Name).CanWrite)
+                        if (p.Name != "ExtensionData" && _result.GetType().GetProperty(p.Name) != null && _result.GetType().GetProperty(p.Name).CanWrite)
                         {
                             try
                             {
@@ -99,7 +99,7 @@ namespace SysPub
                         }
                     }
                     PropertyInfo pr = model.GetType().GetProperties().ToList().Find(m => m.Name == "MDSTATE");
-                    if (pr != null)
+                    if (pr != null && _result.GetType().GetProperty("MDSTATE") != null)
                     {
                         _result.GetType().GetProperty("MDSTATE").SetValue(_result,
                                                            pr.GetValue(model, null),
