@@ -235,8 +235,11 @@ namespace SysPub
         internal string GetNum()
         {
             // The first batch is built lazily on the first request.
-            if (numList == null)
-                Zrc();
+            lock (_lock)
+            {
+                if (numList == null)
+                    Zrc();
+            }
             var numName = "";
             string time;
             switch (Nbz)
@@ -295,13 +298,17 @@ namespace SysPub
         internal void Confirm(string num)
         {
             // An unknown num leaves target null, and Remove then changes nothing.
-            var target = numList.Find(_n => _n.NumberName == num);
-            numList.Remove(target);
+            lock (_lock)
+            {
+                var target = numList.Find(_n => _n.NumberName == num);
+                numList.Remove(target);
+            }
         }
         internal void Cancel(string num)
         {
             // num must still be in the list; it becomes unused and is issued again.
-            numList.Find(_n => _n.NumberName == num).IsUsing = false;
+            lock (_lock)
+                numList.Find(_n => _n.NumberName == num).IsUsing = false;
         }
 
     }
