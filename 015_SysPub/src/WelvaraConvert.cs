@@ -149,9 +149,12 @@ namespace SysPub
 
                     if (!string.IsNullOrEmpty(str))
                     {
-                        // When parsing fails, TryParse writes 0 into res, so text such as "abc" or
-                        // "1.5" returns 0 rather than defaultVallue.
-                        int.TryParse(str, out res);
+                        // When parsing fails, text such as "abc" or "1.5" returns defaultVallue.
+                        int parsed;
+                        if (int.TryParse(str, out parsed))
+                        {
+                            res = parsed;
+                        }
                     }
                 }
                 catch(Exception)
@@ -296,9 +299,12 @@ namespace SysPub
                     }
                     if (!string.IsNullOrEmpty(set))
                     {
-                        // A failed TryParse writes 0 into res, so unparseable text returns 0
-                        // rather than defaultValue.
-                        decimal.TryParse(set, out res);
+                        // A failed parse keeps defaultValue.
+                        decimal parsed;
+                        if (decimal.TryParse(set, out parsed))
+                        {
+                            res = parsed;
+                        }
                     }
                 }
                 catch
@@ -370,9 +376,12 @@ namespace SysPub
                     }
                     if (!string.IsNullOrEmpty(set))
                     {
-                        // A failed TryParse writes 0 into res, so unparseable text returns 0
-                        // rather than defaultValue.
-                        double.TryParse(set, out res);
+                        // A failed parse keeps defaultValue.
+                        double parsed;
+                        if (double.TryParse(set, out parsed))
+                        {
+                            res = parsed;
+                        }
                     }
                 }
                 catch

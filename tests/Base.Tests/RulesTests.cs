@@ -12,7 +12,7 @@ namespace Base.Tests
         public void ClientConversionsInTheFormsCallersUse()
         {
             Assert.Equal(12, "12".CInt());
-            Assert.Equal(0, "abc".CInt(5));
+            Assert.Equal(5, "abc".CInt(5));
             Assert.Equal(1200, "1.2E3".CInt());
             Assert.Null(DBNull.Value.CIntNull());
             Assert.Equal(3.5m, " 3.5 ".CDecimal(0));
