@@ -611,8 +611,16 @@ namespace DataAccess
             // dispose.
             using (DbCommand cmd = CreateCommand(sql, cmdtype, parameters))
             {
-                DbDataReader dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-                return dr;
+                try
+                {
+                    DbDataReader dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    return dr;
+                }
+                catch
+                {
+                    cmd.Connection.Close();
+                    throw;
+                }
             }
         }
         #endregion
