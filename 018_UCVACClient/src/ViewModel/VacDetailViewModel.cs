@@ -97,7 +97,12 @@ namespace UCVACClient.ViewModel
         /// </summary>
         public void DeleteAntibiotic(VacAntibioticViewModel model)
         {
+            bool isRowAntibiotic = ReferenceEquals(model, this.Antibiotic);
             ClearAntibiotic(ref model);
+            if (isRowAntibiotic)
+            {
+                this.Antibiotic = model;
+            }
             if (VACEvent != null)
             {
                 this.VACEvent();
