@@ -265,9 +265,6 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
             // boxes.
             cb_timeSpan.IsEditable =CIsEditor;
             cb_timeSpan.IsReadOnly =CIsReadonly ;
-            // The panels and pickers must already be fetched at this point. InitDate can raise
-            // SelectionChanged, and its handler hides the panels and may read the pickers.
-            InitDate(cb_timeSpan);
 
 
             zdy_Year_Month_Y = GetTemplateChild("PART_listYear") as ComboBox;
@@ -294,6 +291,9 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
             zdy_Year_Y.IsEditable = CIsEditor;
             zdy_Year_Y.IsReadOnly = CIsReadonly;
             InitYear(zdy_Year_Y);
+            // The panels, pickers and custom lists must already be fetched at this point. InitDate can
+            // raise SelectionChanged, and its handler hides the panels and may read the pickers and lists.
+            InitDate(cb_timeSpan);
         }
 
         /// <summary>
@@ -514,7 +514,9 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
         /// <param name="e"></param>
         private void zdy_Year_Y_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // AddedItems[0] assumes the event reports a newly selected item.
+            // AddedItems is empty when the selection is cleared.
+            if (e.AddedItems.Count == 0)
+                return;
             ComboBoxItem item = e.AddedItems[0] as ComboBoxItem;
             StartDate = new DateTime(int.Parse(item.Content.ToString()), 1, 1);
             // The range spans the whole chosen year, January 1 to December 31.
