@@ -43,8 +43,6 @@ namespace IMSsjcClient.PubControls
         public CalendarEx(DateTime dt)
             : this()
         {
-            // The date passed in lasts only until the window loads, because loadtoday then
-            // replaces it with the server date.
             selectDate = dt;
             SysPub.ParentWindowHelper.SetParentWindow(this); ShowInTaskbar = false;
             // Only this constructor wires Loaded, so the parameterless one leaves the boxes and
@@ -62,10 +60,9 @@ namespace IMSsjcClient.PubControls
         /// </summary>
         private void loadtoday()
         {
-            // Today comes from the server. selectDate is set before the boxes because each box's
+            // selectDate must be set before the boxes because each box's
             // TextChanged handler rebuilds selectDate from the box texts. TimeBox is filled last
             // so that its handler puts the time back.
-            selectDate = PublicHelper.GetServerDate();
             DateTime dt = selectDate;
             YearBox.Text = dt.ToString("yyyy");
             MonthBox.Text = dt.ToString("MM");
@@ -515,6 +512,8 @@ namespace IMSsjcClient.PubControls
         /// <param name="e"></param>
         private void TextBlock_MouseLeftButtonDown_1(object sender, MouseButtonEventArgs e)
         {
+            // Today comes from the server.
+            selectDate = PublicHelper.GetServerDate();
             loadtoday();
         }
 
