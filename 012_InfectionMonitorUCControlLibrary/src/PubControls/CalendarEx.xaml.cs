@@ -24,10 +24,6 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
             InitializeComponent();
         }
 
-        /// <summary>
-        /// The Loaded handler calls loadtoday, which replaces dt with DateTime.Now, so the dialog
-        /// always opens on today.
-        /// </summary>
         public CalendarEx(DateTime dt):this()
         {
             selectDate = dt;
@@ -47,8 +43,6 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
         /// </summary>
         private void loadtoday()
         {
-            selectDate = DateTime.Now;
-
             DateTime dt = selectDate;
             // Setting the year and month text fires their TextChanged handlers, which reparse
             // selectDate and rebuild the day grid.
@@ -517,6 +511,7 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
 
         private void TextBlock_MouseLeftButtonDown_1(object sender, MouseButtonEventArgs e)
         {
+            selectDate = DateTime.Now;
             loadtoday();
         }
 
