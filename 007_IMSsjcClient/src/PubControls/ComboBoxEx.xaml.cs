@@ -156,9 +156,8 @@ namespace IMSsjcClient.PubControls
         {
             get
             {
-                // No default; the blank entry and search split this value, so it must be set
-                // before either runs.
-                return GetValue(SearchFieldsProperty).ToString();
+                // No default; unset reads as "", which search and the blank entry skip.
+                return Convert.ToString(GetValue(SearchFieldsProperty));
             }
             set
             {
@@ -510,7 +509,7 @@ namespace IMSsjcClient.PubControls
                     // by ValueField, every SearchFields entry and ShowField.
                     object oj1 = Activator.CreateInstance(comboboxexListbox.Items[0].GetType());
                     oj1.GetType().GetProperty(ValueField).SetValue(oj1, "", null);
-                    string[] _s = SearchFields.Split(',');
+                    string[] _s = SearchFields.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     for (int i=0;i<_s.Count();i++)
                     {
                         oj1.GetType().GetProperty(_s[i]).SetValue(oj1,"",null);
