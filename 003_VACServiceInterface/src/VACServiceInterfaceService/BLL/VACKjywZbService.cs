@@ -436,9 +436,19 @@ namespace VACServiceInterfaceService.BLL
                                 break;
                             case ModelState.MOD:
                                 Mod(modelList[j].Summary);
+                                modelList[j].Items.ForEach(n =>
+                                {
+                                    n.Code = modelList[j].Summary.Code;
+                                    n.HospitalID = modelList[j].Summary.HospitalID;
+                                });
                                 VACJCKjywmxService.SaveData(modelList[j].Items);
                                 break;
                             default:
+                                modelList[j].Items.ForEach(n =>
+                                {
+                                    n.Code = modelList[j].Summary.Code;
+                                    n.HospitalID = modelList[j].Summary.HospitalID;
+                                });
                                 VACJCKjywmxService.SaveData(modelList[j].Items);
                                 break;
                         }
