@@ -140,5 +140,18 @@ namespace Server.Tests
             other.Header.MDSTATE = ModelState.DEL;
             Assert.Equal("VACJcZb记录不属于当前医院！ID：1", VacPub.VACService.SaveVAC(lic, new List<VacBatch> { other }));
         }
+
+        [Fact]
+        public void SavedRowsStayWithTheCallersHospital()
+        {
+            Assert.Equal("0", VacPub.VACService.SaveVAC(lic, new List<VacBatch> { NewSheet("ZY4") }));
+            VacBatch sheet = Load(Listed("ZY4", DateTime.Today, DateTime.Today));
+            sheet.JcmxList[0].HospitalID = sheet.JckjywList[0].Items[0].HospitalID = "H2";
+            sheet.JcmxList[0].MDSTATE = sheet.JckjywList[0].Items[0].MDSTATE = ModelState.MOD;
+            Assert.Equal("0", VacPub.VACService.SaveVAC(lic, new List<VacBatch> { sheet }));
+            sheet = Load(sheet.Header.Code);
+            Assert.Equal(2, sheet.JcmxList.Count);
+            Assert.Single(sheet.JckjywList.Single().Items);
+        }
     }
 }
