@@ -130,6 +130,20 @@ namespace IMService.Tests
         }
 
         [Fact]
+        public void InspectionList_save_stops_at_the_first_batch_the_service_refuses()
+        {
+            var vm = new InspectionListViewModel();
+            for (int i = 0; i < 120; i++)
+            {
+                vm.EditItems.Add(new InspectionItemViewModel { HospitalName = "医院", Reviewer = "审查人", ReviewTime = new DateTime(2020, 5, 1), OrderID = i });
+            }
+            ImServiceAnswers.Result = "保存失败";
+
+            Assert.Equal("保存失败", vm.Save("LIC-1"));
+            Assert.Single(CallsTo("FKSaveYygrglxzdcb"));
+        }
+
+        [Fact]
         public void Survey_queries_by_date_send_the_name_or_the_short_code_the_rules_give()
         {
             var from = new DateTime(2020, 1, 1);
