@@ -144,6 +144,17 @@ namespace IMService.Tests
         }
 
         [Fact]
+        public void Survey_code_lists_keep_each_code_once_with_its_comma()
+        {
+            var survey = new HospitalInfo { ReportingMethods = "1" };
+            survey.ReportingMethodsOther = "电话";
+            Assert.Equal("1,4,", survey.ReportingMethods);
+            survey.EnvironmentalTestItems = "3";
+            survey.EnvironmentalTestItems = "1";
+            Assert.Equal("1,", survey.EnvironmentalTestItems);
+        }
+
+        [Fact]
         public void Survey_queries_by_date_send_the_name_or_the_short_code_the_rules_give()
         {
             var from = new DateTime(2020, 1, 1);
