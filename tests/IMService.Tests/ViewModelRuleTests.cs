@@ -155,6 +155,14 @@ namespace IMService.Tests
         }
 
         [Fact]
+        public void Clearing_the_genes_drops_the_findings_of_each()
+        {
+            var result = new VYmTestResult { TestItem = "KPC,NDM", TestFindings = "KPC阳性,NDM阳性" };
+            result.TestItem = "";
+            Assert.Equal("", result.TestFindings);
+        }
+
+        [Fact]
         public void Survey_queries_by_date_send_the_name_or_the_short_code_the_rules_give()
         {
             var from = new DateTime(2020, 1, 1);
