@@ -129,6 +129,19 @@ namespace Update.Tests
         }
 
         [Fact]
+        public void Md5HashReadsAFileThatIsOpenForReading()
+        {
+            string f = Path.Combine(Base, "md5_open.txt");
+            File.WriteAllText(f, "abc");
+            try
+            {
+                using (new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    Assert.Equal("kAFQmDzST7DWlj99KOF/cg==", Pub.GetMD5HashFromFile(f));
+            }
+            finally { File.Delete(f); }
+        }
+
+        [Fact]
         public void UpdateFetchesTheNewerFilesAndRecordsThem()
         {
             WriteLocalList(PV("MainVersion", "1.0", null), PV("kept.dll", "1.0.0.0", "K"), PV("upd_sub/a.dll", "1.0.0.0", "OLD"));
