@@ -82,7 +82,7 @@ namespace IMStatisticalClient.UCControl.InfectionTotal
                 {
                     // The Excel renderer is found by its LocalizedName, so the match depends on
                     // the name the ReportViewer library reports.
-                    RenderingExtension extension = extensions.First(p => p.LocalizedName == "Excel");
+                    RenderingExtension extension = extensions.FirstOrDefault(p => p.LocalizedName == "Excel");
                     if (extension != null)
                     {
                         // DisplayName supplies the default file name in the export dialog.
