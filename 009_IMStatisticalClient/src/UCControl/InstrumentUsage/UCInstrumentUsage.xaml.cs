@@ -75,7 +75,7 @@ namespace IMStatisticalClient.UCControl.InstrumentUsage
                 RenderingExtension[] extensionArray = viewerExcel.LocalReport.ListRenderingExtensions();
                 if (extensionArray != null)
                 {
-                    RenderingExtension extension = extensionArray.First<RenderingExtension>(p => p.LocalizedName == "Excel");
+                    RenderingExtension extension = extensionArray.FirstOrDefault<RenderingExtension>(p => p.LocalizedName == "Excel");
                     if (extension != null)
                     {
                         viewer.LocalReport.DisplayName = "ICU器械分析";
