@@ -85,7 +85,7 @@ namespace IMStatisticalClient.UCControl.YlfwTotal
                 RenderingExtension[] renderers = _rv.LocalReport.ListRenderingExtensions();
                 if (renderers != null)
                 {
-                    var excelRenderer = renderers.First(p => p.LocalizedName == "Excel");
+                    var excelRenderer = renderers.FirstOrDefault(p => p.LocalizedName == "Excel");
 
                     if (excelRenderer != null)
                     {
