@@ -296,7 +296,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 var exts = new ReportViewer() { ProcessingMode = ProcessingMode.Local }.LocalReport.ListRenderingExtensions();
                 if (exts != null)
                 {
-                    RenderingExtension ext = exts.First(p => p.LocalizedName == "Excel");
+                    RenderingExtension ext = exts.FirstOrDefault(p => p.LocalizedName == "Excel");
                     if (ext != null)
                     {
                         // DisplayName is the default file name in the export dialog.
