@@ -51,6 +51,7 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
                 {
                     Filter = "Excel文件|*.xls",
                     DefaultExt = "xls",
+                    RestoreDirectory = true,
                     FileName = fileName
                 };
                 // 设置保存坐标 
