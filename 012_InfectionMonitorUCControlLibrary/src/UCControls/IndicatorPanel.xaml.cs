@@ -468,6 +468,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     this.lrt.SetParameters(new ReportParameter[] { parameter1, parameter4, parameter5 });
                 }
                 #endregion
+                this.lrt.DataSources.Clear();
                 this.lrt.DataSources.Add(rds);
                 this.lrt.Refresh();
                 return this.lrt;
