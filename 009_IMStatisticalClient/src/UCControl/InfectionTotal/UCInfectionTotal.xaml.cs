@@ -510,6 +510,7 @@ namespace IMStatisticalClient.UCControl.InfectionTotal
             reportDataSource2.Name = "DataSet2";
             reportDataSource2.Value = GrqsList2;
 
+            _reportViewer.LocalReport.DataSources.Clear();
             _reportViewer.LocalReport.DataSources.Add(reportDataSource);
             _reportViewer.LocalReport.DataSources.Add(reportDataSource2);
             _reportViewer.RefreshReport();
