@@ -268,6 +268,7 @@ namespace IMStatisticalClient.UCControl.InstrumentUsage
             };
             // The report reads the data source named "DataSet1", which must match the dataset name
             // in the .rdlc file.
+            this._reportViewer.LocalReport.DataSources.Clear();
             this._reportViewer.LocalReport.DataSources.Add(item);
             this._reportViewer.RefreshReport();
         }
