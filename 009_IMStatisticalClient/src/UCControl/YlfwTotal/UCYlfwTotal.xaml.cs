@@ -302,6 +302,7 @@ namespace IMStatisticalClient.UCControl.YlfwTotal
             ReportDataSource reportDataSource_chart = new ReportDataSource();
             reportDataSource_chart.Name = "DataSet2";
             reportDataSource_chart.Value = modelList_tx;
+            this._reportViewer.LocalReport.DataSources.Clear();
             this._reportViewer.LocalReport.DataSources.Add(reportDataSource);
             this._reportViewer.LocalReport.DataSources.Add(reportDataSource_chart);
 
