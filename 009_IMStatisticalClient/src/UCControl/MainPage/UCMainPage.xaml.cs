@@ -65,6 +65,7 @@ namespace IMStatisticalClient.UCControl.MainPage
             ReportDataSource _reportDataSource = new ReportDataSource();
             _reportDataSource.Name = "DataSet1";
             _reportDataSource.Value = GrqsList;
+            this._reportViewer1.LocalReport.DataSources.Clear();
             this._reportViewer1.LocalReport.DataSources.Add(_reportDataSource);
             this._reportViewer1.RefreshReport();
             DateTime curMonth = ClientPub.ImService.GetDateTime(ClientPub.lic);
@@ -83,6 +84,7 @@ namespace IMStatisticalClient.UCControl.MainPage
             ReportDataSource _reportDataSource1 = new ReportDataSource();
             _reportDataSource1.Name = "DataSet1";
             _reportDataSource1.Value = _monthList;
+            this._reportViewer.LocalReport.DataSources.Clear();
             this._reportViewer.LocalReport.DataSources.Add(_reportDataSource1);
             this._reportViewer.RefreshReport();
             var _query1 = GrqsList.AsQueryable().Where(res => WelvaraConvert.CDateTime(res.MDate, DateTime.MinValue).ToString("yyyyMM") == curMonth.ToString("yyyyMM")).GroupBy(res => res.ChartsName1).Select(t => new
