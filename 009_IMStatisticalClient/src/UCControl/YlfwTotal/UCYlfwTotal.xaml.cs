@@ -155,7 +155,7 @@ namespace IMStatisticalClient.UCControl.YlfwTotal
         {
             FinishSel = false;
             // Copies the header checkbox state to every row, base rows included.
-            modelList.ForEach(n => n.IsSelected = (sender as CheckBox).IsChecked.CBool());
+            if (modelList != null) modelList.ForEach(n => n.IsSelected = (sender as CheckBox).IsChecked.CBool());
             FinishSel = true;
             grdInfectionTotal.ItemsSource = modelList;
             InitChart();
