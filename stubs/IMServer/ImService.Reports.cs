@@ -233,7 +233,7 @@ namespace IMServer
             int ratedWeeks = rated.Sum(r => (r.WeekOneCount ?? 0) + (r.WeekTwoCount ?? 0) + (r.WeekThreeCount ?? 0) + (r.WeekFourCount ?? 0));
             m.Pjbqyzcd = Store.Rate(rated.Sum(r => (r.LevelScore ?? 0) * ((r.WeekOneCount ?? 0) + (r.WeekTwoCount ?? 0) + (r.WeekThreeCount ?? 0) + (r.WeekFourCount ?? 0))), ratedWeeks, 1);
             m.Tzgrfbl = Store.Rate(m.ICUrgrl, m.Pjbqyzcd, 1);
-            m.Hj = (m.Dydytbrs - m.Xydytbrs) / 2 + m.DqxjICUbrs;
+            m.Hj = (m.Dydytbrs - m.Xydytbrs) / 2m + m.DqxjICUbrs;
             m.Pjzysj = Store.Rate(patientDays, m.Hj, 1);
             return m;
         }
