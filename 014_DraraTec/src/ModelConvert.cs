@@ -31,6 +31,7 @@ namespace DraraTec
                         foreach (PropertyInfo item in n.GetType().GetProperties())
                         {
                             if (item.Name != "ExtensionData"
+                                && tempValue.GetType().GetProperty(item.Name) != null
                                 && tempValue.GetType().GetProperty(item.Name).CanWrite)
                             {
                                 try
@@ -45,10 +46,10 @@ namespace DraraTec
                             }
                         }
                         // MDSTATE is copied again after the loop so it overrides any state change
-                        // that the other setters caused through change tracking. ToClass must
-                        // therefore have an MDSTATE property.
+                        // that the other setters caused through change tracking, when ToClass has
+                        // an MDSTATE property.
                         PropertyInfo state = n.GetType().GetProperties().ToList<PropertyInfo>().Find(m => m.Name == "MDSTATE");
-                        if (state != null)
+                        if (state != null && tempValue.GetType().GetProperty("MDSTATE") != null)
                         {
                             tempValue.GetType().GetProperty("MDSTATE").SetValue(tempValue, state.GetValue(n, null), null);
                         }
@@ -81,6 +82,7 @@ namespace DraraTec
                     foreach (PropertyInfo item in model.GetType().GetProperties())
                     {
                         if (item.Name != "ExtensionData"
+                               && tempValue.GetType().GetProperty(item.Name) != null
                                && tempValue.GetType().GetProperty(item.Name).CanWrite)
                         {
                             try
@@ -93,7 +95,7 @@ namespace DraraTec
                     }
 
                     PropertyInfo state = model.GetType().GetProperties().ToList<PropertyInfo>().Find(m => m.Name == "MDSTATE");
-                    if (state != null)
+                    if (state != null && tempValue.GetType().GetProperty("MDSTATE") != null)
                     {
                         tempValue.GetType().GetProperty("MDSTATE").SetValue(tempValue, state.GetValue(model, null), null);
                     }
