@@ -250,14 +250,14 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
         /// <returns>状态</returns>
         public static string GetPrinterStatus(string printerName)
         {
-            int status = 0;
+            int status = -1;
             PrintDocument printDoc = new PrintDocument();
             // An empty name means the default printer.
             printerName = printerName == "" ? printDoc.PrinterSettings.PrinterName : printerName;
             MyPrint.GetPrinterStatus2(printerName, ref status);
             string statusDesc;
             // Statuses are matched as whole values, so any combination not listed here is reported
-            // as unknown. A failed query leaves 0 and reads as ready.
+            // as unknown. A failed query leaves -1 and reads as unknown.
             switch (status)
             {
                 case 0: statusDesc = "准备就绪（Ready）"; break;
