@@ -101,8 +101,10 @@ namespace DraraTec
         {
             try
             {           
-                Metafile pageImage = new Metafile(m_streams[m_currentPageIndex]);
-                ev.Graphics.DrawImage(pageImage, ev.PageBounds);
+                using (Metafile pageImage = new Metafile(m_streams[m_currentPageIndex]))
+                {
+                    ev.Graphics.DrawImage(pageImage, ev.PageBounds);
+                }
                 m_currentPageIndex++;
                 ev.HasMorePages = (m_currentPageIndex < m_streams.Count);
             }
