@@ -153,10 +153,9 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     if (info.Xydytbrs != null) Xydytbrs = Xydytbrs + info.Xydytbrs;
                     if (info.Pjbqyzcd != null) TotalPaoum = TotalPaoum + info.Pjbqyzcd;
                     // A month counts toward PJ only when all three fields are present. The
-                    // arithmetic is on int?, so the halving truncates: (7 - 2) / 2 + 4 adds 6, not
-                    // 6.5.
+                    // halving is done in decimal: (7 - 2) / 2 + 4 adds 6.5.
                     if (info.Dydytbrs != null && info.Xydytbrs != null && info.DqxjICUbrs != null)
-                        PJ = PJ + ((((info.Dydytbrs - info.Xydytbrs)/2) + info.DqxjICUbrs));
+                        PJ = PJ + ((((info.Dydytbrs - info.Xydytbrs)/2m) + info.DqxjICUbrs));
                 }
             }
             TotalZzyxkyygrbrs.Text = Zzyxkyygrbrs.ToString();
