@@ -92,7 +92,7 @@ namespace IMStatisticalClient.UCControl.InfectionRate
                 Microsoft.Reporting.WinForms.RenderingExtension[] extensions = exportViewer.LocalReport.ListRenderingExtensions();
                 if (extensions != null)
                 {
-                    RenderingExtension myrender = extensions.First(p => p.LocalizedName == "Excel");
+                    RenderingExtension myrender = extensions.FirstOrDefault(p => p.LocalizedName == "Excel");
                     if (myrender != null)
                     {
                         rv.LocalReport.DisplayName = "感染趋势";
