@@ -79,9 +79,8 @@ namespace IMStatisticalClient.UCControl.InfectionMorbiditys
                 var extensions = viewer.LocalReport.ListRenderingExtensions();
                 if (extensions != null)
                 {
-                    // Matches the extension whose localized name is exactly "Excel"; First throws
-                    // when none does.
-                    var extension = extensions.First(p => p.LocalizedName == "Excel");
+                    // Matches the extension whose localized name is exactly "Excel".
+                    var extension = extensions.FirstOrDefault(p => p.LocalizedName == "Excel");
                     if (extension != null)
                     {
                         reportViewer.LocalReport.DisplayName = "ICU汇总";
