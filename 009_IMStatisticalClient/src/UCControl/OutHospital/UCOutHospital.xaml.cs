@@ -72,7 +72,7 @@ namespace IMStatisticalClient.UCControl.OutHospital
 
                 if (extensions != null)
                 {
-                    var format = extensions.First(f => f.LocalizedName == "Excel");
+                    var format = extensions.FirstOrDefault(f => f.LocalizedName == "Excel");
                     if (format != null)
                     {
                         viewer.LocalReport.DisplayName = "出院人数";
