@@ -85,7 +85,7 @@ namespace IMStatisticalClient.UCControl.HygieneMonitor
                 if (extensions != null)
                 {
                     // The Excel renderer is found by its localized name.
-                    RenderingExtension extension = extensions.First<RenderingExtension>(x => x.LocalizedName == "Excel");
+                    RenderingExtension extension = extensions.FirstOrDefault<RenderingExtension>(x => x.LocalizedName == "Excel");
                     if (extension != null)
                     {
                         // The export dialog offers DisplayName as the default file name.
