@@ -224,6 +224,7 @@ namespace IMStatisticalClient.UCControl.InfectionRate
             ReportDataSource RDS = new ReportDataSource();
             RDS.Name = "DataSet1";
             RDS.Value = GrqsList;
+            this._reportViewer.LocalReport.DataSources.Clear();
             this._reportViewer.LocalReport.DataSources.Add(RDS);
             this._reportViewer.RefreshReport();
         }
