@@ -242,6 +242,7 @@ namespace IMStatisticalClient.UCControl.HygieneMonitor
                 ReportDataSource reportDataSource = new ReportDataSource();
                 reportDataSource.Name = "DataSet1";
                 reportDataSource.Value = this.GrqsList;
+                this._reportViewer.LocalReport.DataSources.Clear();
                 this._reportViewer.LocalReport.DataSources.Add(reportDataSource);
                 this._reportViewer.RefreshReport();
             }
