@@ -166,6 +166,7 @@ namespace IMStatisticalClient.UCControl.OutHospital
             _reportDataSource.Name = "DataSet1";
             _reportDataSource.Value = GrqsList;
 
+            this._reportViewer.LocalReport.DataSources.Clear();
             this._reportViewer.LocalReport.DataSources.Add(_reportDataSource);
             this._reportViewer.RefreshReport();
 
