@@ -4,7 +4,7 @@ using RenveRa.XMLDAL;
 namespace RenveRa.Dal
 {
     /// <summary>
-    /// IDal的其余成员（XML数据源，appSetting DataSouce=XML），与SQLDal对应
+    /// IDal的医院信息成员与按用户、名称查询的成员（XML数据源，appSetting DataSouce=XML），与SQLDal对应
     /// </summary>
     public partial class XMLDal
     {
