@@ -1,159 +1,174 @@
-using System.Data;
-using System.Data.Common;
-
-using DataAccess;
+using System;
 using VACServiceInterface.Model;
-using VACServiceInterface.DAL;
 
-namespace VACServiceInterface {
-	/// <summary>
-	/// 后台数据库接口
-	/// </summary>
-    interface IVACInterfaceDataAccess {
-		#region VACJCKjywmx 危重病人抗菌药物合理应用监督评估肺部感染人工气道开放并接受机械通气
-		/// <summary>
-		/// 是否存在该记录
-		/// </summary>
-		bool ExistsVACJCKjywmx(int iD);
+namespace VACServiceInterface
+{
+    /// <summary>
+    /// 科研质量控制数据接口
+    /// </summary>
+    public interface IVACInterfaceDataAccess
+    {
+        #region  基本CRUD操作
+        /// <summary>
+        /// 是否存在该记录
+        /// </summary>
+        bool ExistsVACJCKjywmx(int iD);
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        int AddVACJCKjywmx(VACServiceInterface.Model.VACJCKjywmx model);
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        int ModVACJCKjywmx(VACServiceInterface.Model.VACJCKjywmx model);
 
-		/// <summary>
-		/// 增加一条数据记录，返回成功号，并且返回实体类的自增字段
-		/// </summary>
-        int AddVACJCKjywmx(VACJCKjywmx model);
-
-		/// <summary>
-		/// 更新一条数据记录
-		/// </summary>
-        int ModVACJCKjywmx(VACJCKjywmx model);
-
-		/// <summary>
-		/// 删除一条数据记录
-		/// </summary>
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
         int DelVACJCKjywmx(int iD);
 
-		/// <summary>
-		/// 得到一个对象实体
-		/// </summary>
-        VACJCKjywmx GetVACJCKjywmx(int iD);
 
-		/// <summary>
-		/// 获得数据列表
-		/// </summary>
-        DataSet GetVACJCKjywmxList(string strWhere);
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        VACServiceInterface.Model.VACJCKjywmx GetVACJCKjywmx(int iD);
 
-		/// <summary>
-		/// 获得数据表
-		/// </summary>
-        DataTable GetVACJCKjywmxDataTable();
-		#endregion
-		#region VACJCMX 入科室【肺部感染】
-		/// <summary>
-		/// 是否存在该记录
-		/// </summary>
-		bool ExistsVACJCMX(int iD);
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        System.Data.DataSet GetVACJCKjywmxList(string strWhere);
+        /// <summary>
+        /// 获得数据表
+        /// </summary>
+        System.Data.DataTable GetVACJCKjywmxDataTable();
 
-		/// <summary>
-		/// 增加一条数据记录，返回成功号，并且返回实体类的自增字段
-		/// </summary>
-        int AddVACJCMX(VACJCMX model);
 
-		/// <summary>
-		/// 更新一条数据记录
-		/// </summary>
-        int ModVACJCMX(VACJCMX model);
+        /// <summary>
+        /// 是否存在该记录
+        /// </summary>
+        bool ExistsVACJCMX(int iD);
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        int AddVACJCMX(VACServiceInterface.Model.VACJCMX model);
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        int ModVACJCMX(VACServiceInterface.Model.VACJCMX model);
 
-		/// <summary>
-		/// 删除一条数据记录
-		/// </summary>
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
         int DelVACJCMX(int iD);
 
-		/// <summary>
-		/// 得到一个对象实体
-		/// </summary>
-        VACJCMX GetVACJCMX(int iD);
 
-		/// <summary>
-		/// 获得数据列表
-		/// </summary>
-        DataSet GetVACJCMXList(string strWhere);
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        VACServiceInterface.Model.VACJCMX GetVACJCMX(int iD);
 
-		/// <summary>
-		/// 获得数据表
-		/// </summary>
-        DataTable GetVACJCMXDataTable();
-		#endregion
-		#region VACJcZb 应用抗菌药物危重病例指标表
-		/// <summary>
-		/// 是否存在该记录
-		/// </summary>
-		bool ExistsVACJcZb(int iD);
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        System.Data.DataSet GetVACJCMXList(string strWhere);
+        /// <summary>
+        /// 获得数据表
+        /// </summary>
+        System.Data.DataTable GetVACJCMXDataTable();
 
-		/// <summary>
-		/// 增加一条数据记录，返回成功号，并且返回实体类的自增字段
-		/// </summary>
-        int AddVACJcZb(VACJcZb model);
 
-		/// <summary>
-		/// 更新一条数据记录
-		/// </summary>
-        int ModVACJcZb(VACJcZb model);
+        /// <summary>
+        /// 是否存在该记录
+        /// </summary>
+        bool ExistsVACJcZb(int iD);
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        int AddVACJcZb(VACServiceInterface.Model.VACJcZb model);
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        int ModVACJcZb(VACServiceInterface.Model.VACJcZb model);
 
-		/// <summary>
-		/// 删除一条数据记录
-		/// </summary>
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
         int DelVACJcZb(int iD);
 
-		/// <summary>
-		/// 得到一个对象实体
-		/// </summary>
-        VACJcZb GetVACJcZb(int iD);
 
-		/// <summary>
-		/// 获得数据列表
-		/// </summary>
-        DataSet GetVACJcZbList(string strWhere);
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        VACServiceInterface.Model.VACJcZb GetVACJcZb(int iD);
 
-		/// <summary>
-		/// 获得数据表
-		/// </summary>
-        DataTable GetVACJcZbDataTable();
-		#endregion
-		#region VACKjywZb 危重病人抗菌药物合理应用监督评估肺部感染人工气道开放并接受机械通气表
-		/// <summary>
-		/// 是否存在该记录
-		/// </summary>
-		bool ExistsVACKjywZb(int iD);
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        System.Data.DataSet GetVACJcZbList(string strWhere);
+        /// <summary>
+        /// 获得数据表
+        /// </summary>
+        System.Data.DataTable GetVACJcZbDataTable();
 
-		/// <summary>
-		/// 增加一条数据记录，返回成功号，并且返回实体类的自增字段
-		/// </summary>
-        int AddVACKjywZb(VACKjywZb model);
 
-		/// <summary>
-		/// 更新一条数据记录
-		/// </summary>
-        int ModVACKjywZb(VACKjywZb model);
+        /// <summary>
+        /// 是否存在该记录
+        /// </summary>
+        bool ExistsVACKjywZb(int iD);
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        int AddVACKjywZb(VACServiceInterface.Model.VACKjywZb model);
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        int ModVACKjywZb(VACServiceInterface.Model.VACKjywZb model);
 
-		/// <summary>
-		/// 删除一条数据记录
-		/// </summary>
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
         int DelVACKjywZb(int iD);
 
-		/// <summary>
-		/// 得到一个对象实体
-		/// </summary>
-        VACKjywZb GetVACKjywZb(int iD);
 
-		/// <summary>
-		/// 获得数据列表
-		/// </summary>
-        DataSet GetVACKjywZbList(string strWhere);
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        VACServiceInterface.Model.VACKjywZb GetVACKjywZb(int iD);
 
-		/// <summary>
-		/// 获得数据表
-		/// </summary>
-        DataTable GetVACKjywZbDataTable();
-		#endregion
- 
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        System.Data.DataSet GetVACKjywZbList(string strWhere);
+        /// <summary>
+        /// 获得数据表
+        /// </summary>
+        System.Data.DataTable GetVACKjywZbDataTable();
+        #endregion
+        #region 基本方法
+        /// <summary>
+        /// 通过HospitalID,Ksrq,Jsrq得到科研质量控制Table
+        /// </summary>  
+        System.Data.DataTable GetVACZBBYHospitalID(string HospitalID, System.DateTime Ksrq, System.DateTime Jsrq);
+        /// <summary>
+        /// 通过HospitalID,code得到科研质量控制实体
+        /// </summary>  
+        VACServiceInterface.Model.VACJcZb GetVACJcZbByCode(string HospitalID, string Code);
+        /// <summary>
+        /// 通过HospitalID,code得到科研质量控制Table
+        /// </summary>  
+        System.Data.DataTable GetVACJCMXByCode(string HospitalID, string Code);
+        /// <summary>
+        /// 通过HospitalID,code得到科研质量控制Table
+        /// </summary>  
+        System.Data.DataTable GetVACKjywZbByCode(string HospitalID, string Code);
+        /// <summary>
+        /// 通过HospitalID,code得到科研质量控制Table
+        /// </summary>  
+        System.Data.DataTable GetVACJCKjywmxByCode(string HospitalID, string Code);
+
+
+
+
+        #endregion 基本方法
     }
 }
