@@ -613,8 +613,7 @@ namespace DataAccess
             {
                 try
                 {
-                    DbDataReader dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-                    return dr;
+                    return cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 }
                 catch
                 {

@@ -139,7 +139,7 @@ namespace IMServer
         public string GetAllUserInfoList(out List<UserInfo> uiList, string lic)
         {
             Session s = Session.Of(lic);
-            List<RenveRa.Model.BaseUserInfo> users = null;
+            List<RenveRa.Model.BaseUserInfo> users;
             uiList = s.Ok ? ToUserInfos(s.Result = Server.Users.GetAllUserList(out users), users) : null;
             return s.Result;
         }
@@ -147,7 +147,7 @@ namespace IMServer
         public string GetUserInfoList(out List<UserInfo> ModelList, string lic, string HospitalID)
         {
             Session s = Session.Of(lic);
-            List<RenveRa.Model.BaseUserInfo> users = null;
+            List<RenveRa.Model.BaseUserInfo> users;
             ModelList = s.Ok ? ToUserInfos(s.Result = Server.Users.GetAllUserListByYydm(HospitalID, out users), users) : null;
             return s.Result;
         }
