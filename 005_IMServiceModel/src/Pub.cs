@@ -45,8 +45,7 @@ namespace IMServiceModel
                     // returned by the service can be deserialized.
                     foreach (System.ServiceModel.Description.OperationDescription op in imService.Endpoint.Contract.Operations)
                     {                        
-                        var dataContractBehavior = op.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>()
-                            as System.ServiceModel.Description.DataContractSerializerOperationBehavior;
+                        var dataContractBehavior = op.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>();
                         if (dataContractBehavior != null)
                         {
                             dataContractBehavior.MaxItemsInObjectGraph = Int32.MaxValue;                            

@@ -34,8 +34,7 @@ namespace Update
                     foreach (OperationDescription op in _USC.Endpoint.Contract.Operations)
                     {
                         DataContractSerializerOperationBehavior dataContractBehavior =
-                        op.Behaviors.Find<DataContractSerializerOperationBehavior>()
-                        as DataContractSerializerOperationBehavior;
+                        op.Behaviors.Find<DataContractSerializerOperationBehavior>();
                         if (dataContractBehavior != null)
                         {
                             // Raises the serializer's item limit on every operation so large lists

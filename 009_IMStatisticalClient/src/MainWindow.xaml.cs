@@ -82,7 +82,7 @@ namespace IMStatisticalClient
 
             // Only users whose Yhlx is "02", ignoring surrounding spaces, get the user management
             // item.
-            if (((BaseUserInfo)ClientPub.curUserInfo).Yhlx.Trim() == "02")
+            if (ClientPub.curUserInfo.Yhlx.Trim() == "02")
             {
                 //添加用户权限管理
                 menu.Add(SETTINGS);
@@ -100,7 +100,7 @@ namespace IMStatisticalClient
             {
                 MessageBoxEx.ShowMsg("未获取到机构信息，请与管理员联系！", MessageBoxImage.Hand);
             }
-            strbar.Text += "    当前操作员：" + ((BaseUserInfo)(ClientPub.curUserInfo)).Name;
+            strbar.Text += "    当前操作员：" + ClientPub.curUserInfo.Name;
             // The date comes from the service, not the local clock.
             strbar.Text += "    当前日期：" + ClientPub. ImService.GetDateTime(ClientPub.lic).ToString("yyyy-MM-dd");
 

@@ -132,7 +132,7 @@ namespace IMService.Tests
             var xml = RoundTrip(new UserInfo { Number = "u1", Yhlx = "管理员", HospitalID = "H01", SeeAreas = "5101" }, out back);
             Assert.Equal("u1", Value(xml, "http://schemas.datacontract.org/2004/07/RenveRa.Model", "Number"));
             Assert.Equal("H01", Value(xml, Model, "HospitalID"));
-            Assert.Equal("管理员", ((BaseUserInfo)back).Yhlx);
+            Assert.Equal("管理员", back.Yhlx);
             Assert.Equal("5101", back.SeeAreas);
         }
 

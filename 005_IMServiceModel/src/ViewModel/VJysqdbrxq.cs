@@ -100,7 +100,7 @@ namespace IMServiceModel.ViewModel
 
             DicCreXzxList.FindAll(n => n.Lx == Lx).ForEach(k =>
             {
-                _modelList.Add((DicSelect)k);
+                _modelList.Add(k);
             });
 
             return _modelList;
@@ -119,7 +119,7 @@ namespace IMServiceModel.ViewModel
             {
                 if (k.IsICU == true)
                 {
-                    _modelList.Add((DicSelect)k);
+                    _modelList.Add(k);
                 }
             });
 

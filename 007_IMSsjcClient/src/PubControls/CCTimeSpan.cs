@@ -134,7 +134,7 @@ namespace IMSsjcClient.PubControls
                     {
                         (Template.FindName("cbb", this) as ComboBox).SelectedIndex = CSelectedIndex;
                     }
-                    var type = (dp_start as object).GetType();
+                    var type = dp_start.GetType();
                     var f = type.GetField("_textBox", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     var d = f.GetValue(dp_start) as System.Windows.Controls.Primitives.DatePickerTextBox;
 

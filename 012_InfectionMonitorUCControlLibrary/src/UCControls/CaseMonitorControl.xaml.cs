@@ -183,7 +183,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         private void grdCaseMonitorList_LoadingRow(object sender, System.Windows.Controls.DataGridRowEventArgs e)
         {
             // GetIndex is zero-based, so adding 1 makes the first row read 1.
-            e.Row.Header = (object)(e.Row.GetIndex() + 1);
+            e.Row.Header = e.Row.GetIndex() + 1;
         }
         /// <summary>
         /// 横向统计

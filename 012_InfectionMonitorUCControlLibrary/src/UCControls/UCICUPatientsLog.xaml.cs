@@ -312,11 +312,11 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             IMServiceModel.IMService.ICUPatientLogParas t = new IMServiceModel.IMService.ICUPatientLogParas();
             t.LogYear = ICUDate.Substring(0, 4);
             t.LogMonth = ICUDate.Substring(4, 2);
-            t.GRLCS = WelvaraConvert.CInt((object)txtGRLCS.Text.Trim(), 0);
-            t.CAUTI = WelvaraConvert.CInt((object)txtCAUTINum.Text.Trim(), 0);
-            t.CRBSI = WelvaraConvert.CInt((object)txtCRBSINum.Text.Trim(), 0);
-            t.CRRT = WelvaraConvert.CInt((object)txtCRRTNum.Text.Trim(), 0);
-            t.VAP = WelvaraConvert.CInt((object)txtVAPNum.Text.Trim(), 0);
+            t.GRLCS = WelvaraConvert.CInt(txtGRLCS.Text.Trim(), 0);
+            t.CAUTI = WelvaraConvert.CInt(txtCAUTINum.Text.Trim(), 0);
+            t.CRBSI = WelvaraConvert.CInt(txtCRBSINum.Text.Trim(), 0);
+            t.CRRT = WelvaraConvert.CInt(txtCRRTNum.Text.Trim(), 0);
+            t.VAP = WelvaraConvert.CInt(txtVAPNum.Text.Trim(), 0);
             t.RecordDate = ClientPub.ImService.GetDateTime(ClientPub.lic);
             t.DeptID = DeptID;
             string strError = ClientPub.ImService.SaveICULogSum(dataList, ClientPub.lic, ICUDate, t);

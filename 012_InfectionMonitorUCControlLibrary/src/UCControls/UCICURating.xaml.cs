@@ -287,7 +287,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
 
                     ReportParameter date = new ReportParameter("date", DateKey.Substring(0,4) + "年" + DateKey.Substring(4) + "月");
                     ReportParameter HospitalName = new ReportParameter("HospitalName", ClientPub.Settings.HospitalName);
-                    ReportParameter Operator = new ReportParameter("Operator", ((BaseUserInfo)ClientPub.curUserInfo).Name);
+                    ReportParameter Operator = new ReportParameter("Operator", ClientPub.curUserInfo.Name);
                     // Print time comes from the service, not the local clock.
                     ReportParameter PrintTime = new ReportParameter("PrintTime", ClientPub.ImService.GetDateTime(ClientPub.lic).ToString());
                     ReportParameter icuName = new ReportParameter("ICUNAME", DeptName);

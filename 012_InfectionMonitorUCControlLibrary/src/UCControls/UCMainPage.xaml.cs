@@ -93,7 +93,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         private void vaclr_Click(object sender, RoutedEventArgs e)
         {
             Window window = new FrmVacJcxxsb();
-            window.Owner = (Window)PubControls.Pub.mainWindow;
+            window.Owner = PubControls.Pub.mainWindow;
             window.ShowDialog();
         }
 

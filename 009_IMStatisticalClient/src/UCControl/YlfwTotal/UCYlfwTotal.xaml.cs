@@ -178,16 +178,16 @@ namespace IMStatisticalClient.UCControl.YlfwTotal
                 for (int i = 0; i < modelList.Count; i++)
                 {
                     StatisticalCharts item = null;
-                    if (((StatisticalBase)modelList[i]).IsSelected)
+                    if (modelList[i].IsSelected)
                     {
                         string ss = string.Empty;
                         if (!HospitalParms.IsSum)
                         {
-                            ss = ((StatisticalBase)modelList[i]).HospitalName;
+                            ss = modelList[i].HospitalName;
                         }
                         else
                         {
-                            ss = ((StatisticalBase)modelList[i]).Area;
+                            ss = modelList[i].Area;
                         }
                         if (BodyPart.Exists(n => n == 1))
                         {
