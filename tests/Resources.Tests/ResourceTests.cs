@@ -154,10 +154,10 @@ namespace Resources.Tests
         [Fact]
         public void TheSurgicalSiteReportIsEmbeddedInIMSsjcClient()
         {
-            Assembly asm = Assembly.LoadFile(Path.Combine(Bin("007_IMSsjcClient"), "IMSsjcClient.dll"));
+            Assembly asm = Assembly.LoadFile(Path.Combine(Bin("IMSsjcClient"), "IMSsjcClient.dll"));
             using (Stream s = asm.GetManifestResourceStream("IMSsjcClient.Report.RepWkssjc.rdlc"))
             {
-                Rep r = R("007_IMSsjcClient", "RepWkssjc", "tjtj");
+                Rep r = R("IMSsjcClient", "RepWkssjc", "tjtj");
                 for (int i = 1; i <= 5; i++) r.DataSets.Add("DataSet" + i, typeof(DWkssjcTjMx));
                 CheckDefinition(r, XElement.Load(s));
             }
