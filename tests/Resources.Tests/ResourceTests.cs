@@ -50,7 +50,7 @@ namespace Resources.Tests
             return r;
         }
 
-        const string Stat = "IMStatisticalClient", Lib = "012_InfectionMonitorUCControlLibrary", Export = "Title,Tj,TJLevel";
+        const string Stat = "IMStatisticalClient", Lib = "InfectionMonitor.UCControlLibrary", Export = "Title,Tj,TJLevel";
 
         /// <summary>
         /// What the code hands each report it loads from Report\ (data source name and the type of
