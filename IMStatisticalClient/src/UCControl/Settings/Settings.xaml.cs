@@ -317,17 +317,12 @@ namespace IMStatisticalClient.UCControl.Settings
         {
             UserInfo user = ModelList.Find(l => l.Number == (sender as ComboBox).SelectedValue);
             // user is null when no Number matches the selected value.
-            ClearChecked(ItemsSourceData);
-            SetCheckedBySeeAreas(user.SeeAreas);
-        }
-
-        private void ClearChecked(IList<TreeModel> list)
-        {
-            foreach (TreeModel node in list)
+            // Unchecking a root clears its whole subtree (TreeModel.IsChecked).
+            foreach (TreeModel node in ItemsSourceData)
             {
                 node.IsChecked = false;
-                ClearChecked(node.Children);
             }
+            SetCheckedBySeeAreas(user.SeeAreas);
         }
 
     }
