@@ -211,6 +211,9 @@ namespace SysPub
             var dateTime = DateTime.Now;
             if (NumFormat == null)
                 NumFormat = "";
+            // Minutes first: the branches below uppercase the string, which turns "mm" into "MM".
+            if (_temp.IndexOf("mm", StringComparison.Ordinal) >= 0)
+                _temp = _temp.Replace("mm", dateTime.ToString("mm"));
             if (NumFormat.ToUpper().IndexOf("YYYY", StringComparison.Ordinal) >= 0)
             {
                 _temp = _temp.ToUpper().Replace("YYYY", dateTime.ToString("yyyy"));
@@ -225,8 +228,6 @@ namespace SysPub
                 _temp = _temp.ToUpper().Replace("DD", dateTime.ToString("dd"));
             if (_temp.ToUpper().IndexOf("HH", StringComparison.Ordinal) >= 0)
                 _temp = _temp.ToUpper().Replace("HH", dateTime.ToString("HH"));
-            if (_temp.IndexOf("mm", StringComparison.Ordinal) >= 0)
-                _temp = _temp.Replace("mm", dateTime.ToString("mm"));
             if (_temp.ToUpper().IndexOf("ss", StringComparison.Ordinal) >= 0)
                 _temp = _temp.ToUpper().Replace("ss", dateTime.ToString("ss"));
             return _temp;

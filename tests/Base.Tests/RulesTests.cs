@@ -137,6 +137,12 @@ namespace Base.Tests
             NumberPool.GetNumber("D");
             Assert.Throws<SysPub.WelvaraException>(() => NumberPool.GetNumber("D"));
             Assert.Throws<SysPub.WelvaraException>(() => NumberPool.CreateNewNumberPool("E", "ABC", NumBeZero.从不, 0, false, true));
+
+            // Lower-case mm beside a year is the minutes, not the month.
+            NumberPool.CreateNewNumberPool("M", "YYYYmm00", NumBeZero.从不, 0, false, true);
+            DateTime before = DateTime.Now;
+            string minutes = NumberPool.GetNumber("M");
+            Assert.Contains(minutes, new[] { before.ToString("yyyymm") + "01", DateTime.Now.ToString("yyyymm") + "01" });
         }
     }
 
