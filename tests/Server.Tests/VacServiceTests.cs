@@ -73,6 +73,21 @@ namespace Server.Tests
         {
             VacPub.VACService.KeepAlive();
             Assert.InRange(VacPub.VACService.ServerDateTime(), DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
+            DateTime first = VacPub.ServerDateTime;
+            Thread.Sleep(20);
+            Assert.True(VacPub.ServerDateTime > first);
+        }
+
+        [Fact]
+        public void DrugRecordDatedBeforeTheStartTimeIsEntered()
+        {
+            VacBatch sheet = new VacBatch();
+            sheet.ADDVAC();
+            sheet.AddKjyw(DateTime.Today);
+            VacKjywZbDto summary = sheet.JckjywList.Single().Summary;
+            summary.VACDate = DateTime.Today.AddDays(1);
+            sheet.Header.ActualTime = DateTime.Today.AddDays(-3);
+            Assert.Equal(DateTime.Today.AddDays(-3), summary.CollectionDate);
         }
 
         [Fact]

@@ -133,12 +133,8 @@ namespace VACServiceInterface
         {
             get
             {
-                // Fetched once through VACService and kept for the life of the process. Every
-                // later read returns that first value, not the current time.
-                if (serverDateTime == null)
-                {
-                    serverDateTime = VACService.ServerDateTime();
-                }
+                // Asked of VACService on every read, so it is the current time.
+                serverDateTime = VACService.ServerDateTime();
                 return serverDateTime.Value;
             }
         }

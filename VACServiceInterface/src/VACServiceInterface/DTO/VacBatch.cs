@@ -345,8 +345,10 @@ namespace VACServiceInterface.DTO
         private void SetSjsjEvnet(VacKjywZbDto model)
         {
             
-            // Header.ActualTime must be set before this handler runs.
-            model.CollectionDate = Header.ActualTime.Value;
+            // Without Header.ActualTime the record's CollectionDate is left as it is; SjsjEvent
+            // sets it once the start time is entered.
+            if (Header.ActualTime.HasValue)
+                model.CollectionDate = Header.ActualTime.Value;
             SetVAELXEvnet(model);
 
         }
