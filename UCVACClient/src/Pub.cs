@@ -26,7 +26,7 @@ namespace UCVACClient
         private static IVACInterface _VACService;
 
          /// <summary>
-         /// Null until the first read of ServerDateTime, then cached.
+         /// Null until the first read of ServerDateTime, then the last time read.
          /// </summary>
          private static DateTime? serverDateTime;
 
@@ -34,10 +34,8 @@ namespace UCVACClient
         {
             get
             {
-                // Asked of the service only once; every later read returns that first value, not
-                // the current server time.
-                if (!serverDateTime.HasValue)
-                    serverDateTime = VACService.ServerDateTime();
+                // Asked of the service on every read, so it is the current server time.
+                serverDateTime = VACService.ServerDateTime();
                 return serverDateTime.Value;
             }
         }

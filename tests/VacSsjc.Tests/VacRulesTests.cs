@@ -101,6 +101,10 @@ namespace VacSsjc.Tests
             drug.H4IsSy = true;
             drug.H3IsSy = false;
             Assert.Equal(2, drugs.VACKjywZb.HJ);
+
+            // A drug row ticked before its VAC date is set still counts as the new scheme.
+            VVACKjywmxData undated = new VVACKjywmxData { VACIsSy = true };
+            Assert.True(undated.IsNew);
         }
     }
 }

@@ -73,6 +73,11 @@ namespace VacSsjc.Tests
             Assert.Equal("头孢曲松", drugs.VACKjywMxList.Single(n => n.VACIsSy).KjywName);
             Assert.Null(sheet.VACJcMxList[3].Antibiotic);
             Assert.All(sheet.VACJcMxList, n => Assert.False(n.isSave));
+
+            // The server's time is asked again on each read.
+            DateTime first = UCVACClient.Pub.ServerDateTime;
+            System.Threading.Thread.Sleep(20);
+            Assert.True(UCVACClient.Pub.ServerDateTime > first);
         }
 
         [Fact]
@@ -92,6 +97,12 @@ namespace VacSsjc.Tests
             sheet = Reload(vm, "ZY-2");
             Assert.Equal(50, sheet.VACJcMxList[9].MinFio2);
             Assert.Equal(DateTime.Today.AddDays(-2), sheet.VACJcMxList[10].InDate);
+
+            // A stored day with neither antibiotic nor VAP record is deleted on the next save.
+            Assert.Null(sheet.VACJcMxList[10].Antibiotic);
+            sheet.DELVACMx(sheet.VACJcMxList[10]);
+            Assert.Equal("0", vm.SaveData(ref msg));
+            Assert.Equal(10, Reload(vm, "ZY-2").VACJcMxList.Count);
 
             // A sheet never saved only leaves the list.
             NewSheet(vm, "ZY-3");

@@ -21,8 +21,8 @@ namespace UCVACClient.ViewModel
         {
             ID = model.ID;
             HospitalID = model.HospitalID;
-            // VACDate must be set before the flags below. Each flag setter runs SetIsNew, which
-            // reads VACDate.Value and throws while it is null.
+            // VACDate is set before the flags below, because each flag setter runs SetIsNew,
+            // which reads it.
             VACDate = model.VACDate;
             Code = model.Code;
             KjywName = model.KjywName;
@@ -384,10 +384,11 @@ namespace UCVACClient.ViewModel
             // false if none of a later Q2 or Q1, VAC, H1 or H2 is ticked; otherwise it is true. H3
             // to H8 never affect it. Example: Sjsj 1 Mar 08:00 gives today 2 Mar 08:00. With
             // VACDate 5 Mar, Q1's day 4 Mar is later, so Q1 alone gives true. With VACDate 3 Mar,
-            // Q1's day 2 Mar 00:00 is not later, so the result is false.
+            // Q1's day 2 Mar 00:00 is not later, so the result is false. Without a VACDate no day
+            // is later, so a ticked Q2 or Q1 gives false.
             var today = Sjsj.AddDays(1);
-            DateTime t_1 = VACDate.Value.AddDays(-1);
-            DateTime t_2 = VACDate.Value.AddDays(-2);
+            DateTime? t_1 = VACDate?.AddDays(-1);
+            DateTime? t_2 = VACDate?.AddDays(-2);
             bool q2 = WelvaraConvert.CBool(Q2IsSy) && !(t_2 >today);
             bool q1 = WelvaraConvert.CBool(Q1IsSy) && !(t_1 > today);
             bool _q2 = WelvaraConvert.CBool(Q2IsSy) && t_2 > today;

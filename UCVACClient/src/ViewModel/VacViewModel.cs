@@ -353,7 +353,7 @@ namespace UCVACClient.ViewModel
                 return;
             }
             _model.MDSTATE = ModelState.DEL;
-            if (_model.Antibiotic.VACKjywZb.MDSTATE != ModelState.ADD)
+            if (_model.Antibiotic != null && _model.Antibiotic.VACKjywZb.MDSTATE != ModelState.ADD)
             {
                 _model.Antibiotic.VACKjywZb.MDSTATE = ModelState.DEL;
                 _model.Antibiotic.VACKjywMxList.ToList().ForEach(n =>
@@ -365,7 +365,7 @@ namespace UCVACClient.ViewModel
             {
                 _model.Antibiotic = null;
             }
-            if (_model.Vap.MDSTATE != ModelState.ADD)
+            if (_model.Vap != null && _model.Vap.MDSTATE != ModelState.ADD)
             {
                 _model.Vap.MDSTATE = ModelState.DEL;
                 return;
