@@ -141,6 +141,15 @@ namespace IMServer.Tests
             DYygrfdppdcb stored;
             Assert.Equal("0", Pub.ImService.GetYygrfdppdcbDetailsList(out stored, Pub.lic, new DYygrfdppdcb { Code = Assert.Single(survey.VYygrfdppdcbDataList).Code }));
             Assert.True(Assert.Single(stored.YygrfdppdcbMxList).ID > 0);
+            // A new survey is picked from the list like a stored one.
+            survey.Add();
+            survey.VYygrfdppdcbDataList[0].IsSelected = true;
+            Assert.Equal(ModelState.ADD, survey.Yygrfdppdcb.MDSTATE);
+            // A delete the service refuses is reported, not taken for done.
+            survey.GetDataByCode(survey.VYygrfdppdcbDataList[1]);
+            Pub.lic = "x";
+            Assert.NotEqual("0", survey.Del());
+            Pub.lic = server.LicA;
 
             ReportViewModel monthly = new ReportViewModel();
             Assert.Equal("0", monthly.GetData("202005"));

@@ -128,6 +128,7 @@ namespace IMServiceModel.ViewModel
                 vYygrfdppdcb.Tbsj = Pub.ImService.GetDateTime(Pub.lic);
                 vYygrfdppdcb.Tbyy = Pub.curUserInfo.HospitalID;
                 vYygrfdppdcb.MDSTATE = ModelState.ADD;
+                vYygrfdppdcb.GetDataByCode += GetDataByCode;
                 VYygrfdppdcbDataList.Insert(0, vYygrfdppdcb);
                 Yygrfdppdcb = vYygrfdppdcb;
             }
@@ -144,8 +145,8 @@ namespace IMServiceModel.ViewModel
                 if (Yygrfdppdcb.Tbsj != null && !string.IsNullOrEmpty(Yygrfdppdcb.Tbyy))
                 {
                     // A persisted survey is deleted by flagging it and all its children DEL
-                    // and sending it through the same save call. A new survey is only removed from
-                    // the local list.
+                    // and sending it through the same save call, whose answer is returned. A new
+                    // survey is only removed from the local list.
                     if (Yygrfdppdcb.MDSTATE != ModelState.ADD)
                     {
                         Yygrfdppdcb.MDSTATE = ModelState.DEL;
@@ -165,8 +166,8 @@ namespace IMServiceModel.ViewModel
                     {
                         VYygrfdppdcbDataList.RemoveAt(VYygrfdppdcbDataList.FindIndex(n => n.ID == Yygrfdppdcb.ID));
                         Yygrfdppdcb = new SurveyData();
+                        str = "0";
                     }
-                    str = "0";
                 }
             }
             return str;
