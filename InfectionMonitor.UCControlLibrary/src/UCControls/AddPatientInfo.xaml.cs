@@ -46,7 +46,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
         /// <param name="e"></param>
         void target_patientInfo_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == "Birthdate")
+            if (e.PropertyName == "Birthdate" && target_patientInfo.Birthdate != null)
             {
                 // Age is counted against the server time from GetDateTime, not the local clock.
                 DataTimeCalc dc = new DataTimeCalc(DateTime.Parse(target_patientInfo.Birthdate.ToString()), ClientPub.ImService.GetDateTime(ClientPub.lic));
@@ -252,7 +252,6 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             patientInf.EditDate = ClientPub.ImService.GetDateTime(ClientPub.lic);
             //调查日期
             patientInf.SurveyDate = SysPub.WelvaraConvert.CDateTimeNull(null,null);
-            patientInf.ReportDate = SysPub.WelvaraConvert.CDateTimeNull(null, null);
             //调用业务层方法添加病人信息
             PatientInf patient_inf = new PatientInf();
             string msg = ClientPub.ImService.AddPatientInf1(out patient_inf, ClientPub.lic, patientInf, ((ComboBoxItem)ICUCode.SelectedItem).DataContext.ToString());

@@ -409,9 +409,9 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 }
                 if (isAdd)
                 {
-                    // Only records with an infection date are passed on, so a new slot left
-                    // without a date is dropped rather than sent.
-                    if (hi.InfectionDateTime != null)
+                    // Only records with an infection date, or marked Delete, are passed on, so a
+                    // new slot left without a date is dropped rather than sent.
+                    if (hi.InfectionDateTime != null || hi.MDSTATE == ModelState.DEL)
                     {
                         _listHI.Add(hi);
                     }

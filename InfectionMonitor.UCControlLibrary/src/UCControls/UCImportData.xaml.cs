@@ -164,6 +164,9 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     break;
 
                 reslut = ClientPub.ImService.GetICURatingList(out models, ClientPub.lic, item.YearMoth, item.DeptID.Trim());
+                // A failed fetch ends the loop before an empty list can be saved for that month.
+                if (reslut != "0")
+                    break;
                 // Only records the service returns are updated and saved; file rows with no
                 // matching server record for the month, department and illness level are dropped.
                 models.ForEach(m =>
@@ -208,6 +211,9 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                     break;
 
                 reslut = ClientPub.ImService.GetHygieneMonitorList(out models, ClientPub.lic, item.Year);
+                // A failed fetch ends the loop before an empty list can be saved for that year.
+                if (reslut != "0")
+                    break;
                 models.ForEach(m =>
                 {
                     modelList.ForEach(n =>
