@@ -185,7 +185,7 @@ namespace RenveRa.SQLDAL
             strSql.Append("Password=@Password");
             strSql.Append(" WHERE Number=@Number  ");
             SqlParameter[] parameters = {
-            new SqlParameter("@Number", SqlDbType.VarChar,10),
+            new SqlParameter("@Number", SqlDbType.VarChar,20),
             new SqlParameter("@Password", SqlDbType.VarChar,50)
                                         };
             parameters[0].Value = userNumber;
@@ -206,7 +206,7 @@ namespace RenveRa.SQLDAL
             strSql.Append("Password=@Password");
             strSql.Append(" WHERE Employer = @hospitalNumber AND Number=@Number  ");
             SqlParameter[] parameters = {
-            new SqlParameter("@Number", SqlDbType.VarChar,10),
+            new SqlParameter("@Number", SqlDbType.VarChar,20),
                         new SqlParameter("@hospitalNumber", SqlDbType.VarChar,100),
             new SqlParameter("@Password", SqlDbType.VarChar,50)
                                         };
