@@ -25,18 +25,12 @@ namespace UCVACClient
         /// </summary>
         private static IVACInterface _VACService;
 
-         /// <summary>
-         /// Null until the first read of ServerDateTime, then the last time read.
-         /// </summary>
-         private static DateTime? serverDateTime;
-
         public static DateTime ServerDateTime
         {
             get
             {
                 // Asked of the service on every read, so it is the current server time.
-                serverDateTime = VACService.ServerDateTime();
-                return serverDateTime.Value;
+                return VACService.ServerDateTime();
             }
         }
 

@@ -24,10 +24,6 @@ namespace VACServiceInterface
         /// </summary>
         static DBHelper dbHelper;
         /// <summary>
-        /// 服务器时间
-        /// </summary>
-        static DateTime? serverDateTime = null;
-        /// <summary>
         /// All state in this class is static, so every VacPub instance shares one host, one
         /// DBHelper, one client channel and both code counters.
         /// </summary>
@@ -134,8 +130,7 @@ namespace VACServiceInterface
             get
             {
                 // Asked of VACService on every read, so it is the current time.
-                serverDateTime = VACService.ServerDateTime();
-                return serverDateTime.Value;
+                return VACService.ServerDateTime();
             }
         }
         /// <summary>
