@@ -477,7 +477,9 @@ namespace IMServiceModel.ViewModel
         public VJysqdResultZjb AddResult(string name)
         {
             VJysqdResultZjb _data = new VJysqdResultZjb();
-            if (Result2List.Count > 0)
+            // With only the placeholder (or nothing) in the list there is no row to number from,
+            // and nothing is added.
+            if (Result2List.Count > 1)
             {
                 // Count - 2 is the last real row, because the final entry is the placeholder. Its
                 // third code part plus one gives the new code: "2.2.40" becomes "2.2.41". A code

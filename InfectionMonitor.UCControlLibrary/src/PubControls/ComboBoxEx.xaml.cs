@@ -802,17 +802,14 @@ namespace InfectionMonitor.UCControlLibrary.PubControls
                 if (tb1.IsChecked == true)
                 {
                     comboboxtext.Focus();
-                    // With CanFilter off, the previous filter, such as the one left by
-                    // SearchDefaultItem, is kept when opening.
-                    if (CanFilter)
+                    // The list opens unfiltered, also with CanFilter off, so a filter left by
+                    // SearchDefaultItem does not hide the other items.
+                    #region 筛选
+                    this.comboboxexListbox.Items.Filter = delegate(object n)
                     {
-                        #region 筛选
-                        this.comboboxexListbox.Items.Filter = delegate(object n)
-                        {
-                            return true;
-                        };
-                        #endregion
-                    }
+                        return true;
+                    };
+                    #endregion
                     OpenDropDownList();
                 }
         }

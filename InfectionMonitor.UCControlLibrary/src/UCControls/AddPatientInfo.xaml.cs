@@ -270,10 +270,12 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
             else
             {
                 MessageBoxEx.ShowMsg(msg,  MessageBoxImage.Hand);
+                // A failed add keeps the dialog and its entries open, so they can be corrected.
+                return;
             }
 
 
-            // Runs after both success and failure, so a failed add also closes the dialog.
+            // Reached only after a successful add.
             this.Close();
         }
 
@@ -409,6 +411,7 @@ namespace InfectionMonitor.UCControlLibrary.UCControls
                 AgeYear.Text = "";
                 AgeMonth.Text = "";
                 AgeDay.Text = "";
+                target_patientInfo.Birthdate = null;
                 SexOptionsPanel.Visibility = Visibility.Collapsed;
                 SexOptionsAltPanel.Visibility = Visibility.Visible;
             }

@@ -186,7 +186,7 @@ namespace RenveRa.SQLDAL
             strSql.Append(" WHERE Number=@Number  ");
             SqlParameter[] parameters = {
             new SqlParameter("@Number", SqlDbType.VarChar,20),
-            new SqlParameter("@Password", SqlDbType.VarChar,50)
+            new SqlParameter("@Password", SqlDbType.NVarChar,100)
                                         };
             parameters[0].Value = userNumber;
             parameters[1].Value = DraraTec.WelvaraStr.Encryption(newPassword);
@@ -208,7 +208,7 @@ namespace RenveRa.SQLDAL
             SqlParameter[] parameters = {
             new SqlParameter("@Number", SqlDbType.VarChar,20),
                         new SqlParameter("@hospitalNumber", SqlDbType.VarChar,100),
-            new SqlParameter("@Password", SqlDbType.VarChar,50)
+            new SqlParameter("@Password", SqlDbType.NVarChar,100)
                                         };
             parameters[0].Value = userNumber;
             parameters[1].Value = hospitalNumber;
